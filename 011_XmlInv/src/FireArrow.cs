@@ -1,0 +1,28 @@
+using UnityEngine;
+using Blocksters.Terrain.chunk;
+using Blocksters.Terrain.collider;
+
+public class FireArrow : Arrow {
+
+    private Block burning;
+
+    protected override void OnTerrainColliderHit(TerrainColliderHit hit)
+    {
+        hitBlock = hit.block;
+        if (!hitBlock.type.IsOnFire(hitBlock.data))
+        {
+            burning = BlockType.SetFire(hitBlock);
+            if (hitBlock != burning)
+            {
+                world[hit.voxel] = burning;
+            }
+            if (burning.type.IsOnFire(burning.data))
+            {
+                Destroy(gameObject);
+            }
+        } else
+        {
+            Destroy(gameObject);
+        }
+    }
+}

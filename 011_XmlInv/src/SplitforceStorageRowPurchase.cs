@@ -1,0 +1,24 @@
+using UnityEngine;
+using UnitySplitForce;
+
+public class SplitforceStorageRowPurchase : StorageRowPurchase
+{
+	public override void Purchase()
+	{
+		if (CanPurchase())
+		{
+			base.Purchase();
+
+			// Throws if number is not a SplitforceNumberExperiment; a null Variant only skips
+			// tracking.
+			SFVariation variation = (number as SplitforceNumberExperiment).Variant;
+			if (variation != null)
+			{
+				variation.trackQuantifiedGoal("Purchased", _askItem.count);
+			}
+
+			// Hides the row after purchase so it cannot be bought twice.
+			gameObject.SetActive(false);
+		}
+	}
+}

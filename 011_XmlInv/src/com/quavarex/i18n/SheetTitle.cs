@@ -1,0 +1,29 @@
+namespace com.quavarex.i18n
+{
+	/// <summary>
+	/// Backed by byte, so values run 0 to 19; reordering changes every stored number.
+	/// </summary>
+	public enum SheetTitle : byte
+	{
+		UI,
+		NPC_Speak,
+		ItemEffects,
+		Items,
+		ItemNames,
+		Achievements,
+		RecipeLocked,
+		Quests,
+		Hints,
+		Warrior,
+		FemaleWarrior,
+		Mobs,
+		MrGoblin,
+		ShadowHunter,
+		Viking,
+		Wizard,
+		BigHugo,
+		Yeti,
+		SkeletonNormal,
+		SourceOfLife
+	}
+}
