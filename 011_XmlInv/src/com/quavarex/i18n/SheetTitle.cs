@@ -1,7 +1,7 @@
 namespace com.quavarex.i18n
 {
 	/// <summary>
-	/// Backed by byte, so values run 0 to 19; reordering changes every stored number.
+	/// Backed by byte, so values run 0 to 20; reordering changes every stored number.
 	/// </summary>
 	public enum SheetTitle : byte
 	{
@@ -24,6 +24,7 @@ namespace com.quavarex.i18n
 		BigHugo,
 		Yeti,
 		SkeletonNormal,
-		SourceOfLife
+		SourceOfLife,
+		Inventory
 	}
 }
