@@ -19,6 +19,11 @@ public class UICheckbox : MonoBehaviour
 
 	void Start()
 	{
+		Init();
+	}
+
+	void Init()
+	{
 		if (!started)
 		{
 			started = true;
@@ -35,7 +40,7 @@ public class UICheckbox : MonoBehaviour
 
 	void Set(bool state)
 	{
-		started = true;
+		Init();
 		if (checkedState == state)
 			return;
 		if (state && radioButtonRoot != null)
