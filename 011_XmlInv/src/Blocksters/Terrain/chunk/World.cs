@@ -1,0 +1,84 @@
+using System.Collections.Generic;
+using Blocksters.MathLib;
+using Blocksters.Terrain;
+
+namespace Blocksters.Terrain.chunk
+{
+	/// <summary>
+	/// The voxel store: blocks other than air by position, spawn points, and the persistence they
+	/// are saved to. Meshing and drawing are the renderer's and are not here.
+	/// </summary>
+	public class World : IWorld
+	{
+		private readonly Dictionary<Vector3i, Block> blocks = new Dictionary<Vector3i, Block>();
+		private List<SpawnPoint> spawnPoints = new List<SpawnPoint>();
+		private readonly WorldPersistence _persistence;
+
+		public World(WorldPersistence persistence)
+		{
+			_persistence = persistence;
+		}
+
+		public WorldPersistence persistence { get { return _persistence; } }
+
+		public int Count { get { return blocks.Count; } }
+
+		public Block this[int x, int y, int z]
+		{
+			get { return this[new Vector3i(x, y, z)]; }
+			set { this[new Vector3i(x, y, z)] = value; }
+		}
+
+		public Block this[Vector3i pos]
+		{
+			get {
+				Block b;
+				return blocks.TryGetValue(pos, out b) ? b : new Block(BlockTypes.None);
+			}
+			set {
+				if (value.type == BlockTypes.None)
+					blocks.Remove(pos);
+				else
+					blocks[pos] = value;
+			}
+		}
+
+		public List<SpawnPoint> GetSpawnPoints()
+		{
+			return spawnPoints;
+		}
+
+		public void AddSpawnPoint(SpawnPoint point)
+		{
+			spawnPoints.Add(point);
+		}
+
+		/// <summary>A flat square of the given half size: bedrock, dirt, and sod on top at y = height - 1.</summary>
+		public void GenerateFlat(int halfSize, int height)
+		{
+			for (int x = -halfSize; x < halfSize; x++)
+				for (int z = -halfSize; z < halfSize; z++) {
+					this[x, 0, z] = new Block(BlockTypes.Bedrock);
+					for (int y = 1; y < height - 1; y++)
+						this[x, y, z] = new Block(BlockTypes.Dirt);
+					this[x, height - 1, z] = new Block(BlockTypes.Sod);
+				}
+			spawnPoints.Add(new SpawnPoint(new Vector3i(0, height, 0), "Spawn"));
+		}
+
+		public void Load()
+		{
+			blocks.Clear();
+			_persistence.LoadBlocks(blocks);
+			var points = _persistence.GetData("SpawnPoints") as List<SpawnPoint>;
+			if (points != null)
+				spawnPoints = points;
+		}
+
+		public void Save()
+		{
+			_persistence.SaveBlocks(blocks);
+			_persistence.SetData("SpawnPoints", spawnPoints);
+		}
+	}
+}

@@ -1,0 +1,46 @@
+using System;
+using UnityEngine;
+
+/// <summary>One kind of item as the item list (Resources/Items.xml) describes it.</summary>
+[Serializable]
+public class InvBaseItem
+{
+	public int id;
+	public string name;
+	/// <summary>Largest count one slot holds.</summary>
+	public int maxStack = 64;
+	/// <summary>Uses of a tool or fuel (1: not worn by use).</summary>
+	public int durability = 1;
+	/// <summary>Hunger restored when eaten (0: not food).</summary>
+	public float food;
+	/// <summary>Energy a crafted item needs.</summary>
+	public float energy;
+	/// <summary>Diamond price (0: not sold).</summary>
+	public int price;
+	/// <summary>Damage dealt by a hit with this item.</summary>
+	public float damage = 1f;
+	public string iconName;
+	public UIAtlas iconAtlas;
+	public Color color = Color.white;
+
+	/// <summary>Applies a hit with this item: the target's Health takes the item's damage.</summary>
+	public void ApplyEffects(GameObject source, GameObject target, Vector3 pos)
+	{
+		if (target == null)
+			return;
+		Health health = target.GetComponent<Health>();
+		if (health != null)
+			health.Attacked(-damage, source, this, InvEffect.Identifier.NormalDamage);
+	}
+}
+
+/// <summary>Kinds of effect an item applies.</summary>
+public class InvEffect
+{
+	public enum Identifier
+	{
+		NormalDamage,
+		FireDamage,
+		PoisonDamage
+	}
+}

@@ -1,0 +1,29 @@
+using System;
+using UnityEngine;
+using Blocksters.Terrain.chunk;
+
+/// <summary>Scene-wide access to the terrain and its world, and the kill event creatures raise.</summary>
+public class MasterDatabase : MonoBehaviour
+{
+	public static MasterDatabase instance;
+
+	public TerrainLoader terrain;
+
+	/// <summary>A creature of the given MOBTypes id was killed, by the given item (null: no weapon).</summary>
+	public event Action<byte, InvBaseItem> OnKilledEvent;
+
+	public IWorld world { get { return terrain.world; } }
+
+	void Awake()
+	{
+		instance = this;
+		if (terrain == null)
+			terrain = TerrainLoader.instance;
+	}
+
+	public void Killed(byte mob, InvBaseItem weapon)
+	{
+		if (OnKilledEvent != null)
+			OnKilledEvent(mob, weapon);
+	}
+}
