@@ -12,6 +12,9 @@ public class EventFallthrough : MonoBehaviour {
 
 	public GameObject lootObj;
 	public Transform player;
+
+	// Set while the player rides (Minecart): the tools get no Looking, so no block selection shows.
+	public static bool hideSelector;
 	
 	private enum TouchState {
 		none,
@@ -149,7 +152,7 @@ public class EventFallthrough : MonoBehaviour {
 		
 		if(isFiring) {
 			BroadcastMessage("Firing", touchRay, SendMessageOptions.DontRequireReceiver);
-		} else if (Input.touchCount == 0) {
+		} else if (Input.touchCount == 0 && !hideSelector) {
 			BroadcastMessage("Looking", touchRay, SendMessageOptions.DontRequireReceiver);		
 		}
 		if (Input.touchCount > 0 && Input.multiTouchEnabled) {
@@ -171,7 +174,7 @@ public class EventFallthrough : MonoBehaviour {
 
 			if(isPressed && touchState == TouchState.Firing){
 				BroadcastMessage("Firing", touchRay, SendMessageOptions.DontRequireReceiver);
-			}else{
+			}else if (!hideSelector) {
 				BroadcastMessage("Looking", touchRay, SendMessageOptions.DontRequireReceiver);
 			}
 			

@@ -2,7 +2,7 @@ using Blocksters.Terrain;
 using Blocksters.Terrain.chunk;
 using com.quavarex.i18n;
 using com.welteria.Helpers;
-using Notify;
+using static Notify;
 using Blocksters.MathLib;
 using System.Collections;
 using System.Collections.Generic;

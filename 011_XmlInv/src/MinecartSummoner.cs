@@ -1,6 +1,6 @@
 using Blocksters.Terrain;
 using com.quavarex.i18n;
-using Notify;
+using static Notify;
 using UnityEngine;
 using Blocksters.MathLib;
 

@@ -1,4 +1,6 @@
+using System;
 using System.Collections.Generic;
+using System.IO;
 using Blocksters.MathLib;
 using Blocksters.Terrain;
 
@@ -66,19 +68,42 @@ namespace Blocksters.Terrain.chunk
 			spawnPoints.Add(new SpawnPoint(new Vector3i(0, height, 0), "Spawn"));
 		}
 
-		public void Load()
+		/// <summary>Reads the saved blocks and spawn points; false when the world was never saved.</summary>
+		public bool Load()
 		{
+			var saved = _persistence.GetData("blocks") as string;
+			if (saved == null)
+				return false;
 			blocks.Clear();
-			_persistence.LoadBlocks(blocks);
-			var points = _persistence.GetData("SpawnPoints") as List<SpawnPoint>;
+			using (var r = new BinaryReader(new MemoryStream(Convert.FromBase64String(saved)))) {
+				int count = r.ReadInt32();
+				for (int i = 0; i < count; i++) {
+					var pos = new Vector3i(r.ReadInt32(), r.ReadInt32(), r.ReadInt32());
+					byte id = r.ReadByte(), d = r.ReadByte();
+					var light = new BlockLight(r.ReadByte(), r.ReadByte(), r.ReadByte());
+					blocks[pos] = new Block(BlockTypes.Get(id), d, light);
+				}
+			}
+			var points = _persistence.GetData("spawnpoints") as List<SpawnPoint>;
 			if (points != null)
 				spawnPoints = points;
+			return true;
 		}
 
+		/// <summary>Writes the blocks (packed, as one data entry) and the spawn points to the persistence.</summary>
 		public void Save()
 		{
-			_persistence.SaveBlocks(blocks);
-			_persistence.SetData("SpawnPoints", spawnPoints);
+			var stream = new MemoryStream();
+			using (var w = new BinaryWriter(stream)) {
+				w.Write(blocks.Count);
+				foreach (var kv in blocks) {
+					w.Write(kv.Key.X); w.Write(kv.Key.Y); w.Write(kv.Key.Z);
+					w.Write(kv.Value.id); w.Write(kv.Value.data);
+					w.Write(kv.Value.light.R); w.Write(kv.Value.light.G); w.Write(kv.Value.light.B);
+				}
+			}
+			_persistence.SetData("blocks", Convert.ToBase64String(stream.ToArray()));
+			_persistence.SetData("spawnpoints", spawnPoints);
 		}
 	}
 }
