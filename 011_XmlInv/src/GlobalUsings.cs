@@ -1,4 +1,3 @@
 // Namespaces that QuestXml, XmlInv/* and the economy callers use without a using line.
-global using XmlInv;
 global using com.quavarex.i18n;
 global using Modules.Economy;
