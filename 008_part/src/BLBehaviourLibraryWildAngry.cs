@@ -85,6 +85,8 @@ public class BLBehaviourLibraryWildAngry
         Wait = 13,
         WalkRandomDir = 14,
         Unknown = 15,
+        // The names T1 and T12 read these actions by.
+        AttackAction = Attack, SeekTargetAction = SeekTarget, StartAnimationAction = StartAnimation, StopAction = Stop, WaitAction = Wait,
     }
     
     /// <summary>

@@ -1,6 +1,6 @@
 using System;
 using Behave.Runtime;
-using BLBehaviourLibraryWildAngry;
+using static BLBehaviourLibraryWildAngry;
 
 public class BTBehaviourLibraryWildAngryT1 : Tree
 {
