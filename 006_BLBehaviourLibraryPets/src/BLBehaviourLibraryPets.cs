@@ -205,7 +205,13 @@ public class BLBehaviourLibraryPets {
         TeleportToPlayer,
         Wait,
         WalkRandomDir,
-        Unknown
+        Unknown,
+        // The names other trees read these actions by; T54 and T55 name StartAnimation and SeekTarget after their trees.
+        AttackAction = Attack, AttackMechRocketAction = AttackMechRocket, DestroyAction = Destroy, DieEffectAction = DieEffect,
+        EvadeTargetAction = EvadeTarget, FlyRandomDirAction = FlyRandomDir, FlyRandomDirHorisontalAction = FlyRandomDirHorisontal,
+        LookAtTargetAction = LookAtTarget, NotifyDeathAction = NotifyDeath, PetLoseExperienceAction = PetLoseExperience,
+        SeekTargetAction = SeekTarget, StartAnimationAction = StartAnimation, StopAction = Stop, StopFlyingAction = StopFlying,
+        TeleportToPlayerAction = TeleportToPlayer, WaitAction = Wait, SNOWMANChaseEnemy = StartAnimation, SNOWMANCollectLoot = SeekTarget
     }
 
     /// <summary>
@@ -246,7 +252,9 @@ public class BLBehaviourLibraryPets {
         /// Unknown is always the last member of each enum, so its value is one past the highest
         /// real kind and moves whenever a member is added.
         /// </summary>
-        Unknown
+        Unknown,
+        // The names other trees read these decorators by.
+        DurationDecorator = Duration, IfGroundedDecorator = IfGrounded, IfRandomDecorator = IfRandom
     }
 
     /// <summary>

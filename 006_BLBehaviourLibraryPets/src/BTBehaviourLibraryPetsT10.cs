@@ -168,20 +168,20 @@ private bool init8;
 private bool init9;
 private bool init10;
 private bool init11;
-private BTBehaviourLibraryPetsT16 ref12;
+protected Behave.Runtime.Tree ref12;
 private bool init13;
 private bool init15;
 private bool init17;
-private BTBehaviourLibraryPetsT11 ref18;
-private BTBehaviourLibraryPetsT13 ref19;
+protected Behave.Runtime.Tree ref18;
+protected Behave.Runtime.Tree ref19;
 private bool init21;
-private BTBehaviourLibraryPetsT11 ref22;
-private BTBehaviourLibraryPetsT16 ref23;
+protected Behave.Runtime.Tree ref22;
+protected Behave.Runtime.Tree ref23;
 private bool init24;
 private bool init26;
-private BTBehaviourLibraryPetsT14 ref27;
-private BTBehaviourLibraryPetsT15 ref28;
-private BTBehaviourLibraryPetsT12 ref29;
+protected Behave.Runtime.Tree ref27;
+protected Behave.Runtime.Tree ref28;
+protected Behave.Runtime.Tree ref29;
 private bool init30;
 internal BTBehaviourLibraryPetsT10(Behave.Runtime.IAgent agent):this(agent, true)
 {}

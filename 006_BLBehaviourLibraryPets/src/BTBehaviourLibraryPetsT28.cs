@@ -1,12 +1,5 @@
 using System;
 using Behave.Runtime;
-using Behave.Runtime.Nodes;
-using Behave.Runtime.Nodes.Actions;
-using Behave.Runtime.Nodes.Composites;
-using Behave.Runtime.Nodes.Composites.Parallel;
-using Behave.Runtime.Nodes.Composites.Selectors;
-using Behave.Runtime.Nodes.Composites.Sequences;
-using Behave.Runtime.Nodes.Decorators;
 
 /// <summary>
 /// Tree for a flying companion. The top-level sequence plays the "Fly" animation and seeks the

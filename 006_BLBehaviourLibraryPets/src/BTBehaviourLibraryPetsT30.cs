@@ -1,5 +1,4 @@
 using Behave.Runtime;
-using BLBehaviourLibraryPets;
 
 public class BTBehaviourLibraryPetsT30 : global::Behave.Runtime.Tree
 {

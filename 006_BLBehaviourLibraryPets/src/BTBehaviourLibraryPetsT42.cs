@@ -1,6 +1,5 @@
 using System;
 using Behave.Runtime;
-using BLBehaviourLibraryPets;
 public class BTBehaviourLibraryPetsT42 : global::Behave.Runtime.Tree {
     private void SetActiveComponent(int id) {
         activeComponent = id;

@@ -334,18 +334,18 @@ public class BTBehaviourLibraryPetsT7 : Behave.Runtime.Tree
         switch (cr)
         {
             // On Success the cursor advances and the next child runs in the same tick only after
-            // child 0 or child 2; after the priority node the tree returns Working and starts the
+            // child 0 or child 2; after the priority node the tree returns Running and starts the
             // evade step on the next tick. Passing index 3 ends the sequence.
             case Behave.Runtime.BehaveResult.Success: idx0++; if (idx0 >= 3) { Reset0(sender); return Behave.Runtime.BehaveResult.Success; }
                 switch (idx0 - 1)
                 {
                     case 0: return Tick0(sender);
                     case 2: return Tick0(sender);
-                    default: return Behave.Runtime.BehaveResult.Working;
+                    default: return Behave.Runtime.BehaveResult.Running;
                 }
             // Any child failure fails the whole sequence and rewinds it to the stop step.
             case Behave.Runtime.BehaveResult.Failure: Reset0(sender); return Behave.Runtime.BehaveResult.Failure;
-            default: return Behave.Runtime.BehaveResult.Working;
+            default: return Behave.Runtime.BehaveResult.Running;
         }
     }
 
@@ -377,7 +377,7 @@ public class BTBehaviourLibraryPetsT7 : Behave.Runtime.Tree
             // Failure, so the next run starts with an init tick.
             case Behave.Runtime.BehaveResult.Success: init1 = false; Reset1(sender); return Behave.Runtime.BehaveResult.Success;
             case Behave.Runtime.BehaveResult.Failure: init1 = false; Reset1(sender); return Behave.Runtime.BehaveResult.Failure;
-            default: init1 = false; return Behave.Runtime.BehaveResult.Working;
+            default: init1 = false; return Behave.Runtime.BehaveResult.Running;
         }
     }
 
@@ -396,7 +396,7 @@ public class BTBehaviourLibraryPetsT7 : Behave.Runtime.Tree
         rst2 = true;
         SetActiveComponent(2);
         // The priority is picked only on the first tick of a run; while the chosen child keeps
-        // Working, init2 stays false and idx2 keeps the same branch.
+        // Running, init2 stays false and idx2 keeps the same branch.
         if (init2)
         {
             // The int array is passed as given to SelectTopPriority; PriorityOutput1 maps to child
@@ -421,7 +421,7 @@ public class BTBehaviourLibraryPetsT7 : Behave.Runtime.Tree
         {
             case Behave.Runtime.BehaveResult.Success: Reset2(sender); return Behave.Runtime.BehaveResult.Success;
             case Behave.Runtime.BehaveResult.Failure: Reset2(sender); return Behave.Runtime.BehaveResult.Failure;
-            case Behave.Runtime.BehaveResult.Working: init2 = false;return Behave.Runtime.BehaveResult.Working;
+            case Behave.Runtime.BehaveResult.Running: init2 = false;return Behave.Runtime.BehaveResult.Running;
             // The result is Failure when idx2 matches no child, so that case goes to the Failure
             // branch and resets.
             default: return Behave.Runtime.BehaveResult.Failure;
@@ -450,7 +450,7 @@ public class BTBehaviourLibraryPetsT7 : Behave.Runtime.Tree
         {
             case Behave.Runtime.BehaveResult.Success: init3 = false; Reset3(sender); return Behave.Runtime.BehaveResult.Success;
             case Behave.Runtime.BehaveResult.Failure: init3 = false; Reset3(sender); return Behave.Runtime.BehaveResult.Failure;
-            default: init3 = false; return Behave.Runtime.BehaveResult.Working;
+            default: init3 = false; return Behave.Runtime.BehaveResult.Running;
         }
     }
 
@@ -474,7 +474,7 @@ public class BTBehaviourLibraryPetsT7 : Behave.Runtime.Tree
         {
             case Behave.Runtime.BehaveResult.Success: init4 = false; Reset4(sender); return Behave.Runtime.BehaveResult.Success;
             case Behave.Runtime.BehaveResult.Failure: init4 = false; Reset4(sender); return Behave.Runtime.BehaveResult.Failure;
-            default: init4 = false; return Behave.Runtime.BehaveResult.Working;
+            default: init4 = false; return Behave.Runtime.BehaveResult.Running;
         }
     }
 
@@ -506,21 +506,21 @@ public class BTBehaviourLibraryPetsT7 : Behave.Runtime.Tree
                     case Behave.Runtime.BehaveResult.Success: Reset5(sender); return Behave.Runtime.BehaveResult.Success; 
                     case Behave.Runtime.BehaveResult.Failure: Reset5(sender); return Behave.Runtime.BehaveResult.Failure; 
                     default: init5 = false;  
-                        return Behave.Runtime.BehaveResult.Working; 
+                        return Behave.Runtime.BehaveResult.Running; 
                 } 
             // A failing duration decorator is turned into Success, so running out of time ends the
             // evade step as completed, not failed.
             case Behave.Runtime.BehaveResult.Failure: Reset5(sender); 
                 return Behave.Runtime.BehaveResult.Success;
-            // While the decorator is still Working the evade child is ticked, and it is restarted
-            // if it completes, so it repeats until the decorator stops reporting Working.
+            // While the decorator is still Running the evade child is ticked, and it is restarted
+            // if it completes, so it repeats until the decorator stops reporting Running.
             default: switch (Tick6(sender)) 
                 { 
                     case Behave.Runtime.BehaveResult.Success:
                     case Behave.Runtime.BehaveResult.Failure: Reset6(sender); break; 
                 } 
                 init5 = false; 
-                return Behave.Runtime.BehaveResult.Working;        
+                return Behave.Runtime.BehaveResult.Running;        
         }
     }
 
@@ -545,7 +545,7 @@ public class BTBehaviourLibraryPetsT7 : Behave.Runtime.Tree
         {
             case Behave.Runtime.BehaveResult.Success: init6 = false; Reset6(sender); return Behave.Runtime.BehaveResult.Success;
             case Behave.Runtime.BehaveResult.Failure: init6 = false; Reset6(sender); return Behave.Runtime.BehaveResult.Failure;
-            default: init6 = false; return Behave.Runtime.BehaveResult.Working;
+            default: init6 = false; return Behave.Runtime.BehaveResult.Running;
         }
     }
 

@@ -1,6 +1,5 @@
 using System;
 using Behave.Runtime;
-using Behave.Runtime.Debugging;
 
 #pragma warning disable 69
 #pragma warning disable 162
