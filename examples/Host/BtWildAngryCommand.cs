@@ -1,0 +1,13 @@
+extern alias wildangry;
+using System;
+
+/// <summary>bt wildangry TREETYPE TICKS: builds the wild animal's tree through the library's factory and ticks it.</summary>
+static class BtWildAngryCommand
+{
+    public static void Run(string[] args)
+    {
+        if (args.Length < 2 || !Enum.TryParse(args[0], out wildangry::BLBehaviourLibraryWildAngry.TreeType type)) { Console.WriteLine("usage: bt wildangry TREETYPE TICKS"); return; }
+        BtCreatureAgent agent = new BtCreatureAgent();
+        BtCreatureAgent.Drive(wildangry::BLBehaviourLibraryWildAngry.InstantiateTree(type, agent), args[0], args[1]);
+    }
+}
