@@ -413,8 +413,8 @@ public class BTBehaviourLibraryPetsT5 : Tree
     {
         if (target != null)
         {
-            ReflectForwards(target, (int) BLBehaviourLibraryPets.ActionType.StartAnimationAction, BLBehaviourLibraryPets.ActionType.StartAnimationAction.ToString());
-            ReflectForwards(target, (int) BLBehaviourLibraryPets.ActionType.EvadeTargetAction, BLBehaviourLibraryPets.ActionType.EvadeTargetAction.ToString());
+            ReflectForwards(target, (int) BLBehaviourLibraryPets.ActionType.StartAnimationAction, nameof(BLBehaviourLibraryPets.ActionType.StartAnimationAction));
+            ReflectForwards(target, (int) BLBehaviourLibraryPets.ActionType.EvadeTargetAction, nameof(BLBehaviourLibraryPets.ActionType.EvadeTargetAction));
         }
     }
     

@@ -483,10 +483,10 @@ public class BTBehaviourLibraryPetsT50 : Tree
     {
         if (target != null)
         {
-            ReflectForwards(target, (int) BLBehaviourLibraryPets.ActionType.WaitAction, BLBehaviourLibraryPets.ActionType.WaitAction.ToString());
-            ReflectForwards(target, (int) BLBehaviourLibraryPets.ActionType.LookAtTargetAction, BLBehaviourLibraryPets.ActionType.LookAtTargetAction.ToString());
-            ReflectForwards(target, (int) BLBehaviourLibraryPets.ActionType.AttackMechRocketAction, BLBehaviourLibraryPets.ActionType.AttackMechRocketAction.ToString());
-            ReflectForwards(target, (int) BLBehaviourLibraryPets.DecoratorType.DurationDecorator, BLBehaviourLibraryPets.DecoratorType.DurationDecorator.ToString());
+            ReflectForwards(target, (int) BLBehaviourLibraryPets.ActionType.WaitAction, nameof(BLBehaviourLibraryPets.ActionType.WaitAction));
+            ReflectForwards(target, (int) BLBehaviourLibraryPets.ActionType.LookAtTargetAction, nameof(BLBehaviourLibraryPets.ActionType.LookAtTargetAction));
+            ReflectForwards(target, (int) BLBehaviourLibraryPets.ActionType.AttackMechRocketAction, nameof(BLBehaviourLibraryPets.ActionType.AttackMechRocketAction));
+            ReflectForwards(target, (int) BLBehaviourLibraryPets.DecoratorType.DurationDecorator, nameof(BLBehaviourLibraryPets.DecoratorType.DurationDecorator));
         }
     }
     
