@@ -27,7 +27,7 @@ namespace Host
 		public static void RegisterScenes()
 		{
 			EngineLoop.RegisterScene("Menu", Scenes.Menu.Build);
-			EngineLoop.RegisterScene("PlayingMobile", Scenes.PlayingMobile.Build);
+			EngineLoop.RegisterScene("PlayingMobile", global::PlayingMobile.Build);
 		}
 	}
 
