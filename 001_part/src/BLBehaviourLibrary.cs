@@ -71,6 +71,12 @@ public class BLBehaviourLibrary
 	};
 	#endregion // Behaviour Base Library classes and enums
 
+	// Node ids as int constants, the form DECORATION.Lizard (C2T0) reads them in.
+	public const int StartAnimationAction = (int)ActionType.StartAnimation, WalkRandomDirAction = (int)ActionType.WalkRandomDir, WaitAction = (int)ActionType.Wait,
+		StopAction = (int)ActionType.Stop, RandomRotateAction = (int)ActionType.RandomRotate, DestroyAction = (int)ActionType.Destroy,
+		NotifyDeathAction = (int)ActionType.NotifyDeath, AdjustExperienceAction = (int)ActionType.AdjustExperience, DieEffectAction = (int)ActionType.DieEffect,
+		DurationDecorator = (int)DecoratorType.Duration, WhileAliveDecorator = (int)DecoratorType.WhileAlive;
+
 	/// <summary>
 	/// Creates a fresh tree bound to the given agent on every call. Tree types without a case,
 	/// including Unknown, give null, so callers must check the result before ticking it.

@@ -1,7 +1,6 @@
 using UnityEngine;
 using Behave;
 using Behave.Runtime;
-using Behave.Runtime.Variables;
 
 public partial class BTBehaviourLibraryC0T19 : global::Behave.Runtime.Tree
 {

@@ -1,8 +1,6 @@
 using UnityEngine;
 using System;
 using Behave.Runtime;
-using Behave.Runtime.Nodes;
-using Behave.Runtime.Nodes.Decorators;
 
 public partial class BTBehaviourLibraryC0T19 : Behave.Runtime.Tree
 {

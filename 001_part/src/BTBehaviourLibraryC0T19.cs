@@ -1,8 +1,4 @@
 using Behave.Runtime;
-using Behave.Runtime.Components;
-using Behave.Runtime.Decorators;
-using Behave.Runtime.Forwards;
-using Behave.Runtime.Core;
 #pragma warning disable 0162
 
 public partial class BTBehaviourLibraryC0T19 : Tree {

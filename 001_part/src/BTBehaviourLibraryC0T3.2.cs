@@ -1,5 +1,4 @@
 using Behave.Runtime;
-using Behave.Integration;
 public partial class BTBehaviourLibraryC0T3 : Behave.Runtime.Tree
 {
     /// <summary>

@@ -1,5 +1,5 @@
 using Behave.Runtime;
-using BLBehaviourLibrary;
+using static BLBehaviourLibrary;
 
 public partial class BTBehaviourLibraryC0T3 : Tree
 {

@@ -1,5 +1,4 @@
 using Behave.Runtime;
-using Behave.Runtime.Implementation;
 
 public partial class BTBehaviourLibraryC0T30 : Tree {
     /// <summary>

@@ -2,8 +2,6 @@ using System;
 using Behave.Runtime;
 using UnityEngine;
 using Behave.Runtime;
-using Action = Behave.Runtime.Action;
-using Behave.Unity.Runtime;
 
 public partial class BTBehaviourLibraryC0T30 : Behave.Runtime.Tree 
 {

@@ -1,6 +1,5 @@
 using UnityEngine;
 using Behave.Runtime;
-using Behave.Runtime.Core;
 
 public partial class BTBehaviourLibraryC0T30:Behave.Runtime.Tree
 {

@@ -1,5 +1,4 @@
 using global::Behave.Runtime;
-using global::Behave.Engine;
 
 public partial class BTBehaviourLibraryC0T6 : Tree
 {

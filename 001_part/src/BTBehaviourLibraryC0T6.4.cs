@@ -1,4 +1,3 @@
-using Behave.Assets;
 using Behave.Runtime;
 
 public partial class BTBehaviourLibraryC0T6 : global::Behave.Runtime.Tree {

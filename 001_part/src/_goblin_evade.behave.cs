@@ -4,7 +4,6 @@ using System.Collections.Generic; // autoadded
 using Behave.Runtime; // autoadded
 using System.Linq; // autoadded
 using System.Text; // autoadded
-using Behave.Runtime.Decorators; // autoadded
 
 /// <summary>
 /// Behaviour tree "MOB.GoblinEvade". It runs a two-step sequence: action 1 (start animation, with
