@@ -84,6 +84,7 @@ public class BLBehaviourLibraryCountryside
         Unknown = PriorityOutput3 + 1,
     }
 
+#if BEHAVE_FACTORY // the factory builds once every tree it names exists (most are missing): see README
     public static Behave.Runtime.Tree InstantiateTree(TreeType treeType, Behave.Runtime.IAgent agent)
     {
         // Each tree type maps to one generated class. C0 classes are the COUNTRYSIDE collection
@@ -109,6 +110,7 @@ public class BLBehaviourLibraryCountryside
         // before using it.
         return null;
     }
+#endif
 
     public static bool IsAction(int id)
     {

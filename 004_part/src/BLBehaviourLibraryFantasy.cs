@@ -91,6 +91,7 @@ public class BLBehaviourLibraryFantasy {
 	/// TreeType.Unknown, and any int cast to TreeType outside the listed members, falls to default
 	/// and returns null, so callers must check the result.
 	/// </summary>
+#if BEHAVE_FACTORY // the factory builds once every tree it names exists (most are missing): see README
 	public static Behave.Runtime.Tree InstantiateTree (BLBehaviourLibraryFantasy.TreeType treeType, Behave.Runtime.IAgent agent)
 		{
 	                                BLBehaviourLibraryFantasy.TreeType tree;
@@ -124,6 +125,7 @@ public class BLBehaviourLibraryFantasy {
 	                                }
 	                                return null;
 		        }
+#endif
 	/// <summary>
 	/// Action ids run 1 to 14 and decorator ids 15 to 22, so the two ranges never overlap and an id
 	/// tests true for at most one of IsAction and IsDecorator. The Unknown member of each enum is

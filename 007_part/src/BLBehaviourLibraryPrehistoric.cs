@@ -113,6 +113,7 @@ public class BLBehaviourLibraryPrehistoric
 	/// class; C0 classes cover the PREHISTORIC_ trees and C1 classes the FLYING_ trees, with the T
 	/// index restarting at 0 for the second group.
 	/// </summary>
+#if BEHAVE_FACTORY // the factory builds once every tree it names exists (most are missing): see README
 	public static Tree InstantiateTree( TreeType treeType, IAgent agent )
 	{
 		switch( treeType )
@@ -166,6 +167,7 @@ public class BLBehaviourLibraryPrehistoric
 		// Callers must handle null, which means no tree exists for the requested type.
 		return null;
 	}
+#endif
 
 	public static bool IsAction( int id )
 	{

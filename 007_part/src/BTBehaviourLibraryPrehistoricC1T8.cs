@@ -92,9 +92,9 @@ public class BTBehaviourLibraryPrehistoricC1T8 : Behave.Runtime.Tree
 		init6 = true;
 		init7 = true;
 		init8 = true;
-		// Resources is initialised before base.Init and before any reflection binding, in that
+		// The runtime (Core) is initialised before base.Init and before any reflection binding, in that
 		// order.
-		Resources.Init();
+		Core.Init();
 		base.Init(agent);
 		// When reflectAgent is false, no handlers are bound here. Every node then falls back to
 		// agent.Tick and agent.Reset until the Set*Forward methods are called.
