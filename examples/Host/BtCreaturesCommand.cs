@@ -18,7 +18,7 @@ static class BtCreaturesCommand
 			Console.WriteLine("usage: bt creatures TREETYPE TICKS");
 			return;
 		}
-		CreatureAgent agent = new CreatureAgent();
+		CreatureAgent agent = new UnityEngine.GameObject("Creature").AddComponent<CreatureAgent>();
 		Tree tree = Library.InstantiateTree(type, agent);
 		if (tree == null)
 		{
