@@ -29,7 +29,7 @@ namespace RAIN.Animation
         return null;
       }
 
-      if (animparams.animationPlayRequest == AnimationPlayRequest.PLAY)
+      if (animparams.animationPlayRequest == AnimationPlayRequest.START)
       {
         // Layer and wrap mode are written to the state before playing so they apply to this play.
         gameObject.GetComponent<UnityEngine.Animation>()[animparams.animationState].layer = animparams.animationLayer;

@@ -189,7 +189,7 @@ namespace RAIN.Belief
             // unparenthesized operator chains; parentheses mark a node atomic and protect it.
             if (mExpressionType == ExpressionType.COMPLEX && !mIsAtomic && mExpr1 != null && mExpr2 != null && !mExpr2.mIsAtomic)
             {
-                if (mExpr2.mOperatorType == OperatorType.PLUS || mExpr2.mOperatorType == OperatorType.MINUS)
+                if (mExpr2.mOperatorType == OperatorType.PLUS || mExpr2.mOperatorType == OperatorType.MINUS || ((mOperatorType == OperatorType.TIMES || mOperatorType == OperatorType.DIVIDEDBY) && (mExpr2.mOperatorType == OperatorType.TIMES || mExpr2.mOperatorType == OperatorType.DIVIDEDBY)))
                 {
                     Expression expr1 = new Expression();
                     // The new left node takes the old left operand, this operator, and the right

@@ -115,9 +115,9 @@ namespace RAIN.Core
             if (_agent == null) _agent = new Agent(avatar, mind, _personality);
 
             // initialize the internal components
-            _agent.SetID(_coreid);
+            _agent.SetBrainBytes(RAIN.Core.Internal.AgentIdAssigner.Instance.EnsureUniqueId(this));
             // Runs after SetID so the components see the agent's identifier.
-            _agent.InitComponents();
+            _agent.CacheBrainScalars();
         }
 
         /// <summary>
@@ -194,10 +194,10 @@ namespace RAIN.Core
             if (_haveControlledBrain)
             {
                 // Update the behavior tree actions with callbacks
-                _agent.UpdateActions(Time.deltaTime);
+                _agent.Sense(); _agent.Act(Time.deltaTime);
 
                 // Update the structural properties based on the accrued delta
-                _agent.UpdateBrainFromActions(Time.deltaTime);
+                _agent.Think(Time.deltaTime);
 
                 if (_controller != null && _controller.enabled)
                 {

@@ -328,7 +328,7 @@ namespace RAIN.Path
             agent.actionContext.AddContextItem("__closeEnoughAngle", closeEnoughAngle);
             // A faceBeforeMoveAngle of 360 can never be exceeded, so the agent moves while turning
             // instead of first facing the target.
-            if (lookTarget == null || lookTarget.TargetType == TargetType.Disabled)
+            if (lookTarget == null || lookTarget.TargetType == MoveLookTargetEnum.NONE)
             {	// We can ignore the 'faceBeforeMoveAngle' when we have no look target.
                 agent.actionContext.AddContextItem("__faceBeforeMoveAngle", faceBeforeMoveAngle);
             }
@@ -767,7 +767,7 @@ namespace RAIN.Path
                 if (waypointFilename.Length > 0)
                 {
                     // Files are read relative to the Assets/AI/Resources/Navigation folder.
-                    waypointPathGraph = WaypointPathGraph.Load("Assets/AI/Resources/Navigation/" + waypointFilename);
+                    waypointPathGraph = WaypointPathGraph.Load("Assets/AI/Resources/Navigation/" + waypointFilename + ".bytes");
                 }
                 if (waypointPathGraph != null)
                 {
@@ -906,7 +906,6 @@ namespace RAIN.Path
             if (waypointCollection == null) return false;
 
             waypointPathGraph = WaypointPathGraph.Create(waypointCollection, false);
-            // The graph is saved with a .bytes extension, while the loaders use the name as given.
             waypointPathGraph.Save("Assets/AI/Resources/Navigation/"+waypointFilename+".bytes");
 
             return true;

@@ -43,20 +43,20 @@ namespace RAIN.GOB.GOBTree {
 		/// <summary>
 		/// Resets the score sum and the selected action.
 		/// </summary>
-		public override Action.ActionResult Start(Agent agent,float deltaTime) {
+		public override ActionResult Start(Agent agent,float deltaTime) {
 			// Start only clears the per-run state. Goal insistences are kept across runs.
 			_sumOfScores=0.0f;
 			_selectedAction=null;
-			return Action.ActionResult.SUCCESS;
+			return ActionResult.SUCCESS;
 		}
 		
 		/// <summary>
 		/// Evaluates the underlying GOB tree, choosing an action and running the behaviors of the selected action to completion -- or until one of the behaviors fails.
 		/// </summary>
-		public override Action.ActionResult Execute(Agent agent, float deltaTime) {
+		public override ActionResult Execute(Agent agent, float deltaTime) {
 			// Stays FAILURE when no action can be selected, so an empty or fully blocked tree
 			// reports failure.
-			Action.ActionResult status=Action.ActionResult.FAILURE;
+			ActionResult status=ActionResult.FAILURE;
 			
 			// Select an action if we need to.
 			if (_selectedAction==null) {
@@ -77,7 +77,7 @@ namespace RAIN.GOB.GOBTree {
 				// new one chosen, so goals are not rescored while it is running.
 				status=_selectedAction.Execute(agent,deltaTime);
 				// If it's no longer running -- stop it.
-				if (status!=Action.ActionResult.RUNNING) {
+				if (status!=ActionResult.RUNNING) {
 					// Clearing the selection makes the next Execute rescore goals and actions.
 					_selectedAction.Stop(agent,deltaTime);
 					_selectedAction=null;
@@ -91,12 +91,12 @@ namespace RAIN.GOB.GOBTree {
 		/// <summary>
 		/// Stops the active subaction (if it exists); doesn't clear the insistences
 		/// </summary>
-		public override Action.ActionResult Stop(Agent agent, float deltaTime) {
+		public override ActionResult Stop(Agent agent, float deltaTime) {
 			if (_selectedAction!=null)
 				_selectedAction.Stop(agent,deltaTime);
 			_sumOfScores=0.0f;
 			_selectedAction=null;
-			return Action.ActionResult.SUCCESS;
+			return ActionResult.SUCCESS;
 		}
 		
 		
