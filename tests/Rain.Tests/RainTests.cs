@@ -1,0 +1,136 @@
+using System.Linq;
+using System.IO;
+using UnityEngine;
+using Xunit;
+using RAIN.Action;
+using RAIN.Belief;
+using RAIN.BehaviorTrees;
+using RAIN.Core;
+using RAIN.Path;
+using RAIN.Primitives;
+using Result = RAIN.Action.Action.ActionResult;
+
+public class RainTests
+{
+    static ActionContext Context()
+    {
+        ActionContext context = new ActionContext();
+        context.AddContextItem<float>("health", 50f);
+        context.AddContextItem<float>("x", 3f);
+        context.AddContextItem<float>("speed", 2f);
+        return context;
+    }
+
+    [Fact]
+    public void AssignmentsUpdateTheContext()
+    {
+        ActionContext context = Context();
+        AssignmentExpressionParser.Parse("health -= x * 2").Evaluate(0.5f, 0f, 100f, context, context);
+        AssignmentExpressionParser.Parse("hp = t").Evaluate(0.5f, 0f, 100f, context, context);
+        AssignmentExpressionParser.Parse("5 = x").Evaluate(0.5f, 0f, 100f, context, context);
+        Assert.Equal(44f, context.GetContextItem<float>("health"));
+        Assert.Equal(0.5f, context.GetContextItem<float>("hp"));
+        Assert.Equal(3f, context.GetContextItem<float>("x"));
+    }
+
+    [Fact]
+    public void ConditionsCompareBothSides()
+    {
+        ActionContext context = Context();
+        Assert.True(ConditionalExpressionParser.Parse("x + 1 >= speed * 2").Evaluate(0.5f, context));
+        Assert.False(ConditionalExpressionParser.Parse("x < 3").Evaluate(0.5f, context));
+        Assert.False(ConditionalExpressionParser.Parse("x = 3").Evaluate(0.5f, context));
+    }
+
+    [Theory]
+    [InlineData("2 + 3 * 4", 14f)]
+    [InlineData("10 - 2 * 3 - 1", 3f)]
+    [InlineData("8 / 4 / 2", 1f)]
+    [InlineData("6 / 2 * 3", 9f)]
+    [InlineData("(1 + 2) * x", 9f)]
+    public void ArithmeticKeepsPrecedenceAndOrder(string text, float expected)
+    {
+        Assert.Equal(expected, ExpressionParser.Parse(text).Evaluate(0.5f, Context()));
+    }
+
+    [Theory]
+    [InlineData("1 + 2)")]
+    [InlineData("x y")]
+    [InlineData("-x")]
+    public void InvalidExpressionsEvaluateToNaN(string text)
+    {
+        Assert.True(float.IsNaN(ExpressionParser.Parse(text).Evaluate(0.5f, Context())));
+    }
+
+    static BTNode Say(string name, Result result)
+    {
+        return new BTActionNode(name, new DebugAction { returnValue = result });
+    }
+
+    static Result Tick(BTNode node, float deltaTime)
+    {
+        return node.Execute(null, deltaTime);
+    }
+
+    [Fact]
+    public void NodeKindsAnswerAsTheirRulesSay()
+    {
+        BTSelectorNode selector = new BTSelectorNode("selector");
+        selector.AddChild(Say("fails", Result.FAILURE));
+        selector.AddChild(Say("succeeds", Result.SUCCESS));
+        selector.SetActionContext(Context());
+        selector.Start(null, 0);
+        Assert.Equal(Result.SUCCESS, Tick(selector, 0));
+
+        BTSequencerNode sequencer = new BTSequencerNode("sequencer");
+        sequencer.AddChild(Say("succeeds", Result.SUCCESS));
+        sequencer.AddChild(Say("fails", Result.FAILURE));
+        sequencer.SetActionContext(Context());
+        sequencer.Start(null, 0);
+        Assert.Equal(Result.FAILURE, Tick(sequencer, 0));
+
+        BTTimerNode timer = new BTTimerNode("timer") { waitTime = 1f };
+        timer.SetActionContext(Context());
+        timer.Start(null, 0.5f);
+        Assert.Equal(new[] { Result.RUNNING, Result.RUNNING, Result.SUCCESS }, new[] { Tick(timer, 0.5f), Tick(timer, 0.5f), Tick(timer, 0.5f) });
+
+        BTConditionNode condition = new BTConditionNode("condition");
+        condition.SetExpression("health > 60");
+        condition.SetActionContext(Context());
+        Assert.Equal(Result.FAILURE, Tick(condition, 0));
+    }
+
+    [Fact]
+    public void LoaderReadsTheGuardTree()
+    {
+        BTNode root = BTLoader.Load(Path.Combine(System.AppContext.BaseDirectory, "Resources/BehaviorTrees/guard.xml"), "root", new ActionContext());
+        Assert.IsType<BTSelectorNode>(root);
+        Assert.Equal("root", root.actionName);
+    }
+
+    [Fact]
+    public void LoaderRefusesAnUnknownNodeType()
+    {
+        string file = Path.GetTempFileName();
+        File.WriteAllText(file, "<behaviortree><node type=\"selector\" name=\"root\"><node type=\"dance\" /></node></behaviortree>");
+        Assert.Null(BTLoader.Load(file, "root", new ActionContext()));
+        File.Delete(file);
+    }
+
+    [Fact]
+    public void PathSearchFollowsTheGraphEdges()
+    {
+        WaypointPathGraph graph;
+        using (Stream stream = File.OpenRead(Path.Combine(System.AppContext.BaseDirectory, "Resources/Navigation/guard.bytes")))
+            graph = new WaypointPathGraph(new BinaryReader(stream));
+        Agent agent = new Agent(null, null, null);
+        Kinematic target = new Kinematic();
+        target.Position = new Vector3(4, 0, 5);
+        FindPathToTarget search = new FindPathToTarget { pathGraph = graph, pathTarget = target, maxIterationsPerFrame = 1 };
+        search.Start(agent, 0);
+        Assert.Equal(Result.RUNNING, search.Execute(agent, 0));
+        while (search.Execute(agent, 0) == Result.RUNNING) { }
+        Assert.Equal(new[] { 0, 1, 2, -1 }, new[] { 0, 1, 2, 3 }.Select(search.foundPath.GetGraphNodeIndexOfWaypoint));
+        Assert.Equal(9f, search.foundPath.GetLength(), 3);
+    }
+}
