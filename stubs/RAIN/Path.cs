@@ -385,7 +385,8 @@ namespace RAIN.Path
 
     /// <summary>
     /// Steers the agent along "__pathToTarget": turns first when the next point is more than
-    /// "__faceBeforeMoveAngle" away, and arrives within "__closeEnoughDistance" of its end.
+    /// "__faceBeforeMoveAngle" away, and arrives within "__closeEnoughDistance" of its end
+    /// without overshooting it in one frame.
     /// </summary>
     public class WaypointPathFollower : RAIN.Action.Action
     {
@@ -419,7 +420,7 @@ namespace RAIN.Path
             Vector3 velocity = Vector3.zero;
             if (Mathf.Abs(angles.y) <= faceBeforeMoveAngle)
             {
-                velocity = new SB_Arrive(0f, 0f, atEnd ? closeEnoughDistance : 0f).Steer(agent.Kinematic, target).Velocity;
+                velocity = new SB_Arrive(atEnd ? deltaTime : 0f, 0f, atEnd ? closeEnoughDistance : 0f).Steer(agent.Kinematic, target).Velocity;
             }
             agent.Kinematic.AddVelocity(new Vector3(velocity.x, 0, velocity.z), new Vector3(0, face.AngularVelocity.y, 0), false);
 

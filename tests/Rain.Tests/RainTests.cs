@@ -134,3 +134,27 @@ public class RainTests
         Assert.Equal(9f, search.foundPath.GetLength(), 3);
     }
 }
+
+public class RainAgentJobTests
+{
+    [Fact]
+    public void AgentFromTheRAINAgentLifecycleReachesItsTarget()
+    {
+        EngineLoop.Reset();
+        GameObject avatar = new GameObject("Walker");
+        avatar.SetActive(false);
+        avatar.AddComponent<RAIN.Motion.AIKinematicController>();
+        RAINAgent agent = avatar.AddComponent<RAINAgent>();
+        agent.avatar = avatar;
+        agent.maxSpeed = 2;
+        GameObject mind = new GameObject("Mind");
+        mind.transform.parent = avatar.transform;
+        agent.mind = mind.AddComponent<RAIN.Minds.SimpleMind>();
+        GameObject paths = new GameObject("Path Manager");
+        paths.transform.parent = avatar.transform;
+        paths.AddComponent<RAINPathManager>().moveTarget.VectorTarget = new Vector3(3, 0, 4);
+        avatar.SetActive(true);
+        for (int frame = 0; frame < 90; frame++) EngineLoop.RunFrame(1f / 30f);
+        Assert.True((avatar.transform.position - new Vector3(3, 0, 4)).magnitude <= 0.1f);
+    }
+}
