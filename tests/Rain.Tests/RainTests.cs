@@ -72,22 +72,20 @@ public class RainTests
         return node.Execute(null, deltaTime);
     }
 
+    static Result Composite(BTNode node, Result first, Result second)
+    {
+        node.AddChild(Say("first", first));
+        node.AddChild(Say("second", second));
+        node.SetActionContext(Context());
+        node.Start(null, 0);
+        return Tick(node, 0);
+    }
+
     [Fact]
     public void NodeKindsAnswerAsTheirRulesSay()
     {
-        BTSelectorNode selector = new BTSelectorNode("selector");
-        selector.AddChild(Say("fails", Result.FAILURE));
-        selector.AddChild(Say("succeeds", Result.SUCCESS));
-        selector.SetActionContext(Context());
-        selector.Start(null, 0);
-        Assert.Equal(Result.SUCCESS, Tick(selector, 0));
-
-        BTSequencerNode sequencer = new BTSequencerNode("sequencer");
-        sequencer.AddChild(Say("succeeds", Result.SUCCESS));
-        sequencer.AddChild(Say("fails", Result.FAILURE));
-        sequencer.SetActionContext(Context());
-        sequencer.Start(null, 0);
-        Assert.Equal(Result.FAILURE, Tick(sequencer, 0));
+        Assert.Equal(Result.SUCCESS, Composite(new BTSelectorNode("selector"), Result.FAILURE, Result.SUCCESS));
+        Assert.Equal(Result.FAILURE, Composite(new BTSequencerNode("sequencer"), Result.SUCCESS, Result.FAILURE));
 
         BTTimerNode timer = new BTTimerNode("timer") { waitTime = 1f };
         timer.SetActionContext(Context());
