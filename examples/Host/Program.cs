@@ -56,6 +56,7 @@ namespace Host
 					case "type": TypeText(Find(words[1]), rest.Substring(words[1].Length).Trim()); break;
 					case "button": Input.SetButton(words[1], words[2] == "down"); break;
 					case "key": Input.SetKey((KeyCode)Enum.Parse(typeof(KeyCode), words[1], true), words[2] == "down"); break;
+					case "touch": Touch(words); break;
 					case "send": Send(Find(words[1]), words[2], words.Length > 3 ? string.Join(" ", words.Skip(3)) : null); break;
 					case "load": EngineLoop.LoadScene(words[1]); break;
 					case "screen": Screen(output); break;
@@ -74,6 +75,15 @@ namespace Host
 				output.WriteLine("Error: " + e.Message);
 			}
 			return true;
+		}
+
+		/// <summary>`touch X Y DX DY`: one finger moving on the screen, until `touch up`.</summary>
+		static void Touch(string[] words)
+		{
+			Input.touches.Clear();
+			if (words[1] == "up") return;
+			float[] v = words.Skip(1).Take(4).Select(w => float.Parse(w, System.Globalization.CultureInfo.InvariantCulture)).ToArray();
+			Input.touches.Add(new UnityEngine.Touch { position = new Vector2(v[0], v[1]), deltaPosition = new Vector2(v[2], v[3]), phase = TouchPhase.Moved });
 		}
 
 		/// <summary>The active object at a path of names from a root, such as UI/Title/Main/Play.</summary>
