@@ -148,10 +148,20 @@ public static partial class PlayingMobile
 		collector.Collect("Dirt", 0, 32);
 
 		// Play-scene features add their objects here, each from its own PlayingMobile.<Area>.cs.
-		BuildFeatures(settings, collector, router, hud);
+		BuildAchievements(settings, collector, router, hud);
+		BuildQuests(settings, collector, router, hud);
+		BuildStore(settings, collector, router, hud);
+		BuildVehicles(settings, collector, router, hud);
+		BuildBuilding(settings, collector, router, hud);
+		BuildCombat(settings, collector, router, hud);
 	}
 
-	static partial void BuildFeatures(Inventory settings, InventoryCollector collector, EventFallthrough router, GameObject hud);
+	static partial void BuildAchievements(Inventory settings, InventoryCollector collector, EventFallthrough router, GameObject hud);
+	static partial void BuildQuests(Inventory settings, InventoryCollector collector, EventFallthrough router, GameObject hud);
+	static partial void BuildStore(Inventory settings, InventoryCollector collector, EventFallthrough router, GameObject hud);
+	static partial void BuildVehicles(Inventory settings, InventoryCollector collector, EventFallthrough router, GameObject hud);
+	static partial void BuildBuilding(Inventory settings, InventoryCollector collector, EventFallthrough router, GameObject hud);
+	static partial void BuildCombat(Inventory settings, InventoryCollector collector, EventFallthrough router, GameObject hud);
 
 	static GameObject Child(GameObject parent, string name)
 	{
