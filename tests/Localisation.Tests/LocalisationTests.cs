@@ -3,6 +3,7 @@ using System.Globalization;
 using System.IO;
 using System.Reflection;
 using com.quavarex.i18n;
+using Host;
 using UnityEngine;
 using Xunit;
 
@@ -17,6 +18,7 @@ public class LocalisationTests : IDisposable
 	public LocalisationTests()
 	{
 		Application.persistentDataPath = Path.Combine(Path.GetTempPath(), "loc-tests-" + Guid.NewGuid());
+		EngineLoop.Reset();
 		foreach (string f in new[] { "entries", "_currentLanguage" })
 		{
 			FieldInfo field = typeof(BaseTranslation).GetField(f, BindingFlags.NonPublic | BindingFlags.Static);
@@ -28,16 +30,35 @@ public class LocalisationTests : IDisposable
 	public void Dispose()
 	{
 		Console.SetOut(stdout);
+		EngineLoop.Reset();
 		CultureInfo.CurrentUICulture = culture;
 	}
 
 	[Fact]
-	public void TranslatesThroughTInTheLanguageOfThePreference()
+	public void MenuShowsTheSheetsTranslationThroughT()
 	{
 		PlayerPrefs.SetString("Language", "DE");
-		Assert.Equal("Alles zuruecksetzen?\n\nDas kann nicht rueckgaengig gemacht werden!!!", T.UI(Reset));
+		Program.RegisterScenes();
+		EngineLoop.LoadScene("Menu");
+		var screen = new StringWriter();
+		foreach (string line in new[] { "frames 1", "click UI/Title/Main/Settings", "click UI/Settings/Reset", "screen" })
+			Commands.Run(line, screen);
+		Assert.Contains("[UI/Question/Text] Alles zuruecksetzen? /  / Das kann nicht rueckgaengig gemacht werden!!!", screen.ToString());
 		Assert.Equal(LanguageCode.DE, T.currentLanguage);
 		Assert.Equal("Not in the sheet", T.UI("Not in the sheet"));
+	}
+
+	[Fact]
+	public void NpcGetsANameFromTheXml()
+	{
+		var npc = new GameObject("Npc");
+		npc.SetActive(false);
+		var names = npc.AddComponent<NPCNames>();
+		names.nameList = (TextAsset)Resources.Load("NPCNames", typeof(TextAsset));
+		names.nameLable = npc.AddComponent<UILabel>();
+		names.firstName = "Villager";
+		npc.SetActive(true);
+		Assert.Matches("^Villager (Abel|Bram|Cora|Dunstan|Edda|Fenn|Greta|Hob)$", names.nameLable.text);
 	}
 
 	[Fact]
