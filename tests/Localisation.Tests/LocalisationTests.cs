@@ -14,10 +14,11 @@ public class LocalisationTests : IDisposable
 	readonly StringWriter log = new StringWriter();
 	readonly TextWriter stdout = Console.Out;
 	readonly CultureInfo culture = CultureInfo.CurrentUICulture;
+	readonly string data = Path.Combine(Path.GetTempPath(), "loc-tests-" + Guid.NewGuid().ToString("N"));
 
 	public LocalisationTests()
 	{
-		Application.persistentDataPath = Path.Combine(Path.GetTempPath(), "loc-tests-" + Guid.NewGuid());
+		Application.persistentDataPath = data;
 		EngineLoop.Reset();
 		foreach (string f in new[] { "entries", "_currentLanguage" })
 		{
@@ -32,6 +33,8 @@ public class LocalisationTests : IDisposable
 		Console.SetOut(stdout);
 		EngineLoop.Reset();
 		CultureInfo.CurrentUICulture = culture;
+		if (Directory.Exists(data))
+			Directory.Delete(data, true);
 	}
 
 	[Fact]
