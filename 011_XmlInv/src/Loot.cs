@@ -59,4 +59,14 @@ public class LootDrop
 	public GameObject prefab;
 	public float probability;
 	public int count = 1;
+
+	/// <summary>Drops the loot there at its chance; true when it dropped.</summary>
+	public bool AttemptDrop(Vector3 position, Quaternion rotation)
+	{
+		if (prefab == null || UnityEngine.Random.value >= probability)
+			return false;
+		var drop = (GameObject)UnityEngine.Object.Instantiate(prefab, position, rotation);
+		drop.SendMessage("SetCount", count, SendMessageOptions.DontRequireReceiver);
+		return true;
+	}
 }
