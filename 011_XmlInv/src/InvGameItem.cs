@@ -21,7 +21,8 @@ public class InvGameItem
 
 	public string name { get { return baseItem.name; } }
 	public string itemName { get { return baseItem.name; } }
-	public int stackCount { get { return baseItem.maxStack; } }
+	/// <summary>How many items the stack holds, as the store and the gifts show it.</summary>
+	public int stackCount { get { return count; } }
 	public UIAtlas iconAtlas { get { return baseItem.iconAtlas; } }
 	public string iconName { get { return baseItem.iconName ?? baseItem.name; } }
 	public Color color { get { return baseItem.color; } }

@@ -71,8 +71,8 @@ public class InventoryCollector : MonoBehaviour
 		foreach (ItemSlot slot in Slots()) {
 			if (left == 0)
 				break;
-			if (slot.item != null && slot.item.baseItem == item.baseItem && slot.item.data == item.data && slot.item.count < item.stackCount) {
-				int add = Mathf.Min(left, item.stackCount - slot.item.count);
+			if (slot.item != null && slot.item.baseItem == item.baseItem && slot.item.data == item.data && slot.item.count < item.baseItem.maxStack) {
+				int add = Mathf.Min(left, item.baseItem.maxStack - slot.item.count);
 				slot.item.count += add;
 				left -= add;
 				slot.Changed();
@@ -83,7 +83,7 @@ public class InventoryCollector : MonoBehaviour
 				break;
 			if (slot.item == null) {
 				InvGameItem stack = item.Clone();
-				stack.count = Mathf.Min(left, item.stackCount);
+				stack.count = Mathf.Min(left, item.baseItem.maxStack);
 				left -= stack.count;
 				slot.item = stack;
 			}

@@ -79,7 +79,7 @@ public class UIItemSlot : MonoBehaviour
 			return;
 		InvGameItem here = observedItem;
 		if (here != null && here.baseItem == mDraggedItem.baseItem && here.data == mDraggedItem.data) {
-			int add = Mathf.Min(mDraggedItem.count, here.stackCount - here.count);
+			int add = Mathf.Min(mDraggedItem.count, here.baseItem.maxStack - here.count);
 			here.count += add;
 			mDraggedItem.count -= add;
 			storage[slot].Changed();
