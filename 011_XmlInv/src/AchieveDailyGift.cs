@@ -8,7 +8,7 @@ public class AchieveDailyGift : AchieveOption
 {
   private int count;
 
-  public AchieveDailyGift(AchieveXml.DailyGift xml, Achievement achieve) : base(achieve)
+  public AchieveDailyGift(AchieveXml.Daily xml, Achievement achieve) : base(achieve)
   {
     count = xml.count;
   }

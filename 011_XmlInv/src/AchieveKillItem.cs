@@ -41,12 +41,13 @@ public class AchieveKillItem : AchieveKill
 	void OnKilled(byte mob, InvBaseItem hitBy)
 	{
 		string killName;
-		// Kills without a weapon are ignored here, so the Hand branch below never matches.
+		// Kills without a weapon count for the Hand.
 		if (hitBy == null)
 		{
-			return;
+			killName = "Hand";
 		}
-		killName = hitBy.name;
+		else
+			killName = hitBy.name;
 		// Any arrow kill counts as a kill with the Bow.
 		if (killName.Contains("Arrow"))
 		{

@@ -93,7 +93,7 @@ public class AchieveXml
 
 		public override AchieveOption Create(global::Achievement achieve)
 		{
-			return new AchieveDaily(this, achieve);
+			return new AchieveDailyGift(this, achieve);
 		}
 	}
 

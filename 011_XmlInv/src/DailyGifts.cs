@@ -101,7 +101,7 @@ public class DailyGifts : MonoBehaviour
       giftDate = Helper.DeserializeDate(playerData);
       giftDay = playerData >> 21;
       giftIndex = PlayerPrefs.GetInt(GIFT_ITEM_KEY, -1);
-      if (hasReceivedGift)
+      if (giftIndex != -1 && hasReceivedGift)
       {
         // If the last gift was received two or more days ago, the streak resets.
         if ((DateTime.Now - giftDate).TotalDays >= 2)
@@ -134,9 +134,8 @@ public class DailyGifts : MonoBehaviour
     for (int i = 0; i < GIFT_DAYS; i++)
     {
       DailyGift day = dailyGifts[i];
-      // Range with ints excludes the upper bound, so the last item in each day's list is never
-      // picked. Lists larger than 32 items do not fit in 5 bits.
-      int n = UnityEngine.Random.Range(0, day.gifts.Count - 1);
+      // Range with ints excludes the upper bound. Lists larger than 32 items do not fit in 5 bits.
+      int n = UnityEngine.Random.Range(0, day.gifts.Count);
       giftIndex |= (n << i * 5);
     }
   }

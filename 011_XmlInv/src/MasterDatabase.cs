@@ -12,6 +12,9 @@ public class MasterDatabase : MonoBehaviour
 	/// <summary>A creature of the given MOBTypes id was killed, by the given item (null: no weapon).</summary>
 	public event Action<byte, InvBaseItem> OnKilledEvent;
 
+	/// <summary>A block was broken, with the given tool (null: by hand).</summary>
+	public event Action<Block, InvBaseItem> OnBrokenEvent;
+
 	public IWorld world { get { return terrain.world; } }
 
 	void Awake()
@@ -25,5 +28,11 @@ public class MasterDatabase : MonoBehaviour
 	{
 		if (OnKilledEvent != null)
 			OnKilledEvent(mob, weapon);
+	}
+
+	public void Broke(Block block, InvBaseItem tool)
+	{
+		if (OnBrokenEvent != null)
+			OnBrokenEvent(block, tool);
 	}
 }

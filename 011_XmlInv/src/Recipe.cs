@@ -1,0 +1,15 @@
+using UnityEngine;
+
+/// <summary>
+/// A crafting recipe (an object under its RecipeManager, named after it) and what it makes.
+/// </summary>
+public class Recipe : MonoBehaviour
+{
+	public InvDatabase.GameItem result;
+
+	public void Unlock()
+	{
+		CharPrefs.Current().SetInt("Recipe: " + name, 1);
+		CharPrefs.Current().Save();
+	}
+}
