@@ -10,9 +10,11 @@ public class StoreTests
 {
 	static InventoryCollector Load()
 	{
+		string data = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "storetests-" + Guid.NewGuid());
+		Application.persistentDataPath = data;
 		PlayerPrefs.DeleteAll();
 		EngineLoop.Reset();
-		TerrainLoader.GlobalPersistence = new WorldPersistence(System.IO.Path.Combine(System.IO.Path.GetTempPath(), "storetests-" + Guid.NewGuid()));
+		TerrainLoader.GlobalPersistence = new WorldPersistence(data);
 		EngineLoop.RegisterScene("PlayingMobile", PlayingMobile.Build);
 		EngineLoop.LoadScene("PlayingMobile");
 		EngineLoop.RunFrame();
