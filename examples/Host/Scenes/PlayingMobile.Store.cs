@@ -9,7 +9,7 @@ using UnityEngine.Purchasing;
 /// </summary>
 public static partial class PlayingMobile
 {
-	static void BuildStore(Inventory settings, InventoryCollector collector, GameObject hud)
+	static partial void BuildStore(Inventory settings, InventoryCollector collector, EventFallthrough router, GameObject hud)
 	{
 		// Managers: split tests, the platform store (its catalogue is the store console's) and the services' ids.
 		new GameObject("ABTesting").AddComponent<ABTestingManager>();

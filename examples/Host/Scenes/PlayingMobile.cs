@@ -147,8 +147,6 @@ public static partial class PlayingMobile
 		collector.Collect("Bait", 0, 10);
 		collector.Collect("Dirt", 0, 32);
 
-		BuildStore(settings, collector, hud);
-
 		// Play-scene features add their objects here, each from its own PlayingMobile.<Area>.cs.
 		BuildAchievements(settings, collector, router, hud);
 		BuildQuests(settings, collector, router, hud);
