@@ -94,6 +94,7 @@ public class AchievementManager : MonoBehaviour
 		foreach (Achievement achieve in achievements[cat])
 		{
 			GameObject row = Instantiate(achievementPrefab) as GameObject;
+			row.name = achieve.title;
 			row.transform.parent = contents.transform;
 			row.transform.localScale = Vector3.one;
 			row.GetComponent<AchievementDisplay>().achieve = achieve;

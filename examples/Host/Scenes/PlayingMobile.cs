@@ -149,9 +149,11 @@ public static partial class PlayingMobile
 
 		// Play-scene features add their objects here, each from its own PlayingMobile.<Area>.cs.
 		BuildFeatures(settings, collector, router, hud);
+		BuildAchievements(settings, collector, playerGo, hud);
 	}
 
 	static partial void BuildFeatures(Inventory settings, InventoryCollector collector, EventFallthrough router, GameObject hud);
+	static partial void BuildAchievements(Inventory settings, InventoryCollector collector, GameObject player, GameObject hud);
 
 	static GameObject Child(GameObject parent, string name)
 	{
