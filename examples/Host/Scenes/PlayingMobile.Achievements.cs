@@ -25,7 +25,7 @@ public static partial class PlayingMobile
 		var giftWindow = new GameObject("DailyGiftWindow");
 		settings.dailyDiamondsWindow = giftWindow;
 		settings.windows.Add(giftWindow);
-		string[] dayItems = { "Apple", "Bread", "Arrow", "Fireworks", "Bow" };
+		string[] dayItems = { "Apple", "Bread", "Arrow", "Fireworks", "Torch" };
 		for (int i = 0; i < 5; i++)
 		{
 			var row = Child(giftWindow, "Day" + (i + 1));
