@@ -148,7 +148,7 @@ public static partial class PlayingMobile
 		collector.Collect("Dirt", 0, 32);
 
 		// Play-scene features add their objects here, each from its own PlayingMobile.<Area>.cs.
-		BuildAchievements(settings, collector, router, hud);
+		BuildAchievements(settings, collector, playerGo, hud);
 		BuildQuests(settings, collector, router, hud);
 		BuildStore(settings, collector, router, hud);
 		BuildVehicles(settings, collector, router, hud);
@@ -156,7 +156,7 @@ public static partial class PlayingMobile
 		BuildCombat(settings, collector, router, hud);
 	}
 
-	static partial void BuildAchievements(Inventory settings, InventoryCollector collector, EventFallthrough router, GameObject hud);
+	static partial void BuildAchievements(Inventory settings, InventoryCollector collector, GameObject player, GameObject hud);
 	static partial void BuildQuests(Inventory settings, InventoryCollector collector, EventFallthrough router, GameObject hud);
 	static partial void BuildStore(Inventory settings, InventoryCollector collector, EventFallthrough router, GameObject hud);
 	static partial void BuildVehicles(Inventory settings, InventoryCollector collector, EventFallthrough router, GameObject hud);
