@@ -1,17 +1,18 @@
 using UnityEngine;
 
-/// <summary>The bow tool: each shot spends an "Arrow" and throws the arrow object forward.</summary>
+/// <summary>The bow tool: each shot spends one ammo item ("Arrow" unless set) and throws the arrow object forward.</summary>
 public partial class Bow : MonoBehaviour
 {
 	public GameObject arrowPrefab;
 	public float speed = 20f;
 	public InventoryCollector collector;
+	public string ammo = "Arrow";
 
 	public void Shoot()
 	{
-		if (arrowPrefab == null || collector == null || collector.Count("Arrow", 0) == 0)
+		if (arrowPrefab == null || collector == null || collector.Count(ammo, 0) == 0)
 			return;
-		collector.Consume("Arrow", 0, 1);
+		collector.Consume(ammo, 0, 1);
 		GameObject arrow = (GameObject)Instantiate(arrowPrefab, transform.position, transform.rotation);
 		ItemMotor motor = arrow.GetComponent<ItemMotor>();
 		if (motor != null)

@@ -78,8 +78,8 @@ public class FireworksLuncher : MonoBehaviour {
         while (true)
         {
             yield return new WaitForSeconds(.1f);
-            // Every 0.1 s after all three launch, the rockets are unparented so they survive the
-            // launcher, and the launcher's voxel is set to an empty block.
+            // Once all three are away, the rockets are unparented so they survive the launcher, and
+            // the launcher's voxel is set to an empty block, once.
             if(firstLaunched && secondLaunched && thirdLaunched)
             {
                 if(rocket1 != null)
@@ -95,6 +95,7 @@ public class FireworksLuncher : MonoBehaviour {
                     rocket3.transform.parent = null;
                 }
                 MasterDatabase.instance.world[Current(transform.position)] = new Block(BlockTypes.None);
+                yield break;
             }
         }
     }

@@ -18,6 +18,8 @@ public class ItemMotor : MonoBehaviour
 
 	void FixedUpdate()
 	{
+		if (joinedObject != null)
+			transform.position = joinedObject.transform.position;
 		if (joinedObject != null || TerrainLoader.instance == null)
 			return;
 		IWorld world = TerrainLoader.instance.world;
