@@ -40,3 +40,11 @@ namespace UnityEngine
         }
     }
 }
+
+namespace UnityEngine
+{
+    public partial struct Color32
+    {
+        public override string ToString() { return "RGBA(" + r + ", " + g + ", " + b + ", " + a + ")"; }
+    }
+}
