@@ -292,7 +292,7 @@ public class FishRodInput : Use
     }
 
     /// <summary>
-    /// Rolls 0..99 against chance, so a chance of 50 gives 51 successes in 100. On success the
+    /// Rolls 0..99 against chance, so a chance of 50 gives 50 successes in 100. On success the
     /// biting creature is despawned and its fishingLoot given, then at most one entry of the loot
     /// table drops.
     /// </summary>
@@ -300,7 +300,7 @@ public class FishRodInput : Use
     {
         int chanceRandom = Random.Range(0, 100);
 
-        if (chanceRandom <= chance)
+        if (chanceRandom < chance)
         {
             // lastAttackedHealth is only set by Bite, so this relies on a bite having happened
             // while the float was bouncing.
@@ -318,7 +318,7 @@ public class FishRodInput : Use
             }
         }
 
-        else if (chanceRandom > chance)
+        else if (chanceRandom >= chance)
         {
             return;
         }

@@ -52,6 +52,7 @@ public static partial class PlayingMobile
 		var fireSound = fireGo.AddComponent<FireSoundLight>();
 		fireSound.soundsSource = fireGo.AddComponent<AudioSource>();
 		fireSound.soundsSource.clip = new AudioClip { name = "FireLoop" };
+		fireSound.soundsSource.loop = true;
 		fireSound.MinLight = new Color32(128, 64, 0, 255);
 
 		// Pond with a fish that bites the hook; a fish on dry land.
@@ -207,7 +208,7 @@ public static partial class PlayingMobile
 			IWorld world = TerrainLoader.instance.world;
 			world[0, 4, 8] = new Block(BlockTypes.Planks);
 			world[4, 5, 4] = new Block(BlockTypes.Wood);
-			world[-4, 5, 3] = new Block(BlockTypes.Wood);
+			world[-4, 5, 2] = new Block(BlockTypes.Wood);
 			world[2, 4, 6] = new Block(BlockTypes.FireworksLuncher);
 			world[-2, 4, 6] = new Block(BlockTypes.Fire, 0, new BlockLight(15, 8, 2));
 			for (int x = -1; x <= 1; x++)
@@ -294,7 +295,7 @@ public static partial class PlayingMobile
 				+ ", fire sound " + (fire.soundPlaying ? "on " : "off ") + fire.soundsSource.volume.ToString("0.00");
 			IWorld world = TerrainLoader.instance.world;
 			blocks.text = "Blocks: bow target " + world[0, 4, 8].type.name + ", poison target " + world[4, 5, 4].type.name
-				+ ", torch target " + world[-4, 5, 3].type.name + ", launcher " + world[2, 4, 6].type.name;
+				+ ", torch target " + world[-4, 5, 2].type.name + ", launcher " + world[2, 4, 6].type.name;
 		}
 	}
 }
