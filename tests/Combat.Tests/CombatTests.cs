@@ -34,9 +34,14 @@ public class CombatTests
 
 	static GameObject Find(string path) { return GameObject.Find(path); }
 
-	static void Select(int slot)
+	/// <summary>Holds the hotbar slot with the named item.</summary>
+	public static void Select(string item)
 	{
-		Find("Inventory").GetComponent<InvEquipment>().Select(slot);
+		var equipment = GameObject.Find("Inventory").GetComponent<InvEquipment>();
+		int slot = 0;
+		while (equipment.hotbar[slot].item == null || equipment.hotbar[slot].item.name != item)
+			slot++;
+		equipment.Select(slot);
 		EngineLoop.RunFrame();
 	}
 
@@ -46,7 +51,7 @@ public class CombatTests
 		LoadScene();
 		var pig = Find("Combat/Pig").GetComponent<Health>();
 		var probe = pig.gameObject.AddComponent<OnFireProbe>();
-		Select(3);
+		Select("Bow");
 		Click();
 		EngineLoop.RunSeconds(1f);
 		Assert.Equal(5f, pig.health);
@@ -85,7 +90,7 @@ public class CombatTests
 		var probe = pig.AddComponent<OnFireProbe>();
 		pig.transform.position = new Vector3(0.5f, 5f, 20f);
 		world[0, 4, 8] = new Block(BlockTypes.Stone);
-		Select(3);
+		Select("Bow");
 		Click();
 		EngineLoop.RunSeconds(4f);
 		Assert.Equal(10f, pig.GetComponent<Health>().health);

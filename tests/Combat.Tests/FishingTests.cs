@@ -15,7 +15,7 @@ public class FishingTests
 		EngineLoop.RegisterScene("PlayingMobile", PlayingMobile.Build);
 		EngineLoop.LoadScene("PlayingMobile");
 		EngineLoop.RunFrame();
-		GameObject.Find("Inventory").GetComponent<InvEquipment>().Select(5);
+		CombatTests.Select("Fishing Rod");
 		EngineLoop.RunSeconds(1.1f);
 	}
 

@@ -10,7 +10,7 @@ using Blocksters.Terrain.chunk;
 /// </summary>
 public static partial class PlayingMobile
 {
-	static partial void BuildFeatures(Inventory settings, InventoryCollector collector, EventFallthrough router, GameObject hud)
+	static partial void BuildCombat(Inventory settings, InventoryCollector collector, EventFallthrough router, GameObject hud)
 	{
 		var root = new GameObject("Combat");
 		root.AddComponent<CombatBlocks>();
