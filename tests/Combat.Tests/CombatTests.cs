@@ -15,7 +15,7 @@ public class CombatTests
 
 	static IWorld world { get { return TerrainLoader.instance.world; } }
 
-	static void LoadScene()
+	public static void LoadScene()
 	{
 		EngineLoop.Reset();
 		TerrainLoader.GlobalPersistence = new WorldPersistence(System.IO.Path.Combine(System.IO.Path.GetTempPath(), "combattests-" + System.Guid.NewGuid()));
@@ -24,7 +24,7 @@ public class CombatTests
 		EngineLoop.RunFrame();
 	}
 
-	static void Click()
+	public static void Click()
 	{
 		Input.SetButton("Fire1", true);
 		EngineLoop.RunFrame();

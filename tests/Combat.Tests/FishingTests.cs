@@ -10,21 +10,9 @@ public class FishingTests
 
 	static void LoadWithRod()
 	{
-		EngineLoop.Reset();
-		TerrainLoader.GlobalPersistence = new WorldPersistence(System.IO.Path.Combine(System.IO.Path.GetTempPath(), "fishingtests-" + System.Guid.NewGuid()));
-		EngineLoop.RegisterScene("PlayingMobile", PlayingMobile.Build);
-		EngineLoop.LoadScene("PlayingMobile");
-		EngineLoop.RunFrame();
+		CombatTests.LoadScene();
 		CombatTests.Select("Fishing Rod");
 		EngineLoop.RunSeconds(1.1f);
-	}
-
-	static void Click()
-	{
-		Input.SetButton("Fire1", true);
-		EngineLoop.RunFrame();
-		Input.SetButton("Fire1", false);
-		EngineLoop.RunFrame();
 	}
 
 	static bool BiteWindow()
@@ -38,7 +26,7 @@ public class FishingTests
 	public void ThrowTakesBaitAndARodUseAndReelingInDuringTheBiteCatchesTheFish()
 	{
 		LoadWithRod();
-		Click();
+		CombatTests.Click();
 		EngineLoop.RunSeconds(1f);
 		Assert.Equal(9, collector.Count("Bait", 0));
 		Assert.Equal(49, RodUses());
@@ -48,7 +36,7 @@ public class FishingTests
 		Assert.True(BiteWindow());
 		Assert.True(rod.displayValues.biteBackHpDisplay.activeSelf);
 		Assert.Equal(9f, rod.curBiteHealth);
-		Click();
+		CombatTests.Click();
 		Assert.Equal(1, collector.Count("Fish", 0));
 		Assert.True(GameObject.Find("Combat/Fish") == null);
 		Assert.Null(Object.FindObjectOfType<Float>());
@@ -59,9 +47,9 @@ public class FishingTests
 	public void ReelingInOutsideTheBiteWindowCatchesNothing()
 	{
 		LoadWithRod();
-		Click();
+		CombatTests.Click();
 		EngineLoop.RunSeconds(1f);
-		Click();
+		CombatTests.Click();
 		Assert.Equal(0, collector.Count("Fish", 0));
 		Assert.Null(Object.FindObjectOfType<Float>());
 		Assert.NotNull(GameObject.Find("Combat/Fish"));
@@ -72,7 +60,7 @@ public class FishingTests
 	{
 		LoadWithRod();
 		collector.Consume("Bait", 0, 10);
-		Click();
+		CombatTests.Click();
 		EngineLoop.RunSeconds(1f);
 		Assert.Null(Object.FindObjectOfType<Float>());
 		Assert.Equal(50, RodUses());
@@ -83,7 +71,7 @@ public class FishingTests
 	{
 		LoadWithRod();
 		rod.chance = 0;
-		Click();
+		CombatTests.Click();
 		EngineLoop.RunSeconds(3.1f);
 		Assert.True(BiteWindow());
 		EngineLoop.RunSeconds(3f);
@@ -93,7 +81,7 @@ public class FishingTests
 		MethodInfo dropLoot = typeof(FishRodInput).GetMethod("DropLoot", BindingFlags.Instance | BindingFlags.NonPublic);
 		for (int i = 0; i < 500; i++)
 			dropLoot.Invoke(rod, null);
-		Click();
+		CombatTests.Click();
 		Assert.Equal(0, collector.Count("Fish", 0));
 		Assert.NotNull(GameObject.Find("Combat/Fish"));
 	}
