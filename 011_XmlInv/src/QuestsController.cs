@@ -70,8 +70,9 @@ public class QuestsController : MonoBehaviour {
 		questButtonObj.collider.enabled = false;
 		Instantiate(completeQuestEffect,new Vector3(player.transform.position.x, player.transform.position.y, player.transform.position.z), transform.rotation);
 		// The increment comes after StartCoroutine. The coroutine runs to its first yield at once,
-		// so the label shows the finished quest's index.
+		// so the label shows the finished quest's index. The new index is kept for the next start.
 		curQuest++;
+		CharPrefs.Current().SetInt("Current Quest", curQuest);
 	}
 
 	public GameObject completeQuestEffect;

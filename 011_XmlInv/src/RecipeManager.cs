@@ -9,4 +9,10 @@ public class RecipeManager : MonoBehaviour
 	public virtual void Awake()
 	{
 	}
+
+	/// <summary>The recipe of the name, or null.</summary>
+	public Recipe search(string name, bool locked)
+	{
+		return recipeList.Find(r => r.name == name);
+	}
 }

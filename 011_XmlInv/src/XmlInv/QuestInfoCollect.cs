@@ -28,6 +28,8 @@ namespace XmlInv
 		/// <summary>Updates the countText with the current inventory count.</summary>
 		public override GameObject Activate(GameObject prefab = null, GameObject parent = null)
 		{
+			if (item == null)
+				return null;
 			QuestManager qm = QuestManager.instance;
 			// The count is read on every activation, so the label shows the inventory as it is
 			// when the panel is drawn.
