@@ -1,0 +1,85 @@
+using UnityEngine;
+using XmlInv;
+using com.quavarex.i18n;
+
+/// <summary>
+/// The play scene's quests: the quest manager (tagged Quests) with its widget prefabs, the quest
+/// panel on the HUD (step widgets in "Quest", options in "Menu"), the quest number, the quest list
+/// window with its HUD button, and a pile of apples beside the player for the first quest.
+/// </summary>
+public static partial class PlayingMobile
+{
+	static partial void BuildFeatures(Inventory settings, InventoryCollector collector, EventFallthrough router, GameObject hud)
+	{
+		BuildQuests(settings, collector, hud);
+	}
+
+	static void BuildQuests(Inventory settings, InventoryCollector collector, GameObject hud)
+	{
+		var managerGo = new GameObject("Quests") { tag = "Quests" };
+		var qm = managerGo.AddComponent<QuestManager>();
+		qm.collector = collector;
+		qm.labelPrefab = Prefab("QuestLabel").AddComponent<UILabel>().gameObject;
+		qm.imagePrefab = Prefab("QuestImage").AddComponent<UISprite>().gameObject;
+		qm.itemPrefab = Prefab("QuestItem");
+		qm.itemPrefab.AddComponent<QuestItemDisplay>();
+		Label(qm.itemPrefab, "Name");
+		Child(qm.itemPrefab, "Icon").AddComponent<UISprite>();
+		qm.rowPrefab = Prefab("QuestRow");
+		qm.rowPrefab.AddComponent<UITable>();
+		qm.rowPrefab.AddComponent<UIQuestAnchor>();
+		qm.rewardsPrefab = Prefab("QuestRewards");
+		qm.rewardsPrefab.AddComponent<UITable>();
+		qm.rewardsTitlePrefabs = new GameObject[(int)QuestRewardDisplay.Type.Length];
+		for (int i = 0; i < qm.rewardsTitlePrefabs.Length; i++) {
+			qm.rewardsTitlePrefabs[i] = Prefab("RewardsTitle");
+			qm.rewardsTitlePrefabs[i].AddComponent<UILabel>().text = T.UI(i == 0 ? "Rewards" : "Possible rewards");
+		}
+		qm.recipePrefabs = new GameObject[(int)QuestRecipe.Type.Length];
+		for (int i = 0; i < qm.recipePrefabs.Length; i++) {
+			qm.recipePrefabs[i] = Prefab("Recipe");
+			qm.recipePrefabs[i].AddComponent<DisplayRecipe>();
+			Label(qm.recipePrefabs[i], "Name");
+		}
+
+		// The panel: the step's widgets, then its options.
+		var panel = Child(hud, "QuestPanel");
+		qm.background = panel.AddComponent<UIWidget>();
+		qm.locations = new[] { Child(panel, "Quest") };
+		var menuGo = Child(panel, "Menu");
+		menuGo.tag = "NPCScrollPanel";
+		menuGo.AddComponent<UIDraggablePanel>();
+		qm.menu = menuGo.AddComponent<QuestMenu>();
+		qm.menu.background = qm.background;
+		qm.menu.template = Prefab("Option");
+		qm.menu.template.AddComponent<QuestMenuItem>();
+		Label(qm.menu.template, "Text");
+
+		// The number of active quests, and the list of them behind its button.
+		var number = Label(hud, "QuestNumber").gameObject.AddComponent<ShowQuestNumber>();
+		number.questManager = qm;
+		var window = new GameObject("QuestsWindow");
+		window.AddComponent<UITable>();
+		var entry = Prefab("QuestEntry").AddComponent<QuestEntry>();
+		entry.label = Label(entry.gameObject, "Title");
+		window.AddComponent<UIQuestsStorage>().template = entry;
+		Child(window, "Close").AddComponent<UIButtonActivate>().target = window;
+		window.GetComponentInChildren<UIButtonActivate>().state = false;
+		Child(hud, "ButtonQuests").AddComponent<UIButtonActivate>().target = window;
+		settings.windows.Add(window);
+		window.SetActive(false);
+
+		// Apples lying beside the player; walking into them collects them.
+		var apples = new GameObject("Apples");
+		apples.transform.position = new Vector3(1.5f, TerrainLoader.instance != null ? TerrainLoader.instance.flatHeight : 4f, 0.5f);
+		var loot = apples.AddComponent<Loot>();
+		loot.item = InvDatabase.FindByName("Apple");
+		loot.SetCount(3);
+		apples.AddComponent<BoxCollider>().isTrigger = true;
+	}
+
+	static GameObject Prefab(string name)
+	{
+		return EngineLoop.AsPrefab(new GameObject(name));
+	}
+}
