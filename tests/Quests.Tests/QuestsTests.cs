@@ -1,0 +1,114 @@
+using System;
+using System.IO;
+using System.Linq;
+using Blocksters.Terrain.chunk;
+using UnityEngine;
+using Xunit;
+
+[Collection("engine")]
+public class QuestsTests
+{
+	static string data;
+
+	static QuestManager Play(bool fresh = true)
+	{
+		EngineLoop.Reset();
+		if (fresh) {
+			data = Path.Combine(Path.GetTempPath(), "quest-tests-" + Guid.NewGuid());
+			Application.persistentDataPath = data;
+		}
+		TerrainLoader.GlobalPersistence = new WorldPersistence(Path.Combine(data, "world"));
+		EngineLoop.RegisterScene("PlayingMobile", PlayingMobile.Build);
+		EngineLoop.LoadScene("PlayingMobile");
+		EngineLoop.RunFrame();
+		return QuestManager.instance;
+	}
+
+	static string[] Shown()
+	{
+		return GameObject.Find("HUD/QuestPanel/Quest").GetComponentsInChildren<UILabel>().Select(l => l.text).ToArray();
+	}
+
+	[Fact]
+	public void QuestRunsFromSpeakingToTheRewardAndSurvivesARestart()
+	{
+		QuestManager qm = Play();
+		Assert.Equal(new[] { "The wizard needs three apples.", "Speak to the wizard" }, Shown());
+		GameObject.Find("HUD/QuestPanel/Menu/Option(Clone)").SendMessage("OnClick");
+		EngineLoop.RunFrame();
+		Assert.Equal(new[] { "Collect three apples", "Apple: 0/3" }, Shown());
+
+		qm = Play(false);
+		Assert.Equal("Apples", qm.activeQuests[0].StepID);
+		GameObject player = GameObject.FindWithTag("Player");
+		GameObject.Find("Apples").SendMessage("OnTriggerEnter", player.GetComponent<Collider>() ?? player.AddComponent<BoxCollider>());
+		EngineLoop.RunSeconds(0.5f);
+		Assert.Equal(new[] { "Defeat a zombie", "Zombie: 0/1" }, Shown());
+		MasterDatabase.instance.Killed((byte)MOBTypes.Zombie, null);
+		EngineLoop.RunSeconds(0.5f);
+		Assert.Contains("Bring the apples to the wizard", Shown());
+		Assert.Contains("Diamond x10", Shown());
+
+		GameObject.Find("HUD/QuestPanel/Menu/Option(Clone)").SendMessage("OnClick");
+		EngineLoop.RunFrame();
+		Assert.Equal(10, qm.collector.Count("Diamond", 0));
+		Assert.Equal(0, qm.collector.Count("Apple", 0));
+		Assert.Empty(qm.activeQuests);
+		Assert.Null(GameObject.Find("HUD/QuestNumber"));
+
+		qm = Play(false);
+		Assert.Empty(qm.activeQuests);
+	}
+
+	const string Head = "<quest npc='Wizard' title='Q'>";
+
+	[Fact]
+	public void LoadsEachElementKindAndRejectsAnUnknownOne()
+	{
+		QuestManager qm = Play();
+		Quest quest = qm.Load(Head + "<step id='a'><desc>d</desc><label>l</label><item name='Apple' count='2'/>"
+			+ "<rewards><reward item='Diamond'/><row><reward exp='5'/></row></rewards>"
+			+ "<option text='t'><speak/><remove item='Apple'/><reward exp='1'/></option></step>"
+			+ "<collectstep id='b'><collect item='Apple' count='2'/></collectstep>"
+			+ "<killstep id='c'><kill enemy='Zombie'/></killstep></quest>", "q");
+		Assert.Equal(new[] { typeof(QuestXml.Step), typeof(QuestXml.CollectStep), typeof(QuestXml.KillStep) }, quest.xml.steps.Select(s => s.GetType()));
+		quest.Begin(0);
+		Assert.Equal(4, quest.step.drawables.Count);
+		Assert.Equal(new[] { "QuestSpeak", "QuestRemove", "QuestReward" }, quest.step.actions[0].nodes.Select(n => n.GetType().Name));
+		quest.Begin(1);
+		Assert.IsType<QuestCollect>(quest.step.actions.Single().nodes.Single());
+		Assert.IsType<XmlInv.QuestInfoCollect>(quest.step.drawables.Single());
+
+		Assert.Throws<InvalidOperationException>(() => qm.Load(Head + "<step id='a'><option><fly/></option></step></quest>", "bad"));
+	}
+
+	[Fact]
+	public void StepAimsVerifyByInventoryAndKillCountsAndInverse()
+	{
+		QuestManager qm = Play();
+		Quest quest = qm.Load(Head + "<step id='a'><option auto='true'><collect item='Apple' count='2'/><kill enemy='Zombie' count='2'/></option>"
+			+ "<option><collect item='Apple'><inverse/></collect></option></step></quest>", "q");
+		quest.Begin(0);
+		Step.Action both = quest.step.actions[0], none = quest.step.actions[1];
+		Assert.True(none.IsAvailabel());
+		qm.collector.Collect("Apple", 0, 2);
+		MasterDatabase.instance.Killed((byte)MOBTypes.Zombie, null);
+		MasterDatabase.instance.Killed((byte)MOBTypes.Skeleton, null);
+		Assert.False(both.IsAvailabel());
+		Assert.False(none.IsAvailabel());
+		MasterDatabase.instance.Killed((byte)MOBTypes.Zombie, null);
+		Assert.True(both.IsAvailabel());
+	}
+
+	[Fact]
+	public void RewardIsGivenOnce()
+	{
+		QuestManager qm = Play();
+		Quest quest = qm.Load(Head + "<step id='a'><option><reward item='Diamond' count='3'/></option></step></quest>", "q");
+		quest.Begin(0);
+		QuestOptionNode reward = quest.step.actions[0].nodes[0];
+		reward.Activate();
+		reward.Activate();
+		Assert.Equal(3, qm.collector.Count("Diamond", 0));
+	}
+}
