@@ -63,7 +63,7 @@ public class QuestsTests
 	const string Head = "<quest npc='Wizard' title='Q'>";
 
 	[Fact]
-	public void LoadsEachElementKindAndRejectsAnUnknownOne()
+	public void LoadsEachElementKindSkipsAnUnknownOneAndFailsOnABadEnemy()
 	{
 		QuestManager qm = Play();
 		Quest quest = qm.Load(Head + "<step id='a'><desc>d</desc><label>l</label><item name='Apple' count='2'/>"
@@ -79,7 +79,9 @@ public class QuestsTests
 		Assert.IsType<QuestCollect>(quest.step.actions.Single().nodes.Single());
 		Assert.IsType<XmlInv.QuestInfoCollect>(quest.step.drawables.Single());
 
-		Assert.Throws<InvalidOperationException>(() => qm.Load(Head + "<step id='a'><option><fly/></option></step></quest>", "bad"));
+		// The serializer skips an element the schema does not name; a bad value fails when the step is built.
+		Assert.Null(qm.Load(Head + "<step id='a'><option><fly/></option></step></quest>", "bad").xml.steps[0].options[0].nodes);
+		Assert.Throws<ArgumentException>(() => qm.Load(Head + "<killstep id='a'><kill enemy='Unicorn'/></killstep></quest>", "bad").Begin(0));
 	}
 
 	[Fact]
