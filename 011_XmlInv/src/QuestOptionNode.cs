@@ -66,12 +66,12 @@ public class QuestRemove : QuestCollect
 	}
 }
 
-/// <summary>Met once count items were used up (eaten, drunk) since the step began.</summary>
+/// <summary>Met once count of the item left the inventory since the step began: used up (consume) or placed as blocks (place).</summary>
 public class QuestConsume : QuestCollect
 {
 	int had;
 
-	public QuestConsume(QuestXml.Consume xml, Quest quest) : base(xml, quest) { }
+	public QuestConsume(QuestXml.Collect xml, Quest quest) : base(xml, quest) { }
 
 	public override void Start() { had = Collector.Count(xml.item, (byte)xml.data); }
 
@@ -91,16 +91,9 @@ public class QuestCraft : QuestOptionAction
 	public override bool Verify() { return ignore || Collector.Count(xml.name, 0) - had >= xml.count; }
 }
 
-/// <summary>Met once count blocks of the item were placed (left the inventory) since the step began.</summary>
-public class QuestPlace : QuestCollect
+public class QuestPlace : QuestConsume
 {
-	int had;
-
 	public QuestPlace(QuestXml.Place xml, Quest quest) : base(xml, quest) { }
-
-	public override void Start() { had = Collector.Count(xml.item, (byte)xml.data); }
-
-	public override bool Verify() { return ignore || had - Collector.Count(xml.item, (byte)xml.data) >= xml.count; }
 }
 
 /// <summary>Met once a block was broken since the step began: one of the type came into the inventory as its loot, or for "Any" the world holds fewer blocks.</summary>
