@@ -1,8 +1,8 @@
 using UnityEngine;
 
 /// <summary>
-/// Shows an item of a quest or achievement reward: its icon and count; on hover its name goes to
-/// the info label.
+/// Shows an item of a quest or achievement reward: its icon, and its name and count in its label
+/// (the child ones where none is set); on hover its name goes to the info label.
 /// </summary>
 public class QuestItemDisplay : MonoBehaviour
 {
@@ -14,10 +14,15 @@ public class QuestItemDisplay : MonoBehaviour
 
 	public void Activate()
 	{
-		icon.atlas = item.iconAtlas;
-		icon.spriteName = item.iconName;
-		icon.color = color;
-		count.text = item.count + " " + item.itemName;
+		UISprite sprite = icon ?? GetComponentInChildren<UISprite>();
+		if (sprite != null) {
+			sprite.atlas = item.iconAtlas;
+			sprite.spriteName = item.iconName;
+			sprite.color = color;
+		}
+		UILabel label = count ?? GetComponentInChildren<UILabel>();
+		if (label != null)
+			label.text = T.ItemNames(item.name) + " x" + item.count;
 	}
 
 	void OnHover(bool isOver)

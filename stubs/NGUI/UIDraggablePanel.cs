@@ -1,4 +1,4 @@
-// Stand-in for NGUI's UIDraggablePanel and UIScrollBar: the scroll value only, nothing is drawn.
+// Stand-in for NGUI's UIDraggablePanel and UIScrollBar: the scroll value and position only, nothing is drawn.
 using UnityEngine;
 
 public class UIScrollBar : MonoBehaviour
@@ -16,5 +16,11 @@ public class UIDraggablePanel : MonoBehaviour
 
 	public void UpdateScrollbars(bool recalculateBounds)
 	{
+	}
+
+	/// <summary>Scrolls the panel back to its start.</summary>
+	public void ResetPosition()
+	{
+		transform.localPosition = Vector3.zero;
 	}
 }

@@ -106,7 +106,8 @@ public static partial class PlayingMobile
 		EngineLoop.AsPrefab(rewardItem);
 		manager.rewardItemPrefab = rewardItem;
 		var rewardRecipe = EngineLoop.AsPrefab(new GameObject("RewardRecipe"));
-		rewardRecipe.AddComponent<DisplayRecipe>().label = Label(rewardRecipe, "Label");
+		rewardRecipe.AddComponent<DisplayRecipe>();
+		Label(rewardRecipe, "Label");
 		EngineLoop.AsPrefab(rewardRecipe);
 		manager.rewardRecipePrefab = rewardRecipe;
 
