@@ -66,6 +66,7 @@ namespace Host
 					case "bt" when words[1] == "pets": BtPetsCommand.Run(words.Skip(2).ToArray()); break;
 					case "bt" when words[1] == "wildangry": BtWildAngryCommand.Run(words.Skip(2).ToArray()); break;
 					case "rain": RainCommand.Run(words.Skip(1).ToArray()); break;
+					case "aim": AimCommand.Run(words.Skip(1).ToArray()); break;
 					default: output.WriteLine("Unknown command: " + words[0]); break;
 				}
 			}
@@ -117,12 +118,15 @@ namespace Host
 			object value = arg;
 			foreach (MonoBehaviour m in go.GetComponents<MonoBehaviour>())
 			{
-				MethodInfo info = m.GetType().GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)
-					.FirstOrDefault(x => x.Name == method && x.GetParameters().Length == 1);
+				MethodInfo info = null;
+				for (Type t = m.GetType(); t != null && info == null; t = t.BaseType)
+					info = t.GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly)
+						.FirstOrDefault(x => x.Name == method && x.GetParameters().Length == 1);
 				if (info == null)
 					continue;
 				Type type = info.GetParameters()[0].ParameterType;
 				value = type.IsEnum ? Enum.Parse(type, arg, true) : type == typeof(string) || type == typeof(object) ? arg
+					: typeof(Component).IsAssignableFrom(type) ? Find(arg).GetComponent(type)
 					: Convert.ChangeType(arg, type, System.Globalization.CultureInfo.InvariantCulture);
 				break;
 			}

@@ -11,15 +11,15 @@ namespace Blocksters.Terrain.chunk
 		public static readonly BlockType Sunlit = Add(new BlockType(1, "Sunlit") { solid = false, diggable = false });
 		public static readonly BlockType UnderworldSunlit = Add(new BlockType(2, "UnderworldSunlit") { solid = false, diggable = false });
 		public static readonly BlockType Bedrock = Add(new BlockType(3, "Bedrock") { diggable = false, textures = Faces(0) });
-		public static readonly BlockType Stone = Add(new BlockType(4, "Stone") { textures = Faces(1) });
+		public static readonly BlockType Stone = Add(new BlockType(4, "Stone") { connectToTorch = true, textures = Faces(1) });
 		public static readonly BlockType Dirt = Add(new BlockType(5, "Dirt") { scoopable = true, textures = Faces(2) });
 		public static readonly BlockType Sod = Add(new BlockType(6, "Sod") { scoopable = true, textures = new[] { 3, 2, 4, 4, 4, 4 } });
 		public static readonly BlockType ForgottenGrass = Add(new BlockType(7, "ForgottenGrass") { scoopable = true, textures = new[] { 5, 2, 6, 6, 6, 6 } });
 		public static readonly BlockType Sand = Add(new BlockType(8, "Sand") { scoopable = true, textures = Faces(7) });
 		public static readonly BlockType Water = Add(new BlockType(9, "Water") { solid = false, diggable = false, textures = Faces(8) });
 		public static readonly BlockType Lava = Add(new BlockType(10, "Lava") { solid = false, diggable = false, onFire = true, textures = Faces(9) });
-		public static readonly BlockType Wood = Add(new BlockType(11, "Wood") { textures = Faces(10) });
-		public static readonly BlockType Planks = Add(new BlockType(12, "Planks") { textures = Faces(11) });
+		public static readonly BlockType Wood = Add(new BlockType(11, "Wood") { connectToTorch = true, textures = Faces(10) });
+		public static readonly BlockType Planks = Add(new BlockType(12, "Planks") { connectToTorch = true, textures = Faces(11) });
 		public static readonly BlockType Cactus = Add(new BlockType(13, "Cactus") { textures = Faces(12) });
 		public static readonly BlockType Wheat = Add(new BlockType(14, "Wheat") { solid = false, textures = Faces(13), material = 1 });
 		public static readonly BlockType Ladder = Add(new BlockType(15, "Ladder") { solid = false, textures = Faces(14), material = 1 });
