@@ -15,8 +15,9 @@ namespace Host
 			var target = new Vector3(Parse(args[0]) + 0.5f, Parse(args[1]) + 0.5f, Parse(args[2]) + 0.5f);
 			Transform player = GameObject.FindWithTag("Player").transform;
 			Transform cam = Camera.main.transform;
-			// The camera sits above the player's feet, so turning moves it: a few passes settle.
-			for (int i = 0; i < 4; i++)
+			// The camera sits above the player's feet, so turning moves it: passes from upright settle.
+			player.rotation = Quaternion.identity;
+			for (int i = 0; i < 10; i++)
 				player.rotation = Quaternion.LookRotation(target - cam.position) * Quaternion.Inverse(cam.localRotation);
 			var world = TerrainLoader.instance.world;
 			int x = Parse(args[0]), y = Parse(args[1]), z = Parse(args[2]);

@@ -91,7 +91,7 @@ public static partial class PlayingMobile
 		// A teleporter (two blocks, the upper marked) and the bed list it opens.
 		blocks.Add(-3, ground, 0, new Block(BlockTypes.Teleporter));
 		blocks.Add(-3, ground + 1, 0, new Block(BlockTypes.Teleporter, 0x8));
-		var teleporterGo = new GameObject("Teleporter");
+		var teleporterGo = new GameObject("TeleporterBlock");
 		teleporterGo.transform.position = new Vector3(-2.5f, ground + 1f, 0.5f);
 		var box = teleporterGo.AddComponent<BoxCollider>();
 		box.isTrigger = true;
