@@ -4,29 +4,30 @@ using System.Xml.Serialization;
 using UnityEngine;
 
 /// <summary>
-/// A crafting recipe as Resources/Recipes.xml gives it: the item it makes (its name), how many, and
-/// the pattern of ingredients, one row per line, cells by item name separated by commas (an empty
-/// cell stays empty).
+/// The recipes of one crafting station (its category); a recipe is unlocked per character. The
+/// recipes of its category in Resources/Recipes.xml are added on Awake.
 /// </summary>
-public class Recipe
-{
-	[XmlAttribute] public string name;
-	[XmlAttribute] public int count = 1;
-	[XmlElement("row")] public List<string> rows = new List<string>();
-	/// <summary>What one craft gives.</summary>
-	[XmlIgnore] public InvGameItem result;
-}
-
-/// <summary>The recipes of a crafting station, read from Resources/Recipes.xml.</summary>
 public class RecipeManager : MonoBehaviour
 {
+	public enum Category { Table }
+
+	public Category category = Category.Table;
+	public List<Recipe> recipeList = new List<Recipe>();
+
 	[XmlRoot("recipes")]
 	public class RecipeList
 	{
-		[XmlElement("recipe")] public List<Recipe> recipes = new List<Recipe>();
+		[XmlElement("recipe")] public List<RecipeEntry> recipes = new List<RecipeEntry>();
 	}
 
-	public List<Recipe> recipeList = new List<Recipe>();
+	/// <summary>A recipe in the data file: the item it makes (its name), how many, its category and pattern.</summary>
+	public class RecipeEntry
+	{
+		[XmlAttribute] public string name;
+		[XmlAttribute] public int count = 1;
+		[XmlAttribute] public Category category;
+		[XmlElement("row")] public List<string> rows = new List<string>();
+	}
 
 	public virtual void Awake()
 	{
@@ -35,8 +36,30 @@ public class RecipeManager : MonoBehaviour
 			Debug.LogError("Resources/Recipes.xml is missing");
 			return;
 		}
-		recipeList = ((RecipeList)new XmlSerializer(typeof(RecipeList)).Deserialize(new StringReader(asset.text))).recipes;
+		var list = (RecipeList)new XmlSerializer(typeof(RecipeList)).Deserialize(new StringReader(asset.text));
+		foreach (RecipeEntry entry in list.recipes) {
+			if (entry.category != category)
+				continue;
+			var child = new GameObject(entry.name);
+			child.transform.parent = transform;
+			Recipe recipe = child.AddComponent<Recipe>();
+			recipe.result = InvDatabase.CreateItem(entry.name, 0, entry.count);
+			recipe.rows = entry.rows;
+			recipeList.Add(recipe);
+		}
+	}
+
+	/// <summary>The recipe of that name, or null; with unlockedOnly, only if it is unlocked.</summary>
+	public Recipe search(string name, bool unlockedOnly)
+	{
 		foreach (Recipe recipe in recipeList)
-			recipe.result = InvDatabase.CreateItem(recipe.name, 0, recipe.count);
+			if (recipe != null && recipe.name == name && (!unlockedOnly || IsUnlocked(name)))
+				return recipe;
+		return null;
+	}
+
+	public static bool IsUnlocked(string recipe)
+	{
+		return CharPrefs.Current().GetInt("Recipe: " + recipe, 0) != 0;
 	}
 }
