@@ -11,12 +11,7 @@ using Blocksters.Terrain.chunk;
 /// </summary>
 public static partial class PlayingMobile
 {
-	static partial void BuildFeatures(Inventory settings, InventoryCollector collector, EventFallthrough router, GameObject hud)
-	{
-		BuildBuilding(settings, collector, router, hud);
-	}
-
-	static void BuildBuilding(Inventory settings, InventoryCollector collector, EventFallthrough router, GameObject hud)
+	static partial void BuildBuilding(Inventory settings, InventoryCollector collector, EventFallthrough router, GameObject hud)
 	{
 		int ground = GameObject.FindWithTag("Terrain").GetComponent<TerrainLoader>().flatHeight;
 		// The blocks of the posts, torch, sign and teleporter, written once the world is loaded.
