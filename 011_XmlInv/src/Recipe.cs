@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using UnityEngine;
 
 /// <summary>
@@ -5,7 +6,10 @@ using UnityEngine;
 /// </summary>
 public class Recipe : MonoBehaviour
 {
-	public InvDatabase.GameItem result;
+	/// <summary>What one craft gives (the crafting output slot shows it).</summary>
+	public InvGameItem result;
+	/// <summary>The ingredients' pattern: a row a line, item names separated by commas (an empty cell stays empty).</summary>
+	public List<string> rows = new List<string>();
 	/// <summary>Crafting time and diamond price, which split tests may set (RecipeExperimentManager).</summary>
 	public float minutes;
 	public float cost;

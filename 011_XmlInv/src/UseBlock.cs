@@ -1,10 +1,14 @@
+using System;
 using UnityEngine;
-using Blocksters.Terrain.chunk;
 
-/// <summary>Tells whether a block is one a press uses (a door opens, a sign reads) rather than one a held tool acts past.</summary>
+/// <summary>
+/// Knows which blocks a press uses (opens, rides, reads) instead of acting with the held tool.
+/// </summary>
 public class UseBlock : MonoBehaviour
 {
 	public static UseBlock instance;
+
+	public string[] usableBlocks = { "Door", "Sign", "Teleporter", "Rails" };
 
 	void Awake()
 	{
@@ -13,6 +17,6 @@ public class UseBlock : MonoBehaviour
 
 	public bool VerifyUsable(BlockHit hit)
 	{
-		return hit != null && (hit.block.type == BlockTypes.Door || hit.block.type == BlockTypes.Sign);
+		return hit != null && Array.IndexOf(usableBlocks, hit.block.type.name) >= 0;
 	}
 }

@@ -15,7 +15,7 @@ public static partial class PlayingMobile
 		new GameObject("PurchaseSounds") { tag = "PurchaseSounds" }.AddComponent<AudioSource>();
 		var table = new GameObject("RecipeTable").AddComponent<RecipeManager>();
 		table.recipeList.Add(Child(table.gameObject, "Fence").AddComponent<Recipe>());
-		table.recipeList[0].result = new InvDatabase.GameItem("Fence", 0, 4);
+		table.recipeList[0].result = InvDatabase.CreateItem("Fence", 0, 4);
 		new GameObject("Creatures").AddComponent<PlayerDeeds>().equipment = collector.equipment;
 
 		// Daily gifts, before the achievements, which read DailyGifts.instance when they start.
