@@ -24,6 +24,8 @@ public class Car : Vehicle
 
     private AudioSource sound;
 
+    private Coroutine fuelLoop;
+
     public bool canDrive;
 
     public InventoryCollector inventory { get; protected set; }
@@ -69,7 +71,8 @@ public class Car : Vehicle
         }
 
         base.OnMount ();
-        StartCoroutine(ConsumeFuel());
+        if (fuelLoop != null) StopCoroutine(fuelLoop);
+        fuelLoop = StartCoroutine(ConsumeFuel());
 
         UpdateFuelCount ();
     }
@@ -209,8 +212,8 @@ public class Car : Vehicle
     }
 
     /// <summary>
-    /// One fuel unit is used every 10 s while the car can be driven. This coroutine is never
-    /// stopped, so each mount adds another loop.
+    /// One fuel unit is used every 10 s while the car can be driven. A mount replaces the loop
+    /// of the mount before, so only one runs.
     /// </summary>
     private IEnumerator ConsumeFuel() {
         while (true) {

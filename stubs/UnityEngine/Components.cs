@@ -330,8 +330,8 @@ namespace UnityEngine
         public bool Play() { return clip == null ? false : Play(clip.name); }
         public bool Play(string name)
         {
-            foreach (AnimationState s in states.Values) if (s.layer == this[name].layer) s.enabled = false;
             AnimationState st = this[name];
+            foreach (AnimationState s in states.Values) if (s.layer == st.layer) s.enabled = false;
             st.enabled = true; st.time = 0; st.weight = 1;
             return true;
         }
