@@ -31,7 +31,7 @@ public static partial class PlayingMobile
 		// Car, with a can of fuel (ten uses) in the inventory.
 		collector.Collect("Fuel", 0, 1);
 		var car = Child(root, "Car");
-		car.transform.position = new Vector3(8.5f, ground, -8.5f);
+		car.transform.position = new Vector3(4.5f, ground, -8.5f);
 		car.AddComponent<VehicleMotor>();
 		var carScript = car.AddComponent<Car>();
 		carScript.wheels = new[] { Child(car, "WheelFL"), Child(car, "WheelFR"), Child(car, "WheelBL"), Child(car, "WheelBR") };

@@ -1,0 +1,124 @@
+using UnityEngine;
+using Xunit;
+
+[Collection("engine")]
+public class VehiclesTests
+{
+	static void Play()
+	{
+		EngineLoop.Reset();
+		PlayerMounted.mounted = null;
+		TerrainLoader.GlobalPersistence = new WorldPersistence(System.IO.Path.Combine(System.IO.Path.GetTempPath(), "vehicletests-" + System.Guid.NewGuid()));
+		EngineLoop.RegisterScene("PlayingMobile", PlayingMobile.Build);
+		EngineLoop.LoadScene("PlayingMobile");
+		EngineLoop.RunFrame();
+	}
+
+	static string Text(string path) { return GameObject.Find(path).GetComponent<UILabel>().text; }
+
+	[Fact]
+	public void CarUsesOneFuelEvery10SecondsOfDrivingAndStopsWithoutFuel()
+	{
+		Play();
+		var car = GameObject.Find("Vehicles/Car");
+		var collector = GameObject.Find("Inventory").GetComponent<InventoryCollector>();
+		var bar = GameObject.Find("HUD/FuelBar").GetComponent<UIFilledSprite>();
+		car.SendMessage("OnClick");
+		Input.SetAxis("Vertical", 1f);
+		Input.SetAxis("Horizontal", 1f);
+		EngineLoop.RunSeconds(10.5f);
+		Assert.Equal(0.9f, collector.DurabilityFillAmount("Fuel", 0), 3);
+		Assert.Equal(0.9f, bar.fillAmount, 3);
+		Assert.Equal(Color.green, bar.color);
+		Assert.Equal("60", Text("HUD/Speed"));
+		Assert.NotEqual(new Vector3(4.5f, 4f, -8.5f), car.transform.position);
+
+		// Getting off and on again leaves one fuel loop: still one use in the next 10 s.
+		for (int i = 0; i < 2; i++) {
+			Input.SetButton("Jump", true);
+			EngineLoop.RunFrame();
+			Input.SetButton("Jump", false);
+			car.SendMessage("OnClick");
+		}
+		EngineLoop.RunSeconds(10f);
+		Assert.Equal(0.8f, collector.DurabilityFillAmount("Fuel", 0), 3);
+
+		// Not mounted: no fuel is used.
+		Input.SetButton("Jump", true);
+		EngineLoop.RunFrame();
+		Input.SetButton("Jump", false);
+		EngineLoop.RunSeconds(20f);
+		Assert.Equal(0.8f, collector.DurabilityFillAmount("Fuel", 0), 3);
+
+		collector.Remove("Fuel", 0, 1);
+		car.SendMessage("OnClick");
+		EngineLoop.RunSeconds(2f);
+		Vector3 stopped = car.transform.position;
+		EngineLoop.RunSeconds(1f);
+		Assert.Equal(stopped, car.transform.position);
+		Assert.Equal("0", Text("HUD/Fuel"));
+		Assert.Equal("Not enough Fuel!", Text("HUD/Notice"));
+		Assert.Equal(Color.red, bar.color);
+	}
+
+	[Fact]
+	public void BoatFloatsMovesOnWaterAndStopsAtTheShore()
+	{
+		Play();
+		var boat = GameObject.Find("Vehicles/Boat");
+		var player = GameObject.FindWithTag("Player");
+		boat.SendMessage("OnClick");
+		Input.SetAxis("Vertical", 1f);
+		EngineLoop.RunSeconds(0.5f);
+		Assert.InRange(boat.transform.position.z, -10f, -7f);
+		Assert.Equal(4f, boat.transform.position.y);
+		EngineLoop.RunSeconds(3f);
+		Assert.InRange(boat.transform.position.z, -6f, -5f);
+		Input.SetButton("Jump", true);
+		EngineLoop.RunFrame();
+		Assert.Null(PlayerMounted.mounted);
+		Assert.True(player.GetComponent<CharacterMotor>().enabled);
+	}
+
+	[Fact]
+	public void MinecartIsSummonedRidesSpeedsUpTakesTheSwitchAndCrashesAtTheEnd()
+	{
+		Play();
+		GameObject.Find("Inventory").GetComponent<InvEquipment>().Select(4);
+		Input.SetAxis("Joystick Right Y", -1f);
+		EngineLoop.RunSeconds(3f);
+		GameObject.Find("HUD/ButtonSummon").SendMessage("OnClick");
+		EngineLoop.RunSeconds(2f / 30f);
+		var cart = GameObject.Find("Minecart(Clone)").GetComponent<Minecart>();
+		cart.SendMessage("OnClick");
+		Assert.True(cart.mounted);
+		GameObject.Find("HUD/Cart/MoveForward").SendMessage("OnClick");
+		EngineLoop.RunSeconds(3f);
+		Assert.Equal(1.5f, cart.maxSpeedModificator);
+		EngineLoop.RunSeconds(4f);
+		Assert.True(cart.transform.position.x > 3f);
+		Assert.True(cart.wheelsAnimated[0].activeSelf);
+		Assert.Null(PlayerMounted.mounted);
+
+		// The switch turns to the left, in the world's block too.
+		var t = GameObject.Find("Vehicles/Track/Rail_0_4_12/RailsT(Clone)").GetComponent<RailsType>();
+		t.SendMessage("OnClick");
+		Assert.Equal(RailsType.TRails.Left, t.tRailsType);
+		Assert.Equal(6, TerrainLoader.instance.world[0, 4, 12].data);
+	}
+
+	[Fact]
+	public void RailsPickTheirModelFromTheirNeighbours()
+	{
+		Play();
+		EngineLoop.RunFrame();
+		Assert.NotNull(GameObject.Find("Vehicles/Track/Rail_0_4_5/RailsDefault(Clone)"));
+		Assert.NotNull(GameObject.Find("Vehicles/Track/Rail_0_4_6/RailsSpeedUp(Clone)/Right"));
+		Assert.NotNull(GameObject.Find("Vehicles/Track/Rail_0_4_12/RailsT(Clone)"));
+		GameObject.Find("Vehicles").SendMessage("PlaceRails", "1 4 11");
+		EngineLoop.RunSeconds(1.5f);
+		Assert.NotNull(GameObject.Find("Vehicles/Track/Rail_1_4_11/Rails90(Clone)"));
+		Assert.NotNull(GameObject.Find("Vehicles/Track/Rail_0_4_11/RailsT(Clone)"));
+		Assert.Null(GameObject.Find("Vehicles/Track/Rail_0_4_11/RailsDefault(Clone)"));
+	}
+}
