@@ -61,7 +61,11 @@ namespace Host
 					case "screen": Screen(output); break;
 					case "tree": Tree(output); break;
 					case "prefs": foreach (var p in PlayerPrefs.All()) output.WriteLine(p.Key + " = " + p.Value); break;
-					// Library commands: one line each, `case "NAME": NAMECommand.Run(words.Skip(1).ToArray()); break;`
+					// Library commands: `bt LIBRARY TREETYPE TICKS` (one line a library), `rain TICKS`.
+					case "bt" when words[1] == "creatures": BtCreaturesCommand.Run(words.Skip(2).ToArray()); break;
+					case "bt" when words[1] == "pets": BtPetsCommand.Run(words.Skip(2).ToArray()); break;
+					case "bt" when words[1] == "wildangry": BtWildAngryCommand.Run(words.Skip(2).ToArray()); break;
+					case "rain": RainCommand.Run(words.Skip(1).ToArray()); break;
 					default: output.WriteLine("Unknown command: " + words[0]); break;
 				}
 			}

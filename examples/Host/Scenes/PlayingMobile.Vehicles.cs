@@ -97,7 +97,11 @@ public static partial class PlayingMobile
 	static GameObject RailModel(string name, RailsType.Type type)
 	{
 		var model = new GameObject(name) { tag = "Rails" };
-		model.AddComponent<BoxCollider>().size = new Vector3(1f, 0.2f, 1f);
+		// The collider spans the rail's cell and the one above, where the summoner's probe looks
+		// (a cell above the one the placer selects when the player looks down at the rail).
+		var box = model.AddComponent<BoxCollider>();
+		box.center = new Vector3(0f, 1f, 0f);
+		box.size = new Vector3(1f, 2.4f, 1f);
 		model.AddComponent<RailsType>().type = type;
 		return EngineLoop.AsPrefab(model);
 	}
