@@ -32,15 +32,21 @@ public class CharacterMotor : MonoBehaviour
 		if (!world[Vector3i.Floor(pos + move + Vector3.up * 0.5f)].IsSolid)
 			pos += move;
 		grounded = world[Vector3i.Floor(pos + Vector3.down * 0.05f)].IsSolid;
-		if (grounded)
+		transform.position = Fall(world, pos, ref velocity, gravity * (swimming.swimming ? 0.2f : 1f), dt);
+	}
+
+	/// <summary>One step of falling (gravity given) until standing on a solid voxel; the new position.</summary>
+	public static Vector3 Fall(Blocksters.Terrain.chunk.IWorld world, Vector3 pos, ref Vector3 velocity, float gravity, float dt)
+	{
+		if (world[Vector3i.Floor(pos + Vector3.down * 0.05f)].IsSolid)
 			velocity.y = Mathf.Max(0f, velocity.y);
 		else
-			velocity.y -= gravity * (swimming.swimming ? 0.2f : 1f) * dt;
+			velocity.y -= gravity * dt;
 		Vector3 next = pos + Vector3.up * velocity.y * dt;
 		if (world[Vector3i.Floor(next)].IsSolid) {
 			next.y = Mathf.Floor(next.y) + 1f;
 			velocity.y = 0f;
 		}
-		transform.position = next;
+		return next;
 	}
 }

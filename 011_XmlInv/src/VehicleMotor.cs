@@ -44,16 +44,7 @@ public class VehicleMotor : MonoBehaviour
 	/// <summary>Falls under gravity (slowly in water) until it stands on a solid voxel.</summary>
 	protected virtual Vector3 Fall(IWorld world, Vector3 pos, float dt)
 	{
-		if (world[Vector3i.Floor(pos + Vector3.down * 0.05f)].IsSolid)
-			velocity.y = Mathf.Max(0f, velocity.y);
-		else
-			velocity.y -= gravity * (swimming.swimming ? 0.2f : 1f) * dt;
-		Vector3 next = pos + Vector3.up * velocity.y * dt;
-		if (world[Vector3i.Floor(next)].IsSolid) {
-			next.y = Mathf.Floor(next.y) + 1f;
-			velocity.y = 0f;
-		}
-		return next;
+		return CharacterMotor.Fall(world, pos, ref velocity, gravity * (swimming.swimming ? 0.2f : 1f), dt);
 	}
 
 	void FixedUpdate()
