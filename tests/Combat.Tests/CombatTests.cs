@@ -34,13 +34,23 @@ public class CombatTests
 
 	static GameObject Find(string path) { return GameObject.Find(path); }
 
-	/// <summary>Holds the hotbar slot with the named item.</summary>
+	/// <summary>Holds the named item: from its hotbar slot, else moved from the backpack into the last hotbar slot in the backpack window.</summary>
 	public static void Select(string item)
 	{
 		var equipment = GameObject.Find("Inventory").GetComponent<InvEquipment>();
+		ItemStorage bag = GameObject.Find("Inventory").GetComponent<InventoryCollector>().storages[1];
 		int slot = 0;
-		while (equipment.hotbar[slot].item == null || equipment.hotbar[slot].item.name != item)
+		while (slot < equipment.hotbar.size && (equipment.hotbar[slot].item == null || equipment.hotbar[slot].item.name != item))
 			slot++;
+		if (slot == equipment.hotbar.size) {
+			int from = 0;
+			while (bag[from].item == null || bag[from].item.name != item)
+				from++;
+			slot = equipment.hotbar.size - 1;
+			Find("HUD/ButtonBackpack").SendMessage("OnClick");
+			foreach (string path in new[] { "Bag/Slot" + from, "Hotbar/Slot" + slot, "Bag/Slot" + from, "Close" })
+				Find("Backpack/" + path).SendMessage("OnClick");
+		}
 		equipment.Select(slot);
 		EngineLoop.RunFrame();
 	}

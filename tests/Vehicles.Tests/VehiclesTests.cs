@@ -84,9 +84,13 @@ public class VehiclesTests
 	public void MinecartIsSummonedRidesSpeedsUpTakesTheSwitchAndCrashesAtTheEnd()
 	{
 		Play();
-		GameObject.Find("Inventory").GetComponent<InvEquipment>().Select(4);
-		Input.SetAxis("Joystick Right Y", -1f);
-		EngineLoop.RunSeconds(3f);
+		// The Minecart, from the backpack into the last hotbar slot; then a look down at the first rail.
+		GameObject.Find("HUD/ButtonBackpack").SendMessage("OnClick");
+		foreach (string slot in new[] { "Bag/Slot3", "Hotbar/Slot8", "Bag/Slot3", "Close" })
+			GameObject.Find("Backpack/" + slot).SendMessage("OnClick");
+		GameObject.Find("Inventory").GetComponent<InvEquipment>().Select(8);
+		Host.AimCommand.Run(new[] { "1", "4", "-1" });
+		EngineLoop.RunFrame();
 		GameObject.Find("HUD/ButtonSummon").SendMessage("OnClick");
 		EngineLoop.RunSeconds(2f / 30f);
 		var cart = GameObject.Find("Minecart(Clone)").GetComponent<Minecart>();
@@ -96,15 +100,15 @@ public class VehiclesTests
 		EngineLoop.RunSeconds(3f);
 		Assert.Equal(1.5f, cart.maxSpeedModificator);
 		EngineLoop.RunSeconds(4f);
-		Assert.True(cart.transform.position.x > 3f);
+		Assert.True(cart.transform.position.z < -4f);
 		Assert.True(cart.wheelsAnimated[0].activeSelf);
 		Assert.Null(PlayerMounted.mounted);
 
 		// The switch turns to the left, in the world's block too.
-		var t = GameObject.Find("Vehicles/Track/Rail_0_4_12/RailsT(Clone)").GetComponent<RailsType>();
+		var t = GameObject.Find("Vehicles/Track/Rail_13_4_-1/RailsT(Clone)").GetComponent<RailsType>();
 		t.SendMessage("OnClick");
 		Assert.Equal(RailsType.TRails.Left, t.tRailsType);
-		Assert.Equal(6, TerrainLoader.instance.world[0, 4, 12].data);
+		Assert.Equal(6, TerrainLoader.instance.world[13, 4, -1].data);
 	}
 
 	[Fact]
@@ -112,13 +116,13 @@ public class VehiclesTests
 	{
 		Play();
 		EngineLoop.RunFrame();
-		Assert.NotNull(GameObject.Find("Vehicles/Track/Rail_0_4_5/RailsDefault(Clone)"));
-		Assert.NotNull(GameObject.Find("Vehicles/Track/Rail_0_4_6/RailsSpeedUp(Clone)/Right"));
-		Assert.NotNull(GameObject.Find("Vehicles/Track/Rail_0_4_12/RailsT(Clone)"));
-		GameObject.Find("Vehicles").SendMessage("PlaceRails", "1 4 11");
+		Assert.NotNull(GameObject.Find("Vehicles/Track/Rail_6_4_-1/RailsDefault(Clone)"));
+		Assert.NotNull(GameObject.Find("Vehicles/Track/Rail_7_4_-1/RailsSpeedUp(Clone)/Right"));
+		Assert.NotNull(GameObject.Find("Vehicles/Track/Rail_13_4_-1/RailsT(Clone)"));
+		GameObject.Find("Vehicles").SendMessage("PlaceRails", "12 4 -2");
 		EngineLoop.RunSeconds(1.5f);
-		Assert.NotNull(GameObject.Find("Vehicles/Track/Rail_1_4_11/Rails90(Clone)"));
-		Assert.NotNull(GameObject.Find("Vehicles/Track/Rail_0_4_11/RailsT(Clone)"));
-		Assert.Null(GameObject.Find("Vehicles/Track/Rail_0_4_11/RailsDefault(Clone)"));
+		Assert.NotNull(GameObject.Find("Vehicles/Track/Rail_12_4_-2/Rails90(Clone)"));
+		Assert.NotNull(GameObject.Find("Vehicles/Track/Rail_12_4_-1/RailsT(Clone)"));
+		Assert.Null(GameObject.Find("Vehicles/Track/Rail_12_4_-1/RailsDefault(Clone)"));
 	}
 }

@@ -12,7 +12,6 @@ public static partial class PlayingMobile
 	static partial void BuildAchievements(Inventory settings, InventoryCollector collector, GameObject player, GameObject hud)
 	{
 		var exp = player.AddComponent<Experience>();
-		new GameObject("PurchaseSounds") { tag = "PurchaseSounds" }.AddComponent<AudioSource>();
 		var table = new GameObject("RecipeTable").AddComponent<RecipeManager>();
 		table.recipeList.Add(Child(table.gameObject, "Fence").AddComponent<Recipe>());
 		table.recipeList[0].result = InvDatabase.CreateItem("Fence", 0, 4);

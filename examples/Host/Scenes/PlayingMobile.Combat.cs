@@ -14,7 +14,6 @@ public static partial class PlayingMobile
 	{
 		var root = new GameObject("Combat");
 		root.AddComponent<CombatBlocks>();
-		router.gameObject.AddComponent<UseBlock>();
 		Transform cam = GameObject.Find("Player/Main Camera").transform;
 		Transform tools = collector.equipment.tools;
 
@@ -212,7 +211,7 @@ public static partial class PlayingMobile
 			world[2, 4, 6] = new Block(BlockTypes.FireworksLuncher);
 			world[-2, 4, 6] = new Block(BlockTypes.Fire, 0, new BlockLight(15, 8, 2));
 			for (int x = -1; x <= 1; x++)
-				for (int z = 2; z <= 5; z++)
+				for (int z = 3; z <= 5; z++)
 					for (int y = 2; y <= 3; y++)
 						world[x, y, z] = new Block(BlockTypes.Water);
 		}

@@ -4,9 +4,10 @@ using Blocksters.MathLib;
 using Blocksters.Terrain.chunk;
 
 /// <summary>
-/// The play scene's vehicles: a car (fuel in the inventory), a boat on a pond, a line of rails from
-/// the player's feet north with a generator beside it and a T switch at its end, and the minecart
-/// tool that summons a cart onto the rails, with the cart's HUD buttons.
+/// The play scene's vehicles: a car (fuel in the inventory), a boat on a pond, a line of rails east
+/// from beside the player's feet (at z = -1, out of the building and combat lanes ahead) with a
+/// generator beside it and a T switch at its end, and the minecart tool that summons a cart onto
+/// the rails, with the cart's HUD buttons.
 /// </summary>
 public static partial class PlayingMobile
 {
@@ -46,8 +47,9 @@ public static partial class PlayingMobile
 		boat.AddComponent<BoatMotor>();
 		boat.AddComponent<Boat>();
 
-		// Rail models (prefabs), the switch's sound, and the track: north from the player's feet, a
-		// generator beside it, a T at its end whose right arm ends in the open and left arm at a wall.
+		// Rail models (prefabs), the switch's sound, and the track: east from beside the player's
+		// feet, a generator beside it, a T at its end whose right arm ends in the open and left arm
+		// at a wall.
 		new GameObject("DoorSound") { tag = "DoorSound" }.AddComponent<AudioSource>().clip = new AudioClip { name = "Door" };
 		site.rails = new GameObject("Rail").AddComponent<Rails>();
 		site.rails.railsDefault = RailModel("RailsDefault", RailsType.Type.RailsDefault);
@@ -142,14 +144,14 @@ public static partial class PlayingMobile
 			for (int x = -12; x <= -6; x++)
 				for (int z = -12; z <= -6; z++)
 					world[x, ground - 1, z] = new Block(BlockTypes.Water);
-	world[1, ground, 6] = new Block(BlockTypes.Generator);
-			world[-4, ground, 12] = world[-4, ground + 1, 12] = new Block(BlockTypes.Stone);
+			world[7, ground, -2] = new Block(BlockTypes.Generator);
+			world[13, ground, 3] = world[13, ground + 1, 3] = new Block(BlockTypes.Stone);
 			var track = new List<Vector3i>();
-			for (int z = 0; z <= 12; z++)
-				track.Add(new Vector3i(0, ground, z));
-			for (int x = 1; x <= 3; x++) {
-				track.Add(new Vector3i(x, ground, 12));
-				track.Add(new Vector3i(-x, ground, 12));
+			for (int x = 1; x <= 13; x++)
+				track.Add(new Vector3i(x, ground, -1));
+			for (int z = 1; z <= 3; z++) {
+				track.Add(new Vector3i(13, ground, -1 - z));
+				track.Add(new Vector3i(13, ground, -1 + z));
 			}
 			foreach (Vector3i p in track)
 				world[p] = new Block(BlockTypes.Rails);

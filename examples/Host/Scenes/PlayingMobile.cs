@@ -147,12 +147,31 @@ public static partial class PlayingMobile
 		collector.Collect("Bait", 0, 10);
 		collector.Collect("Dirt", 0, 32);
 
-		// Play-scene features add their objects here, each from its own PlayingMobile.<Area>.cs.
+		// Backpack window: a click on a slot picks its stack up, a click on another puts it down or
+		// swaps, so items move between the backpack and the hotbar.
+		var backpack = new GameObject("Backpack");
+		Child(hud, "ButtonBackpack").AddComponent<UIButtonActivate>().target = backpack;
+		Child(backpack, "Close").AddComponent<UIButtonActivate>().target = backpack;
+		backpack.GetComponentInChildren<UIButtonActivate>().state = false;
+		settings.windows.Add(backpack);
+		foreach (ItemStorage storage in collector.storages) {
+			var row = Child(backpack, storage == hotbar ? "Hotbar" : "Bag");
+			for (int i = 0; i < storage.usable; i++) {
+				var slot = Child(row, "Slot" + i).AddComponent<UIItemSlot>();
+				slot.storage = storage;
+				slot.slot = i;
+				slot.label = Label(slot.gameObject, "Count");
+			}
+		}
+		backpack.SetActive(false);
+
+		// Play-scene features add their objects here, each from its own PlayingMobile.<Area>.cs;
+		// the building tools' items come first, so that they fill the hotbar.
 		BuildAchievements(settings, collector, playerGo, hud);
 		BuildQuests(settings, collector, router, hud);
 		BuildStore(settings, collector, router, hud);
-		BuildVehicles(settings, collector, router, hud);
 		BuildBuilding(settings, collector, router, hud);
+		BuildVehicles(settings, collector, router, hud);
 		BuildCombat(settings, collector, router, hud);
 	}
 
