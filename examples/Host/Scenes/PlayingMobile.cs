@@ -151,8 +151,7 @@ public static partial class PlayingMobile
 		// swaps, so items move between the backpack and the hotbar.
 		var backpack = new GameObject("Backpack");
 		Child(hud, "ButtonBackpack").AddComponent<UIButtonActivate>().target = backpack;
-		Child(backpack, "Close").AddComponent<UIButtonActivate>().target = backpack;
-		backpack.GetComponentInChildren<UIButtonActivate>().state = false;
+		Close(backpack);
 		settings.windows.Add(backpack);
 		foreach (ItemStorage storage in collector.storages) {
 			var row = Child(backpack, storage == hotbar ? "Hotbar" : "Bag");
