@@ -70,6 +70,8 @@ public class Digger : Use
 		loot.AddComponent<SphereCollider>().isTrigger = true;
 		loot.AddComponent<BlockLoot>().SelectBlock(block);
 		UnbreakBlock();
+		InvGameItem tool = inventoryCollector != null ? inventoryCollector.equipment.equipped : null;
+		MasterDatabase.instance.Broke(block, tool != null ? tool.baseItem : null);
 	}
 
 	/// <summary>Whether the ray passes the block: air and the like, which is neither solid nor diggable.</summary>

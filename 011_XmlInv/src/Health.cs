@@ -23,6 +23,8 @@ public class Health : HealthBase
 	/// <summary>What a fishing rod pulls out when it catches this creature.</summary>
 	public GameObject fishingLoot;
 	public GameObject lastAttacker;
+	/// <summary>Its kind, a MOBTypes value, reported with a kill by the player (255: none named).</summary>
+	public byte mob = 255;
 
 	public override bool IsDead()
 	{
@@ -35,8 +37,11 @@ public class Health : HealthBase
 			return;
 		lastAttacker = from;
 		health = Mathf.Min(maxHealth, health + amount);
-		if (IsDead())
-			RaiseDeath();
+		if (!IsDead())
+			return;
+		if (from != null && from.CompareTag("Player") && MasterDatabase.instance != null)
+			MasterDatabase.instance.Killed(mob, item);
+		RaiseDeath();
 	}
 
 	/// <summary>Removes the creature without a death (caught, despawned).</summary>

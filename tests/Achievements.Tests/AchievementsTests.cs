@@ -55,8 +55,12 @@ public class AchievementsTests
 	public void KillsCompleteTheAchievementAndItsRewardIsClaimedOnceAndKept()
 	{
 		Play();
-		for (int i = 0; i < 3; i++)
-			MasterDatabase.instance.Killed((byte)MOBTypes.Zombie, null);
+		// Three zombies die by the player's bare hands.
+		for (int i = 0; i < 3; i++) {
+			Health zombie = new GameObject("Zombie").AddComponent<Health>();
+			zombie.mob = (byte)MOBTypes.Zombie;
+			zombie.Attacked(-zombie.maxHealth, GameObject.FindWithTag("Player"), null, InvEffect.Identifier.NormalDamage);
+		}
 		EngineLoop.RunFrame();
 		Assert.Equal("[00FF00]Achievement Complete!\nZombie Hunter[-]", Notify.label.text);
 		// The weaponless kills also count for the Hand.

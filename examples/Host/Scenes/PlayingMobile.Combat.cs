@@ -159,6 +159,9 @@ public static partial class PlayingMobile
 		go.AddComponent<BoxCollider>();
 		var h = go.AddComponent<Health>();
 		h.maxHealth = h.health = health;
+		MOBTypes kind;
+		if (System.Enum.TryParse(name, out kind))
+			h.mob = (byte)kind;
 		go.AddComponent<Creature>().removeOnDeath = removeOnDeath;
 		return go;
 	}
