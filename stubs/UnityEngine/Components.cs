@@ -10,7 +10,6 @@ namespace UnityEngine
     {
         public bool enabled = true;
         public bool isTrigger;
-        public Rigidbody attachedRigidbody { get { return GetComponent<Rigidbody>(); } }
         /// <summary>The world box this collider fills.</summary>
         public virtual Bounds bounds { get { return new Bounds(transform.position, transform.lossyScale); } }
 
@@ -65,49 +64,26 @@ namespace UnityEngine
         }
     }
 
-    public partial class CapsuleCollider : Collider
-    {
-        public float radius = 0.5f, height = 2f;
-        public override Bounds bounds { get { return new Bounds(transform.position, new Vector3(radius * 2, height, radius * 2)); } }
-    }
-
-    public enum CollisionFlags { None = 0, Sides = 1, Above = 2, Below = 4 }
-
     public partial class CharacterController : Collider
     {
-        public float height = 2f, radius = 0.5f, stepOffset = 0.3f, slopeLimit = 45f;
+        public float height = 2f, radius = 0.5f;
         public Vector3 velocity { get; private set; }
-        public bool isGrounded { get; private set; }
         public override Bounds bounds { get { return new Bounds(transform.position, new Vector3(radius * 2, height, radius * 2)); } }
-        public CollisionFlags Move(Vector3 motion)
+        public void Move(Vector3 motion)
         {
             velocity = Time.deltaTime > 0 ? motion / Time.deltaTime : Vector3.zero;
             transform.position += motion;
-            isGrounded = motion.y <= 0f;
-            return isGrounded ? CollisionFlags.Below : CollisionFlags.None;
         }
         public bool SimpleMove(Vector3 speed) { Move(new Vector3(speed.x, 0, speed.z) * Time.deltaTime); return true; }
     }
-
-    public enum ForceMode { Force = 0, Impulse = 1, VelocityChange = 2, Acceleration = 5 }
 
     /// <summary>A body moved by its velocity each frame; gravity pulls it down when it uses gravity.</summary>
     public partial class Rigidbody : Component
     {
         public Vector3 velocity, angularVelocity;
-        public float mass = 1f, drag, angularDrag = 0.05f;
-        public bool useGravity = true, isKinematic, freezeRotation;
-        public void AddForce(Vector3 force) { AddForce(force, ForceMode.Force); }
-        public void AddForce(Vector3 force, ForceMode mode)
-        {
-            switch (mode)
-            {
-                case ForceMode.Impulse: velocity += force / mass; break;
-                case ForceMode.VelocityChange: velocity += force; break;
-                case ForceMode.Acceleration: velocity += force * Time.deltaTime; break;
-                default: velocity += force / mass * Time.deltaTime; break;
-            }
-        }
+        public float mass = 1f, drag;
+        public bool useGravity = true, isKinematic;
+        public void AddForce(Vector3 force) { velocity += force / mass * Time.deltaTime; }
         public void MovePosition(Vector3 p) { transform.position = p; }
         public void MoveRotation(Quaternion q) { transform.rotation = q; }
         internal override void EngineUpdate(float dt)
@@ -121,7 +97,7 @@ namespace UnityEngine
 
     public partial struct SoftJointLimit
     {
-        public float limit, bounciness, spring, damper;
+        public float limit;
     }
 
     public partial class Joint : Component
@@ -133,7 +109,7 @@ namespace UnityEngine
     public partial class CharacterJoint : Joint
     {
         public Vector3 swingAxis = Vector3.up;
-        public SoftJointLimit lowTwistLimit, highTwistLimit, swing1Limit, swing2Limit;
+        public SoftJointLimit lowTwistLimit, highTwistLimit, swing1Limit;
     }
 
     public partial struct RaycastHit
@@ -144,7 +120,6 @@ namespace UnityEngine
         internal RaycastHit(Collider c, Vector3 point, Vector3 normal, float distance) { _collider = c; this.point = point; this.normal = normal; this.distance = distance; }
         public Collider collider { get { return _collider; } }
         public Transform transform { get { return _collider == null ? null : _collider.transform; } }
-        public Rigidbody rigidbody { get { return _collider == null ? null : _collider.attachedRigidbody; } }
     }
 
     /// <summary>Ray casts and overlaps against the enabled colliders of active objects.</summary>
@@ -205,25 +180,16 @@ namespace UnityEngine
         private Color[] pixels;
         public Texture2D(int width, int height) { this.width = width; this.height = height; pixels = new Color[width * height]; }
         public void SetPixel(int x, int y, Color c) { pixels[y * width + x] = c; }
-        public Color GetPixel(int x, int y) { return pixels[y * width + x]; }
         public void Apply() { }
-    }
-
-    public partial class Shader : Object
-    {
-        public static Shader Find(string name) { return new Shader { name = name }; }
     }
 
     public partial class Material : Object
     {
         private readonly Dictionary<string, object> properties = new Dictionary<string, object>();
-        public Shader shader;
         public Material() { }
-        public Material(Material source) { if (source != null) { properties = new Dictionary<string, object>(source.properties); shader = source.shader; name = source.name; } }
-        public Material(Shader shader) { this.shader = shader; }
+        public Material(Material source) { if (source != null) { properties = new Dictionary<string, object>(source.properties); name = source.name; } }
         public Color color { get { return GetColor("_Color"); } set { SetColor("_Color", value); } }
         public Texture mainTexture { get { return GetTexture("_MainTex"); } set { SetTexture("_MainTex", value); } }
-        public Vector2 mainTextureOffset { get { return GetTextureOffset("_MainTex"); } set { SetTextureOffset("_MainTex", value); } }
         public void SetColor(string name, Color c) { properties[name] = c; }
         public Color GetColor(string name) { object v; return properties.TryGetValue(name, out v) ? (Color)v : Color.white; }
         public void SetTexture(string name, Texture t) { properties[name] = t; }
@@ -239,24 +205,18 @@ namespace UnityEngine
         public bool enabled = true;
         private Material[] _materials = { new Material() };
         public Material material { get { return _materials.Length > 0 ? _materials[0] : null; } set { _materials = new[] { value }; } }
-        public Material sharedMaterial { get { return material; } set { material = value; } }
         public Material[] materials { get { return _materials; } set { _materials = value; } }
-        public Material[] sharedMaterials { get { return _materials; } set { _materials = value; } }
         public Bounds bounds { get { return new Bounds(transform.position, transform.lossyScale); } }
         internal override void OnCloned() { _materials = _materials.Select(m => m == null ? null : new Material(m)).ToArray(); }
     }
 
     public partial class MeshRenderer : Renderer { }
-    public partial class SkinnedMeshRenderer : Renderer { }
 
     public partial class LineRenderer : Renderer
     {
         private Vector3[] positions = new Vector3[0];
         public void SetVertexCount(int count) { Array.Resize(ref positions, count); }
         public void SetPosition(int index, Vector3 p) { positions[index] = p; }
-        public void SetWidth(float start, float end) { }
-        public int positionCount { get { return positions.Length; } set { SetVertexCount(value); } }
-        public Vector3 GetPosition(int index) { return positions[index]; }
     }
 
     public partial class Mesh : Object
@@ -268,7 +228,6 @@ namespace UnityEngine
         public Color[] colors = new Color[0];
         public int[] triangles = new int[0];
         public int vertexCount { get { return vertices.Length; } }
-        public void Clear() { vertices = new Vector3[0]; normals = new Vector3[0]; uv = new Vector2[0]; triangles = new int[0]; colors32 = new Color32[0]; }
         public void RecalculateNormals()
         {
             Vector3[] n = new Vector3[vertices.Length];
@@ -279,14 +238,12 @@ namespace UnityEngine
             }
             normals = n.Select(v => v.normalized).ToArray();
         }
-        public void RecalculateBounds() { }
         public void Optimize() { }
     }
 
     public partial class MeshFilter : Component
     {
         public Mesh mesh = new Mesh();
-        public Mesh sharedMesh { get { return mesh; } set { mesh = value; } }
     }
 
     public enum WrapMode { Default = 0, Once = 1, Clamp = 1, Loop = 2, PingPong = 4, ClampForever = 8 }
@@ -305,7 +262,6 @@ namespace UnityEngine
         public bool enabled;
         public WrapMode wrapMode;
         public AnimationClip clip;
-        public float normalizedTime { get { return length > 0 ? time / length : 0; } set { time = value * length; } }
     }
 
     /// <summary>Plays named clips over game time; a clip that does not loop stops at its end.</summary>
@@ -313,7 +269,6 @@ namespace UnityEngine
     {
         private readonly Dictionary<string, AnimationState> states = new Dictionary<string, AnimationState>();
         public AnimationClip clip;
-        public bool playAutomatically = true;
         public WrapMode wrapMode;
         public AnimationState this[string name]
         {
@@ -324,7 +279,6 @@ namespace UnityEngine
                 return s;
             }
         }
-        public void AddClip(AnimationClip c, string name) { this[name].clip = c; this[name].length = c.length; }
         public bool isPlaying { get { return states.Values.Any(s => s.enabled); } }
         public bool IsPlaying(string name) { AnimationState s; return states.TryGetValue(name, out s) && s.enabled; }
         public bool Play() { return clip == null ? false : Play(clip.name); }
@@ -366,15 +320,14 @@ namespace UnityEngine
     public partial class AudioSource : Behaviour
     {
         public AudioClip clip;
-        public float volume = 1f, pitch = 1f, time, minDistance = 1f, maxDistance = 500f;
-        public bool loop, playOnAwake = true, mute;
+        public float volume = 1f, pitch = 1f, time;
+        public bool loop;
         public AudioRolloffMode rolloffMode;
         private bool playing;
         public bool isPlaying { get { return playing; } }
         public void Play() { playing = clip != null; time = 0; }
         public void Play(ulong delay) { Play(); }
         public void Stop() { playing = false; time = 0; }
-        public void Pause() { playing = false; }
         public void PlayOneShot(AudioClip c) { }
         public void PlayOneShot(AudioClip c, float volumeScale) { }
         public static void PlayClipAtPoint(AudioClip c, Vector3 position) { }
@@ -387,22 +340,16 @@ namespace UnityEngine
         }
     }
 
-    public partial class AudioListener : Behaviour
-    {
-        public static float volume = 1f;
-    }
-
     public partial class Light : Behaviour
     {
         public Color color = Color.white;
-        public float intensity = 1f, range = 10f;
+        public float range = 10f;
     }
 
     /// <summary>A camera: nothing is drawn; it turns screen points into rays from its position.</summary>
     public partial class Camera : Behaviour
     {
-        public float fieldOfView = 60f, nearClipPlane = 0.3f, farClipPlane = 1000f;
-        public int cullingMask = -1;
+        public float fieldOfView = 60f;
         public static Camera main
         {
             get
@@ -411,20 +358,11 @@ namespace UnityEngine
                     .Select(g => g.GetComponent<Camera>()).FirstOrDefault(c => c != null && c.enabled);
             }
         }
-        public static Camera current { get { return main; } }
         public Ray ScreenPointToRay(Vector3 p)
         {
             float half = (float)Math.Tan(fieldOfView * 0.5f * Mathf.Deg2Rad);
             float x = (p.x / Screen.width * 2f - 1f) * half * Screen.width / Screen.height, y = (p.y / Screen.height * 2f - 1f) * half;
             return new Ray(transform.position, transform.rotation * new Vector3(x, y, 1f));
-        }
-        public Ray ViewportPointToRay(Vector3 p) { return ScreenPointToRay(new Vector3(p.x * Screen.width, p.y * Screen.height, p.z)); }
-        public Vector3 WorldToScreenPoint(Vector3 w)
-        {
-            Vector3 l = Quaternion.Inverse(transform.rotation) * (w - transform.position);
-            float half = (float)Math.Tan(fieldOfView * 0.5f * Mathf.Deg2Rad);
-            if (l.z == 0) return new Vector3(0, 0, 0);
-            return new Vector3((l.x / l.z / half / Screen.width * Screen.height + 1f) * 0.5f * Screen.width, (l.y / l.z / half + 1f) * 0.5f * Screen.height, l.z);
         }
     }
 
@@ -432,34 +370,19 @@ namespace UnityEngine
     {
         public Texture texture;
         public Color color = new Color(0.5f, 0.5f, 0.5f, 0.5f);
-        public Rect pixelInset;
     }
 
     public static partial class Gizmos
     {
         public static Color color;
         public static void DrawSphere(Vector3 center, float radius) { }
-        public static void DrawWireSphere(Vector3 center, float radius) { }
-        public static void DrawLine(Vector3 a, Vector3 b) { }
-        public static void DrawCube(Vector3 center, Vector3 size) { }
-        public static void DrawWireCube(Vector3 center, Vector3 size) { }
-    }
-
-    public partial class ScriptableObject : Object
-    {
-        public static T CreateInstance<T>() where T : ScriptableObject, new() { return new T(); }
     }
 
     [AttributeUsage(AttributeTargets.Field)] public sealed partial class SerializeField : Attribute { }
     [AttributeUsage(AttributeTargets.Field | AttributeTargets.Property)] public sealed partial class HideInInspector : Attribute { }
     [AttributeUsage(AttributeTargets.Class)] public sealed partial class AddComponentMenu : Attribute { public AddComponentMenu(string menuName) { } public AddComponentMenu(string menuName, int order) { } }
     [AttributeUsage(AttributeTargets.Class, AllowMultiple = true)] public sealed partial class RequireComponent : Attribute { public RequireComponent(Type t) { } public RequireComponent(Type t, Type t2) { } }
-    [AttributeUsage(AttributeTargets.Class)] public sealed partial class ExecuteInEditMode : Attribute { }
     [AttributeUsage(AttributeTargets.Field, AllowMultiple = true, Inherited = true)] public abstract partial class PropertyAttribute : Attribute { }
     public sealed partial class HeaderAttribute : PropertyAttribute { public readonly string header; public HeaderAttribute(string header) { this.header = header; } }
     public sealed partial class RangeAttribute : PropertyAttribute { public readonly float min, max; public RangeAttribute(float min, float max) { this.min = min; this.max = max; } }
-    public sealed partial class TooltipAttribute : PropertyAttribute { public TooltipAttribute(string tooltip) { } }
-    public sealed partial class SpaceAttribute : PropertyAttribute { public SpaceAttribute() { } public SpaceAttribute(float height) { } }
-    public sealed partial class TextAreaAttribute : PropertyAttribute { public TextAreaAttribute() { } public TextAreaAttribute(int min, int max) { } }
-    [AttributeUsage(AttributeTargets.Method)] public sealed partial class ContextMenu : Attribute { public ContextMenu(string name) { } }
 }

@@ -21,7 +21,6 @@ namespace UnityEngine
 
         /// <summary>Registers the code that builds a scene, as the engine would load it from a file.</summary>
         public static void RegisterScene(string name, Action build) { scenes[name] = build; }
-        public static bool HasScene(string name) { return scenes.ContainsKey(name); }
 
         /// <summary>Every game object of the running scene, prefabs left out.</summary>
         public static IEnumerable<GameObject> SceneObjects() { return objects.Where(g => g.inScene && !g.destroyed).ToList(); }
@@ -50,7 +49,6 @@ namespace UnityEngine
             if (!scenes.TryGetValue(name, out build)) { Debug.LogError("Level '" + name + "' couldn't be loaded"); return; }
             foreach (GameObject g in SceneObjects().Where(g => !g.transform.root.gameObject.keepOnLoad).ToList()) DestroyNow(g);
             CurrentScene = name;
-            Time.LevelLoaded();
             loading = true;
             try { build(); }
             finally { loading = false; }
@@ -378,7 +376,6 @@ namespace UnityEngine
     }
 
     public sealed partial class WaitForEndOfFrame : YieldInstruction { }
-    public sealed partial class WaitForFixedUpdate : YieldInstruction { }
 
     /// <summary>A running coroutine: stepped by the loop after Update, or at the end of the frame.</summary>
     public sealed partial class Coroutine : YieldInstruction
@@ -438,8 +435,6 @@ namespace UnityEngine
         private bool _done;
         public bool isDone { get { return _done; } }
         public float progress { get { return _done ? 1f : 0.5f; } }
-        public bool allowSceneActivation = true;
-        public int priority;
         internal void Finish() { _done = true; }
     }
 }

@@ -13,28 +13,21 @@ namespace UnityEngine
     {
         public static float time { get; private set; }
         public static float deltaTime { get; private set; }
-        public static float unscaledDeltaTime { get { return deltaTime; } }
         public static float fixedDeltaTime { get; set; }
-        public static float timeScale = 1f;
         public static int frameCount { get; private set; }
-        public static float timeSinceLevelLoad { get { return time - levelLoadedAt; } }
         public static float realtimeSinceStartup { get { return time; } }
-        private static float levelLoadedAt;
         static Time() { fixedDeltaTime = 0.02f; }
-        internal static void Advance(float dt) { deltaTime = dt * timeScale; fixedDeltaTime = deltaTime; time += deltaTime; frameCount++; }
-        internal static void LevelLoaded() { levelLoadedAt = time; }
-        internal static void Reset() { time = 0; deltaTime = 0; frameCount = 0; levelLoadedAt = 0; timeScale = 1f; }
+        internal static void Advance(float dt) { deltaTime = dt; fixedDeltaTime = dt; time += dt; frameCount++; }
+        internal static void Reset() { time = 0; deltaTime = 0; frameCount = 0; }
     }
 
     public enum TouchPhase { Began, Moved, Stationary, Ended, Canceled }
 
     public partial struct Touch
     {
-        public int fingerId;
         public Vector2 position, deltaPosition;
         public float deltaTime;
         public TouchPhase phase;
-        public int tapCount;
     }
 
     public enum KeyCode
@@ -56,8 +49,6 @@ namespace UnityEngine
         public static bool multiTouchEnabled = true;
         public static int touchCount { get { return touches.Count; } }
         public static Touch GetTouch(int index) { return touches[index]; }
-        public static bool anyKey { get { return held.Count > 0; } }
-        public static bool anyKeyDown { get { return down.Count > 0; } }
 
         /// <summary>The host's hand on a button or key (a name such as Fire1, or a key code name).</summary>
         public static void SetButton(string name, bool pressed)
@@ -74,18 +65,7 @@ namespace UnityEngine
         public static bool GetKey(KeyCode key) { return held.Contains("key:" + key); }
         public static bool GetKeyDown(KeyCode key) { return down.Contains("key:" + key); }
         public static bool GetKeyUp(KeyCode key) { return up.Contains("key:" + key); }
-        public static bool GetKey(string name) { return GetKey(ParseKey(name)); }
-        public static bool GetKeyDown(string name) { return GetKeyDown(ParseKey(name)); }
-        public static bool GetKeyUp(string name) { return GetKeyUp(ParseKey(name)); }
-        public static bool GetMouseButton(int b) { return GetKey(KeyCode.Mouse0 + b); }
-        public static bool GetMouseButtonDown(int b) { return GetKeyDown(KeyCode.Mouse0 + b); }
-        public static bool GetMouseButtonUp(int b) { return GetKeyUp(KeyCode.Mouse0 + b); }
         public static float GetAxis(string name) { float v; return axes.TryGetValue(name, out v) ? v : 0f; }
-        public static float GetAxisRaw(string name) { return GetAxis(name); }
-        private static KeyCode ParseKey(string name)
-        {
-            KeyCode k; return Enum.TryParse(name, true, out k) ? k : KeyCode.None;
-        }
         internal static void EndFrame() { down.Clear(); up.Clear(); }
         internal static void Reset() { held.Clear(); EndFrame(); axes.Clear(); touches.Clear(); }
     }
@@ -100,12 +80,8 @@ namespace UnityEngine
         public static void LogWarning(object message, Object context) { LogWarning(message); }
         public static void LogError(object message) { Console.Out.WriteLine("Error: " + message); }
         public static void LogError(object message, Object context) { LogError(message); }
-        public static void LogException(Exception e) { LogError(e.ToString()); }
-        public static void DrawLine(Vector3 a, Vector3 b) { }
-        public static void DrawLine(Vector3 a, Vector3 b, Color c) { }
         public static void DrawRay(Vector3 a, Vector3 d) { }
         public static void DrawRay(Vector3 a, Vector3 d, Color c) { }
-        public static void Break() { }
     }
 
     public static partial class Random
@@ -119,12 +95,10 @@ namespace UnityEngine
         {
             get { Vector3 v; do v = new Vector3(Range(-1f, 1f), Range(-1f, 1f), Range(-1f, 1f)); while (v.sqrMagnitude > 1f); return v; }
         }
-        public static Vector3 onUnitSphere { get { Vector3 v; do v = insideUnitSphere; while (v.sqrMagnitude < 1e-4f); return v.normalized; } }
         public static Vector2 insideUnitCircle
         {
             get { Vector2 v; do v = new Vector2(Range(-1f, 1f), Range(-1f, 1f)); while (v.sqrMagnitude > 1f); return v; }
         }
-        public static Quaternion rotation { get { return Quaternion.Euler(Range(0f, 360f), Range(0f, 360f), Range(0f, 360f)); } }
     }
 
     /// <summary>Preferences kept in a file under the application's data folder, written on each change.</summary>
@@ -188,7 +162,6 @@ namespace UnityEngine
         public static string GetString(string key) { return GetString(key, ""); }
         public static string GetString(string key, string defaultValue) { string s; return Values.TryGetValue(key, out s) ? s : defaultValue; }
         public static bool HasKey(string key) { return Values.ContainsKey(key); }
-        public static void DeleteKey(string key) { if (Values.Remove(key)) Save(); }
         public static void DeleteAll() { Values.Clear(); Save(); }
     }
 
@@ -203,52 +176,36 @@ namespace UnityEngine
         public override string ToString() { return text; }
     }
 
-    /// <summary>Loads assets registered by the host's scene builders, or files under a Resources folder.</summary>
+    /// <summary>Loads files under a Resources folder as text assets.</summary>
     public static partial class Resources
     {
-        private static readonly Dictionary<string, Object> registered = new Dictionary<string, Object>(StringComparer.OrdinalIgnoreCase);
         /// <summary>Folders searched for resource files; the output's Resources folder first.</summary>
         public static readonly List<string> Roots = new List<string> { Path.Combine(AppContext.BaseDirectory, "Resources") };
-
-        public static void Register(string path, Object asset) { registered[path] = asset; }
 
         public static Object Load(string path) { return Load(path, typeof(Object)); }
         public static T Load<T>(string path) where T : Object { return (T)Load(path, typeof(T)); }
         public static Object Load(string path, Type type)
         {
-            Object asset;
-            if (registered.TryGetValue(path, out asset) && (asset == null || type.IsInstanceOfType(asset))) return asset;
             string file = FindFile(path);
-            if (file == null) return null;
-            if (type.IsAssignableFrom(typeof(TextAsset)))
-            {
-                TextAsset t = new TextAsset(File.ReadAllBytes(file));
-                t.name = Path.GetFileNameWithoutExtension(file);
-                return t;
-            }
-            return null;
+            return file != null && type.IsAssignableFrom(typeof(TextAsset)) ? Read(file) : null;
         }
-        public static Object[] LoadAll(string path) { return LoadAll(path, typeof(Object)); }
-        public static T[] LoadAll<T>(string path) where T : Object { return LoadAll(path, typeof(T)).Cast<T>().ToArray(); }
-        public static Object[] LoadAll(string path, Type type)
+        public static T[] LoadAll<T>(string path) where T : Object
         {
-            List<Object> found = registered.Where(p => p.Key.StartsWith(path.TrimEnd('/') + "/", StringComparison.OrdinalIgnoreCase) && type.IsInstanceOfType(p.Value))
-                .Select(p => p.Value).ToList();
-            if (type.IsAssignableFrom(typeof(TextAsset)))
+            List<T> found = new List<T>();
+            if (typeof(T).IsAssignableFrom(typeof(TextAsset)))
                 foreach (string root in Roots)
                 {
                     string dir = Path.Combine(root, path);
-                    if (!Directory.Exists(dir)) continue;
-                    foreach (string f in Directory.GetFiles(dir).OrderBy(f => f, StringComparer.Ordinal))
-                    {
-                        TextAsset t = new TextAsset(File.ReadAllBytes(f));
-                        t.name = Path.GetFileNameWithoutExtension(f);
-                        found.Add(t);
-                    }
+                    if (Directory.Exists(dir))
+                        found.AddRange(Directory.GetFiles(dir).OrderBy(f => f, StringComparer.Ordinal).Select(f => (T)(Object)Read(f)));
                 }
-            Array result = Array.CreateInstance(type, found.Count);
-            for (int i = 0; i < found.Count; i++) result.SetValue(found[i], i);
-            return (Object[])result;
+            return found.ToArray();
+        }
+        private static TextAsset Read(string file)
+        {
+            TextAsset t = new TextAsset(File.ReadAllBytes(file));
+            t.name = Path.GetFileNameWithoutExtension(file);
+            return t;
         }
         private static string FindFile(string path)
         {
@@ -281,11 +238,6 @@ namespace UnityEngine
         private static string dataPath;
         public static RuntimePlatform platform { get { return RuntimePlatform.LinuxPlayer; } }
         public static bool isPlaying { get { return true; } }
-        public static bool isEditor { get { return false; } }
-        public static bool isMobilePlatform { get { return false; } }
-        public static string version = "1.0";
-        public static int targetFrameRate = -1;
-        public static string loadedLevelName { get { return EngineLoop.CurrentScene; } }
         /// <summary>The folder for saved data: $GAME_DATA_PATH, else the user's local application data.</summary>
         public static string persistentDataPath
         {
@@ -319,20 +271,16 @@ namespace UnityEngine
             EngineLoop.RequestLoad(name, op);
             return op;
         }
-        public static void OpenURL(string url) { Debug.Log("OpenURL " + url); }
-        public static void Quit() { Debug.Log("Application.Quit"); }
     }
 
     public static partial class SystemInfo
     {
         public static string operatingSystem { get { return Environment.OSVersion.ToString(); } }
         public static string deviceModel { get { return "PC"; } }
-        public static string deviceUniqueIdentifier { get { return Environment.MachineName; } }
     }
 
     public static partial class Screen
     {
         public static int width = 1280, height = 720;
-        public static float dpi = 96f;
     }
 }
