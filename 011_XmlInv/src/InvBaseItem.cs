@@ -7,10 +7,18 @@ public class InvBaseItem
 {
 	public int id;
 	public string name;
-	/// <summary>Largest count one slot holds.</summary>
+	/// <summary>Most items one slot holds.</summary>
 	public int maxStack = 64;
 	/// <summary>Uses of a tool or fuel (1: not worn by use).</summary>
 	public int durability = 1;
+	/// <summary>Most uses one slot holds: maxStack whole items.</summary>
+	public int maxUses { get { return maxStack * durability; } }
+
+	/// <summary>Items that the uses make up, a partly used one counted.</summary>
+	public int ItemsOf(int uses)
+	{
+		return (uses + durability - 1) / durability;
+	}
 	/// <summary>Hunger restored when eaten (0: not food).</summary>
 	public float food;
 	/// <summary>Energy a crafted item needs.</summary>

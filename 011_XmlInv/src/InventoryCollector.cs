@@ -29,24 +29,24 @@ public class InventoryCollector : MonoBehaviour
 		return count;
 	}
 
-	/// <summary>Uses left of the first stack of the item, as a part of its full uses (0 when there is none).</summary>
+	/// <summary>Uses left of the current item (of the first stack of the item), as a part of one item's uses (0 when there is none).</summary>
 	public float DurabilityFillAmount(string name, byte data)
 	{
 		foreach (ItemSlot slot in Slots())
 			if (slot.item != null && slot.item.IsSame(name, data))
-				return (float)slot.item.durability / slot.item.baseItem.durability;
+				return (float)((slot.item.count - 1) % slot.item.durability + 1) / slot.item.durability;
 		return 0f;
 	}
 
-	/// <summary>How many of the item fit into the storages.</summary>
+	/// <summary>How many uses of the item fit into the storages (maxStack whole items a slot).</summary>
 	private int Room(InvBaseItem baseItem, byte data)
 	{
 		int room = 0;
 		foreach (ItemSlot slot in Slots()) {
 			if (slot.item == null)
-				room += baseItem.maxStack;
+				room += baseItem.maxUses;
 			else if (slot.item.baseItem == baseItem && slot.item.data == data)
-				room += Mathf.Max(0, baseItem.maxStack - slot.item.count);
+				room += Mathf.Max(0, baseItem.maxUses - slot.item.count);
 		}
 		return room;
 	}
@@ -62,7 +62,7 @@ public class InventoryCollector : MonoBehaviour
 		return baseItem != null && Room(baseItem, data) >= count;
 	}
 
-	/// <summary>Adds the stack, topping up stacks of the same item first; returns what did not fit (0: all).</summary>
+	/// <summary>Adds the stack's uses, topping up stacks of the same item first; returns the uses that did not fit (0: all).</summary>
 	public int Collect(InvGameItem item)
 	{
 		if (item == null)
@@ -71,8 +71,8 @@ public class InventoryCollector : MonoBehaviour
 		foreach (ItemSlot slot in Slots()) {
 			if (left == 0)
 				break;
-			if (slot.item != null && slot.item.baseItem == item.baseItem && slot.item.data == item.data && slot.item.count < item.baseItem.maxStack) {
-				int add = Mathf.Min(left, item.baseItem.maxStack - slot.item.count);
+			if (slot.item != null && slot.item.baseItem == item.baseItem && slot.item.data == item.data && slot.item.count < item.baseItem.maxUses) {
+				int add = Mathf.Min(left, item.baseItem.maxUses - slot.item.count);
 				slot.item.count += add;
 				left -= add;
 				slot.Changed();
@@ -83,7 +83,7 @@ public class InventoryCollector : MonoBehaviour
 				break;
 			if (slot.item == null) {
 				InvGameItem stack = item.Clone();
-				stack.count = Mathf.Min(left, item.baseItem.maxStack);
+				stack.count = Mathf.Min(left, item.baseItem.maxUses);
 				left -= stack.count;
 				slot.item = stack;
 			}
@@ -107,7 +107,7 @@ public class InventoryCollector : MonoBehaviour
 		return Count(name, data) >= count;
 	}
 
-	/// <summary>Takes whole items away, from the last stacks first.</summary>
+	/// <summary>Takes uses away, from the last stacks first.</summary>
 	public void Remove(string name, byte data, int count)
 	{
 		var slots = new List<ItemSlot>(Slots());
@@ -125,17 +125,11 @@ public class InventoryCollector : MonoBehaviour
 		}
 	}
 
-	/// <summary>Uses up one use of the item in the slot: its durability first, then the item itself.</summary>
+	/// <summary>Uses up one use of the item in the slot; the stack goes with its last use.</summary>
 	private void UseUp(ItemSlot slot)
 	{
 		InvGameItem item = slot.item;
-		item.durability--;
-		if (item.durability > 0) {
-			slot.Changed();
-			return;
-		}
 		item.count--;
-		item.durability = item.baseItem.durability;
 		if (item.count <= 0)
 			slot.item = null;
 		else

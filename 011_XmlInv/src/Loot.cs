@@ -8,6 +8,7 @@ using UnityEngine;
 public class Loot : MonoBehaviour
 {
 	public InvBaseItem item;
+	/// <summary>Uses the loot gives (items × the item's durability).</summary>
 	public int count = 1;
 	public byte data;
 	public bool pickup = true;

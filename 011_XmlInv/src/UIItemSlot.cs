@@ -79,7 +79,7 @@ public class UIItemSlot : MonoBehaviour
 			return;
 		InvGameItem here = observedItem;
 		if (here != null && here.baseItem == mDraggedItem.baseItem && here.data == mDraggedItem.data) {
-			int add = Mathf.Min(mDraggedItem.count, here.baseItem.maxStack - here.count);
+			int add = Mathf.Min(mDraggedItem.count, here.baseItem.maxUses - here.count);
 			here.count += add;
 			mDraggedItem.count -= add;
 			storage[slot].Changed();
@@ -93,14 +93,14 @@ public class UIItemSlot : MonoBehaviour
 		UpdateCursor();
 	}
 
-	/// <summary>Takes half of the stack (rounded up) into the hand.</summary>
+	/// <summary>Takes half of the stack's items (rounded up, whole ones; a partly used one stays) into the hand.</summary>
 	public virtual void DragHalf()
 	{
 		InvGameItem item = observedItem;
-		if (mDraggedItem != null || item == null || item.count < 2)
+		if (mDraggedItem != null || item == null || item.stackCount < 2)
 			return;
 		InvGameItem half = item.Clone();
-		half.count = (item.count + 1) / 2;
+		half.count = (item.stackCount + 1) / 2 * item.durability;
 		item.count -= half.count;
 		storage[slot].Changed();
 		mDraggedItem = half;
@@ -161,6 +161,6 @@ public class UIItemSlot : MonoBehaviour
 			}
 		}
 		if (label != null)
-			label.text = item != null && count > 1 ? count.ToString() : string.Empty;
+			label.text = item != null && item.stackCount > 1 ? item.stackCount.ToString() : string.Empty;
 	}
 }

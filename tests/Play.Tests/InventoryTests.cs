@@ -34,22 +34,37 @@ public class InventoryTests
 	}
 
 	[Fact]
-	public void ConsumeWearsUsesThenItemsAndRemoveTakesItems()
+	public void ConsumeAndRemoveTakeUses()
 	{
 		var c = Make(2);
-		c.Collect("Fuel", 0, 2);
+		c.Collect("Fuel", 0, 20);
 		c.Consume("Fuel", 0, 3);
-		Assert.Equal(2, c.Count("Fuel", 0));
+		Assert.Equal(17, c.Count("Fuel", 0));
 		Assert.Equal(0.7f, c.DurabilityFillAmount("Fuel", 0), 3);
 		c.Consume("Fuel", 0, 7);
-		Assert.Equal(1, c.Count("Fuel", 0));
+		Assert.Equal(10, c.Count("Fuel", 0));
 		Assert.Equal(1f, c.DurabilityFillAmount("Fuel", 0));
 
 		c.Consume();
 		Assert.Equal(0.9f, c.DurabilityFillAmount("Fuel", 0), 3);
-		Assert.False(c.CanRemove("Fuel", 0, 2));
-		c.Remove("Fuel", 0, 1);
+		Assert.False(c.CanRemove("Fuel", 0, 10));
+		c.Remove("Fuel", 0, 9);
 		Assert.Equal(0, c.Count("Fuel", 0));
 		Assert.Null(c.equipment.equipped);
+	}
+
+	[Fact]
+	public void AToolCollectedWithItsUsesIsOneItemWhoseUsesRunDown()
+	{
+		var c = Make(1);
+		int uses = InvDatabase.FindByName("Fishing Rod").durability;
+		Assert.Equal(0, c.Collect("Fishing Rod", 0, 1 * uses));
+		InvGameItem rod = c.equipment.equipped;
+		Assert.Equal(1, rod.stackCount);
+		c.Consume();
+		Assert.Equal(uses - 1, c.Count("Fishing Rod", 0));
+		Assert.Equal(1, rod.stackCount);
+		c.Collect("Fuel", 0, 25);
+		Assert.Equal(3, c.storages[1][0].item.stackCount);
 	}
 }

@@ -50,7 +50,7 @@ public class VehiclesTests
 		EngineLoop.RunSeconds(20f);
 		Assert.Equal(0.8f, collector.DurabilityFillAmount("Fuel", 0), 3);
 
-		collector.Remove("Fuel", 0, 1);
+		collector.Remove("Fuel", 0, collector.Count("Fuel", 0));
 		car.SendMessage("OnClick");
 		EngineLoop.RunSeconds(2f);
 		Vector3 stopped = car.transform.position;

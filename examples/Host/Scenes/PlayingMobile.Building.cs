@@ -125,7 +125,7 @@ public static partial class PlayingMobile
 		// Items for the tools, and a label listing the inventory.
 		foreach (var item in new[] { "Door:2", "Ladder:4", "Wheat:4", "Hoe:1", "Teleporter:2", "Wood:8", "Planks:8", "Stone:4" }) {
 			string[] p = item.Split(':');
-			collector.Collect(p[0], 0, int.Parse(p[1]));
+			Give(collector, p[0], int.Parse(p[1]));
 		}
 		var bag = hud.AddComponent<BagView>();
 		bag.collector = collector;
@@ -170,9 +170,9 @@ public static partial class PlayingMobile
 
 		void Update()
 		{
-			var cells = Enumerable.Range(0, grid.size).Select(i => grid[i].item == null ? "-" : grid[i].item.name + " x" + grid[i].item.count);
+			var cells = Enumerable.Range(0, grid.size).Select(i => grid[i].item == null ? "-" : grid[i].item.name + " x" + grid[i].item.stackCount);
 			InvGameItem result = output.observedItem;
-			label.text = "Table [" + string.Join(", ", cells) + "] makes " + (result != null ? result.name + " x" + result.count : "nothing");
+			label.text = "Table [" + string.Join(", ", cells) + "] makes " + (result != null ? result.name + " x" + result.stackCount : "nothing");
 		}
 	}
 
@@ -188,7 +188,7 @@ public static partial class PlayingMobile
 			foreach (ItemStorage storage in collector.storages)
 				for (int i = 0; i < storage.usable; i++)
 					if (storage[i].item != null)
-						stacks.Add(storage[i].item.name + " x" + storage[i].item.count);
+						stacks.Add(storage[i].item.name + " x" + storage[i].item.stackCount);
 			label.text = "Bag " + string.Join(", ", stacks);
 		}
 	}

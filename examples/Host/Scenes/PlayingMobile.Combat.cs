@@ -123,11 +123,11 @@ public static partial class PlayingMobile
 		text.fire = fireSound;
 		text.fireMaterial = fireAnim.fireMaterial;
 
-		collector.Collect("Bow", 0, 1);
-		collector.Collect("Fire Arrow", 0, 5);
-		collector.Collect("Fishing Rod", 0, 1);
-		collector.Collect("Poisoned Arrow", 0, 5);
-		collector.Collect("Torch", 0, 5);
+		Give(collector, "Bow", 1);
+		Give(collector, "Fire Arrow", 5);
+		Give(collector, "Fishing Rod", 1);
+		Give(collector, "Poisoned Arrow", 5);
+		Give(collector, "Torch", 5);
 	}
 
 	static GameObject ArrowPrefab<T>(string objectName, string itemName) where T : Arrow
@@ -291,7 +291,7 @@ public static partial class PlayingMobile
 				+ ", fish " + (fish != null ? fish.health.ToString("0") : "caught")
 				+ ", stranded fish " + (stranded != null ? stranded.health.ToString("0") : "gone")
 				+ "; bait " + collector.Count("Bait", 0) + ", fish caught " + collector.Count("Fish", 0)
-				+ ", rod uses " + (collector.DurabilityFillAmount("Fishing Rod", 0) * InvDatabase.FindByName("Fishing Rod").durability).ToString("0")
+				+ ", rod uses " + collector.Count("Fishing Rod", 0)
 				+ ", bite bar " + (rod.displayValues.biteBackHpDisplay.activeSelf ? rod.curBiteHealth.ToString("0") + "/" + rod.maxBiteHealth.ToString("0") : "hidden")
 				+ "; fire offset " + fireMaterial.GetTextureOffset("_MainTex").y.ToString("0.0")
 				+ ", fire sound " + (fire.soundPlaying ? "on " : "off ") + fire.soundsSource.volume.ToString("0.00");

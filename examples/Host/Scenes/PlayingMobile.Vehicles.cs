@@ -25,7 +25,7 @@ public static partial class PlayingMobile
 		site.where = Label(hud, "Where");
 
 		// Car, with a can of fuel (ten uses) in the inventory.
-		collector.Collect("Fuel", 0, 1);
+		Give(collector, "Fuel", 1);
 		var car = Child(root, "Car");
 		car.transform.position = new Vector3(4.5f, ground, -8.5f);
 		car.AddComponent<VehicleMotor>();

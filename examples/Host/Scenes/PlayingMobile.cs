@@ -188,6 +188,12 @@ public static partial class PlayingMobile
 		return go;
 	}
 
+	/// <summary>Gives count whole items, each with its full uses, as picking them up would.</summary>
+	static void Give(InventoryCollector collector, string name, int count)
+	{
+		collector.Collect(name, 0, count * InvDatabase.FindByName(name).durability);
+	}
+
 	static UILabel Label(GameObject parent, string name)
 	{
 		return Child(parent, name).AddComponent<UILabel>();
@@ -232,7 +238,7 @@ public static partial class PlayingMobile
 			manaLabel.text = "Mana " + Mathf.CeilToInt(mana.Value) + "/" + mana.MaxValue;
 			InvGameItem held = equipment.equipped;
 			Use use = GetHeldUse();
-			heldLabel.text = "Held " + (held != null ? held.name + " x" + held.count : "Hand")
+			heldLabel.text = "Held " + (held != null ? held.name + " x" + held.stackCount : "Hand")
 				+ (use != null ? (use.pressed ? " (pressed " : " (released ") + use.presses + ")" : "");
 			healthBar.UpdateStat(health.value, health.MaxValue);
 			hungerBar.UpdateStat(food.value, food.MaxValue);
