@@ -34,6 +34,21 @@ public class QuestOptionAction : QuestOptionNode
 	}
 
 	protected static InventoryCollector Collector { get { return QuestManager.instance.collector; } }
+
+	/// <summary>Items of the name the inventory holds (its counts are uses; a partly used item counts).</summary>
+	protected static int Items(string name, byte data)
+	{
+		InvBaseItem baseItem = InvDatabase.FindByName(name);
+		int uses = Collector.Count(name, data);
+		return baseItem != null ? baseItem.ItemsOf(uses) : uses;
+	}
+
+	/// <summary>Uses of count whole items of the name.</summary>
+	protected static int Uses(string name, int count)
+	{
+		InvBaseItem baseItem = InvDatabase.FindByName(name);
+		return baseItem != null ? count * baseItem.durability : count;
+	}
 }
 
 /// <summary>Met while the inventory holds count of the item.</summary>
@@ -45,13 +60,13 @@ public class QuestCollect : QuestOptionAction
 
 	public override bool Verify()
 	{
-		return ignore || Collector.Count(xml.item, (byte)xml.data) >= xml.count;
+		return ignore || Items(xml.item, (byte)xml.data) >= xml.count;
 	}
 
-	/// <summary>"Name: have/wanted", as the collect info shows it.</summary>
+	/// <summary>"Name: have/wanted", as the collect info shows it: count is the inventory's uses, item.count the items wanted.</summary>
 	public static string GetDesc(InvGameItem item, int count)
 	{
-		return T.ItemNames(item.name) + ": " + Mathf.Min(count, item.count) + "/" + item.count;
+		return T.ItemNames(item.name) + ": " + Mathf.Min(item.baseItem.ItemsOf(count), item.count) + "/" + item.count;
 	}
 }
 
@@ -62,7 +77,7 @@ public class QuestRemove : QuestCollect
 
 	public override void Activate()
 	{
-		Collector.Remove(xml.item, (byte)xml.data, xml.count);
+		Collector.Remove(xml.item, (byte)xml.data, Uses(xml.item, xml.count));
 	}
 }
 
@@ -73,9 +88,9 @@ public class QuestConsume : QuestCollect
 
 	public QuestConsume(QuestXml.Collect xml, Quest quest) : base(xml, quest) { }
 
-	public override void Start() { had = Collector.Count(xml.item, (byte)xml.data); }
+	public override void Start() { had = Items(xml.item, (byte)xml.data); }
 
-	public override bool Verify() { return ignore || had - Collector.Count(xml.item, (byte)xml.data) >= xml.count; }
+	public override bool Verify() { return ignore || had - Items(xml.item, (byte)xml.data) >= xml.count; }
 }
 
 /// <summary>Met once count of the item were crafted (came into the inventory) since the step began.</summary>
@@ -86,9 +101,9 @@ public class QuestCraft : QuestOptionAction
 
 	public QuestCraft(QuestXml.Craft xml, Quest quest) : base(xml, quest) { this.xml = xml; }
 
-	public override void Start() { had = Collector.Count(xml.name, 0); }
+	public override void Start() { had = Items(xml.name, 0); }
 
-	public override bool Verify() { return ignore || Collector.Count(xml.name, 0) - had >= xml.count; }
+	public override bool Verify() { return ignore || Items(xml.name, 0) - had >= xml.count; }
 }
 
 public class QuestPlace : QuestConsume
@@ -329,7 +344,7 @@ public class QuestReward : QuestOptionAction
 		given = true;
 		switch (GetType(xml)) {
 			case Type.Item:
-				Collector.Collect(xml.item, (byte)xml.data, xml.count);
+				Collector.Collect(xml.item, (byte)xml.data, Uses(xml.item, xml.count));
 				Notify.Notification("+" + xml.count + " " + T.ItemNames(xml.item), Color.white);
 				break;
 			case Type.Exp:
