@@ -14,7 +14,7 @@ public partial class Inventory
 	/// <summary>Asks whether to trade ask for offer; yes sends CheckPurchase to the store item.</summary>
 	public void ShowVerifyPurchase(GameObject store, InvGameItem offer, InvGameItem ask, string description)
 	{
-		verifyPurchase.label.text = string.Format("Buy {0} {1} for {2} {3}?", offer.count, offer.name, ask.count, ask.name)
+		verifyPurchase.label.text = string.Format("Buy {0} {1} for {2} {3}?", offer.stackCount, offer.name, ask.stackCount, ask.name)
 			+ (string.IsNullOrEmpty(description) ? "" : "\n" + description);
 		verifyPurchase.OnYes = () => {
 			verifyPurchase.gameObject.SetActive(false);

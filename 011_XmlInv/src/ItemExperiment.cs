@@ -55,7 +55,11 @@ public class ItemExperiment : ABTestingExperiment
 		int count;
 		if (parts.Length != 3 || !byte.TryParse(parts[1].Trim(), out data) || !int.TryParse(parts[2].Trim(), out count) || count <= 0)
 			return null;
-		return InvDatabase.CreateItem(parts[0].Trim(), data, count);
+		InvGameItem item = InvDatabase.CreateItem(parts[0].Trim(), data, count);
+		// The count names whole items; the stack holds their uses, as the store's offers do.
+		if (item != null)
+			item.count *= item.durability;
+		return item;
 	}
 
 	/// <summary>Diamonds are counted by DiamondManager, other asks in the inventory; the offer must fit.</summary>

@@ -44,6 +44,9 @@ public class RecipeManager : MonoBehaviour
 			child.transform.parent = transform;
 			Recipe recipe = child.AddComponent<Recipe>();
 			recipe.result = InvDatabase.CreateItem(entry.name, 0, entry.count);
+			// A craft gives count whole items, each with its full uses.
+			if (recipe.result != null)
+				recipe.result.count *= recipe.result.durability;
 			recipe.rows = entry.rows;
 			recipeList.Add(recipe);
 		}
