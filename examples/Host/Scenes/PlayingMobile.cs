@@ -172,6 +172,7 @@ public static partial class PlayingMobile
 		BuildBuilding(settings, collector, router, hud);
 		BuildVehicles(settings, collector, router, hud);
 		BuildCombat(settings, collector, router, hud);
+		BuildInterface(settings, collector, router, hud);
 	}
 
 	static partial void BuildAchievements(Inventory settings, InventoryCollector collector, GameObject player, GameObject hud);
@@ -180,6 +181,7 @@ public static partial class PlayingMobile
 	static partial void BuildVehicles(Inventory settings, InventoryCollector collector, EventFallthrough router, GameObject hud);
 	static partial void BuildBuilding(Inventory settings, InventoryCollector collector, EventFallthrough router, GameObject hud);
 	static partial void BuildCombat(Inventory settings, InventoryCollector collector, EventFallthrough router, GameObject hud);
+	static partial void BuildInterface(Inventory settings, InventoryCollector collector, EventFallthrough router, GameObject hud);
 
 	static GameObject Child(GameObject parent, string name)
 	{
