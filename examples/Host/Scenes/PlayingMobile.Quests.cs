@@ -53,13 +53,14 @@ public static partial class PlayingMobile
 		// The number of active quests, and the list of them behind its button.
 		var number = Label(hud, "QuestNumber").gameObject.AddComponent<ShowQuestNumber>();
 		number.questManager = qm;
+		// The list is a child of its own, since UIQuestsStorage rebuilds all the children of its object.
 		var window = new GameObject("QuestsWindow");
-		window.AddComponent<UITable>();
+		var list = Child(window, "List");
+		list.AddComponent<UITable>();
 		var entry = Prefab("QuestEntry").AddComponent<QuestEntry>();
 		entry.label = Label(entry.gameObject, "Title");
-		window.AddComponent<UIQuestsStorage>().template = entry;
-		Child(window, "Close").AddComponent<UIButtonActivate>().target = window;
-		window.GetComponentInChildren<UIButtonActivate>().state = false;
+		list.AddComponent<UIQuestsStorage>().template = entry;
+		Close(window);
 		Child(hud, "ButtonQuests").AddComponent<UIButtonActivate>().target = window;
 		settings.windows.Add(window);
 		window.SetActive(false);
