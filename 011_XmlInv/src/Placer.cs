@@ -30,6 +30,13 @@ public class Placer : MonoBehaviour
 			renderer.enabled = false;
 	}
 
+	/// <summary>The hand shows the held block.</summary>
+	void OnEnable()
+	{
+		if (handTool != null)
+			handTool.BroadcastMessage("SelectBlock", TakeEquippedBlock(), SendMessageOptions.DontRequireReceiver);
+	}
+
 	void Looking(Ray ray)
 	{
 		HitBlocks(ray.origin, ray.direction);

@@ -25,6 +25,9 @@ namespace Host.Scenes
 			background.AddComponent<MenuBackground>();
 
 			var worlds = Object("Worlds", null).AddComponent<WorldManager>();
+			var install = Object("InstallVersion", null).AddComponent<InstallVersion>();
+			install.version = Resources.Load<TextAsset>("Version");
+			install.worldManager = worlds;
 			GameObject backSound = Object("BackSound", null);
 			backSound.AddComponent<AudioSource>().clip = new AudioClip { name = "menu music" };
 
