@@ -316,7 +316,7 @@ namespace UnityEngine
 
     public enum AudioRolloffMode { Logarithmic = 0, Linear = 1, Custom = 2 }
 
-    /// <summary>Plays nothing aloud: it counts a clip's length of game time as playing.</summary>
+    /// <summary>Plays nothing aloud: it counts a clip's length of game time as playing, a one-shot too.</summary>
     public partial class AudioSource : Behaviour
     {
         public AudioClip clip;
@@ -324,16 +324,18 @@ namespace UnityEngine
         public bool loop;
         public AudioRolloffMode rolloffMode;
         private bool playing;
-        public bool isPlaying { get { return playing; } }
+        private float oneShot;
+        public bool isPlaying { get { return playing || oneShot > 0; } }
         public void Play() { playing = clip != null; time = 0; }
         public void Play(ulong delay) { Play(); }
         public void Stop() { playing = false; time = 0; }
-        public void PlayOneShot(AudioClip c) { }
+        public void PlayOneShot(AudioClip c) { if (c != null) oneShot = Math.Max(oneShot, c.length); }
         public void PlayOneShot(AudioClip c, float volumeScale) { }
         public static void PlayClipAtPoint(AudioClip c, Vector3 position) { }
         public static void PlayClipAtPoint(AudioClip c, Vector3 position, float volume) { }
         internal override void EngineUpdate(float dt)
         {
+            oneShot -= dt * pitch;
             if (!playing || clip == null) return;
             time += dt * pitch;
             if (time >= clip.length) { if (loop) time = 0; else Stop(); }
