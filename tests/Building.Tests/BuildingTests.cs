@@ -161,6 +161,9 @@ public class BuildingTests
 		Assert.Equal(2, World.GetSpawnPoints().Count);
 		GameObject.Find("TeleporterBlock").SendMessage("OnTriggerEnter", GameObject.Find("Player").GetComponent<Collider>());
 		Assert.Contains(World.GetSpawnPoints()[1].name, GameObject.Find("BedList/Beds").GetComponent<UILabel>().text);
+		GameObject.Find("BedList/" + World.GetSpawnPoints()[1].name).SendMessage("OnClick");
+		Assert.Equal(new Vector3(2.5f, 4f, 2.5f), GameObject.Find("Player").transform.position);
+		Assert.Null(GameObject.Find("BedList"));
 	}
 
 	[Fact]
