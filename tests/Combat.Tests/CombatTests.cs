@@ -147,6 +147,26 @@ public class CombatTests
 	}
 
 	[Fact]
+	public void EnemyArrowsStickInTheCreatureTheSwimmerSoundsAndTheShowRocketsExplode()
+	{
+		LoadScene();
+		var pig = Find("Combat/Pig").GetComponent<Health>();
+		Find("Combat/EnemyBow").SendMessage("Shoot");
+		EngineLoop.RunSeconds(1.1f);
+		Assert.Equal(6f, pig.health);
+		Assert.Equal(pig.transform, Object.FindObjectOfType<EnemyArrow>().transform.parent);
+		Assert.True(Find("Combat/SwimmingMob").GetComponent<AudioSource>().isPlaying);
+		Find("Combat/SwimmingMob").transform.position = new Vector3(6.5f, 4.5f, 6.5f);
+		EngineLoop.RunSeconds(4f);
+		var rocket = Object.FindObjectOfType<FireworksMenu>();
+		Assert.True(rocket.transform.position.y > 6f);
+		EngineLoop.RunSeconds(3.1f);
+		Assert.True(rocket == null);
+		Assert.False(Find("Combat/SwimmingMob").GetComponent<AudioSource>().isPlaying);
+		Assert.Null(Object.FindObjectOfType<EnemyArrow>());
+	}
+
+	[Fact]
 	public void AFishOutOfWaterLosesHealthEachSecond()
 	{
 		LoadScene();

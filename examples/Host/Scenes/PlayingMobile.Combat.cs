@@ -4,8 +4,9 @@ using Blocksters.Terrain.chunk;
 
 /// <summary>
 /// The play scene's combat, fire and fishing objects: the bow (a hotbar tool) with fire arrows, a
-/// poison bow and a torch thrower shot by message, a creature, a fireworks launcher, a fire block with
-/// its sound, a pond with a fish, a fish on dry land, and the fishing rod (a hotbar tool) with bait.
+/// poison bow and a torch thrower shot by message, a creature, an enemy archer (shot by message), a
+/// swimming mob, a fireworks launcher and a fireworks show, a fire block with its sound, a pond with
+/// a fish, a fish on dry land, and the fishing rod (a hotbar tool) with bait.
 /// The player looks along +Z from (0.5, 5.6, 0.5); the blocks are laid on the lanes the shots fly.
 /// </summary>
 public static partial class PlayingMobile
@@ -42,6 +43,47 @@ public static partial class PlayingMobile
 		launcher.rocket1 = Rocket(launcherGo, "Rocket1", -0.3f, explosion);
 		launcher.rocket2 = Rocket(launcherGo, "Rocket2", 0f, explosion);
 		launcher.rocket3 = Rocket(launcherGo, "Rocket3", 0.3f, explosion);
+
+		// An archer behind the pig, with its own quiver, shooting enemy arrows back along the lane.
+		var enemyArrow = EngineLoop.AsPrefab(new GameObject("EnemyArrow"));
+		enemyArrow.AddComponent<ItemMotor>();
+		var arrowBox = enemyArrow.AddComponent<BoxCollider>();
+		arrowBox.isTrigger = true;
+		arrowBox.size = new Vector3(0.3f, 0.3f, 0.3f);
+		enemyArrow.AddComponent<AudioSource>().clip = new AudioClip { name = "ArrowHit" };
+		var arrowScript = enemyArrow.AddComponent<EnemyArrow>();
+		arrowScript.name = "Arrow";
+		arrowScript.hitEffect = EngineLoop.AsPrefab(new GameObject("ArrowHitEffect"));
+		var archer = Thrower(root, "EnemyBow", new Vector3(0.5f, 5.6f, 12.5f), enemyArrow, "Arrow", 20f, null);
+		archer.transform.rotation = Quaternion.Euler(0f, 180f, 0f);
+		var quiver = archer.gameObject.AddComponent<ItemStorage>();
+		quiver.size = 1;
+		archer.collector = archer.gameObject.AddComponent<InventoryCollector>();
+		archer.collector.storages = new[] { quiver };
+		Give(archer.collector, "Arrow", 10);
+		new GameObject("LootSounds") { tag = "LootSounds" }.AddComponent<AudioSource>();
+
+		// A mob in the pond whose sound loops while it swims.
+		var swimmer = Child(root, "SwimmingMob");
+		swimmer.tag = "Enemy";
+		swimmer.transform.position = new Vector3(-0.5f, 3.5f, 3.5f);
+		swimmer.AddComponent<CharacterMotor>();
+		var splash = swimmer.AddComponent<AudioSource>();
+		splash.clip = new AudioClip { name = "Swim" };
+		splash.loop = true;
+		swimmer.AddComponent<MobShipSound>();
+
+		// The fireworks display of the menu: rockets launched every few seconds.
+		var show = Child(root, "FireworksShow");
+		show.transform.position = new Vector3(8.5f, 6f, 12.5f);
+		var rocket = EngineLoop.AsPrefab(new GameObject("ShowRocket"));
+		rocket.AddComponent<Rigidbody>().useGravity = false;
+		rocket.AddComponent<AudioSource>();
+		var menuRocket = rocket.AddComponent<FireworksMenu>();
+		menuRocket.hitEffects = new[] { explosion };
+		menuRocket.startSounds = new[] { new AudioClip { name = "Launch" } };
+		menuRocket.explotionSounds = new[] { new AudioClip { name = "Bang" } };
+		show.AddComponent<FireworksLuncherMenu>().rockets = new[] { rocket };
 
 		// Fire block with its animated texture and its sound, which plays while the block is lit.
 		var fireGo = Child(root, "Fire");
@@ -122,6 +164,7 @@ public static partial class PlayingMobile
 		text.rod = rod;
 		text.fire = fireSound;
 		text.fireMaterial = fireAnim.fireMaterial;
+		text.swimSound = splash;
 
 		Give(collector, "Bow", 1);
 		Give(collector, "Fire Arrow", 5);
@@ -141,7 +184,7 @@ public static partial class PlayingMobile
 		return go;
 	}
 
-	static void Thrower(GameObject root, string name, Vector3 position, GameObject prefab, string ammo, float speed, InventoryCollector collector)
+	static Bow Thrower(GameObject root, string name, Vector3 position, GameObject prefab, string ammo, float speed, InventoryCollector collector)
 	{
 		var bow = Child(root, name).AddComponent<Bow>();
 		bow.transform.position = position;
@@ -149,6 +192,7 @@ public static partial class PlayingMobile
 		bow.ammo = ammo;
 		bow.speed = speed;
 		bow.collector = collector;
+		return bow;
 	}
 
 	static GameObject AddCreature(GameObject root, string name, string tag, Vector3 position, float health, bool removeOnDeath)
@@ -275,7 +319,7 @@ public static partial class PlayingMobile
 		}
 	}
 
-	/// <summary>The combat HUD text: creature and fish health, the fishing state, the fire's texture and sound.</summary>
+	/// <summary>The combat HUD text: creature and fish health, the fishing state, the fire's texture and sound, the swimming mob's sound.</summary>
 	class CombatHud : MonoBehaviour
 	{
 		public UILabel label, blocks;
@@ -284,6 +328,7 @@ public static partial class PlayingMobile
 		public FishRodInput rod;
 		public FireSoundLight fire;
 		public Material fireMaterial;
+		public AudioSource swimSound;
 
 		void Update()
 		{
@@ -294,7 +339,8 @@ public static partial class PlayingMobile
 				+ ", rod uses " + collector.Count("Fishing Rod", 0)
 				+ ", bite bar " + (rod.displayValues.biteBackHpDisplay.activeSelf ? rod.curBiteHealth.ToString("0") + "/" + rod.maxBiteHealth.ToString("0") : "hidden")
 				+ "; fire offset " + fireMaterial.GetTextureOffset("_MainTex").y.ToString("0.0")
-				+ ", fire sound " + (fire.soundPlaying ? "on " : "off ") + fire.soundsSource.volume.ToString("0.00");
+				+ ", fire sound " + (fire.soundPlaying ? "on " : "off ") + fire.soundsSource.volume.ToString("0.00")
+				+ "; swimming mob sound " + (swimSound.isPlaying ? "on" : "off");
 			IWorld world = TerrainLoader.instance.world;
 			blocks.text = "Blocks: bow target " + world[0, 4, 8].type.name + ", poison target " + world[4, 5, 4].type.name
 				+ ", torch target " + world[-4, 5, 2].type.name + ", launcher " + world[2, 4, 6].type.name;
