@@ -103,7 +103,13 @@ public static partial class PlayingMobile
 
 		// The crafting table: a 2x2 grid of slots and the output slot, with the result shown.
 		var crafting = new GameObject("Crafting");
-		var recipes = crafting.AddComponent<RecipeManager>();
+		// Its recipes' time and price are split-tested, an experiment object (a variant and two numbers) a recipe.
+		var recipes = crafting.AddComponent<RecipeExperimentManager>();
+		recipes.variantName = "Recipe ";
+		recipes.template = EngineLoop.AsPrefab(new GameObject("RecipeExperiment"));
+		recipes.template.AddComponent<SplitforceVariant>();
+		recipes.template.AddComponent<SplitforceNumberExperiment>();
+		recipes.template.AddComponent<SplitforceNumberExperiment>();
 		var grid = Child(crafting, "Grid").AddComponent<ItemStorage>();
 		grid.size = 4;
 		for (int i = 0; i < grid.size; i++) {

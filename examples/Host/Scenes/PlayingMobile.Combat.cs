@@ -32,6 +32,7 @@ public static partial class PlayingMobile
 		// A creature in the bow's lane.
 		var pig = AddCreature(root, "Pig", "Animal", new Vector3(0.5f, 5f, 6.5f), 10f, true);
 		pig.GetComponent<BoxCollider>().size = new Vector3(1f, 2f, 1f);
+		pig.AddComponent<SplitforceItemDropLoot>().lootDrop = new LootDrop { prefab = LootPrefab("AppleLoot", "Apple"), probability = 1f, count = 2 };
 
 		// Fireworks launcher block with its three rockets on top.
 		var launcherGo = Child(root, "FireworksLuncher");
@@ -264,7 +265,7 @@ public static partial class PlayingMobile
 		}
 	}
 
-	/// <summary>What the creature's own scripts would show: the OnFire it is sent, and its death (it is removed when it dies, if so set).</summary>
+	/// <summary>What the creature's own scripts would show: the OnFire it is sent, and its death (its loot drops, and it is removed when it dies, if so set).</summary>
 	class Creature : MonoBehaviour
 	{
 		public bool removeOnDeath;
@@ -274,6 +275,9 @@ public static partial class PlayingMobile
 			Health health = GetComponent<Health>();
 			health.OnDeath += () => {
 				Debug.Log(name + " dies");
+				ItemDropLoot loot = GetComponent<ItemDropLoot>();
+				if (loot != null)
+					loot.AttemptDrop(transform);
 				if (removeOnDeath)
 					Destroy(gameObject);
 			};
