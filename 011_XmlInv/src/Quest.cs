@@ -40,6 +40,17 @@ public class Quest : MonoBehaviour
 
 	public bool Done { get { return CharPrefs.Current().GetInt(PrefsKey, 0) < 0; } }
 
+	/// <summary>
+	/// QuestsController broadcasts this to the tutorial quest it has just made active: the quest's
+	/// step becomes the controller's hint.
+	/// </summary>
+	void HintUpdate()
+	{
+		QuestsController controller = transform.parent != null ? transform.parent.GetComponent<QuestsController>() : null;
+		if (controller != null && step != null)
+			controller.hints.text = T.translate(sheet, step.id);
+	}
+
 	/// <summary>Enters the step of the given index (the saved one when resuming).</summary>
 	public void Begin(int index)
 	{

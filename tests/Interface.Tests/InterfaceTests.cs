@@ -32,6 +32,7 @@ public class InterfaceTests
 		var controller = Object.FindObjectOfType<QuestsController>();
 		Assert.True(controller.quests[0].activeSelf);
 		Assert.Equal("Keyboard", controller.quests[0].GetComponent<Quest>().StepID);
+		Assert.Equal("Keyboard", controller.hints.text);
 		var button = GameObject.Find("HUD/ButtonQuests");
 		Vector3 before = button.transform.localPosition;
 		EngineLoop.RunFrame();
