@@ -15,7 +15,7 @@ public class CombatTests
 
 	static IWorld world { get { return TerrainLoader.instance.world; } }
 
-	public static void LoadScene()
+	internal static void LoadScene()
 	{
 		EngineLoop.Reset();
 		TerrainLoader.GlobalPersistence = new WorldPersistence(System.IO.Path.Combine(System.IO.Path.GetTempPath(), "combattests-" + System.Guid.NewGuid()));
@@ -24,7 +24,7 @@ public class CombatTests
 		EngineLoop.RunFrame();
 	}
 
-	public static void Click()
+	internal static void Click()
 	{
 		Input.SetButton("Fire1", true);
 		EngineLoop.RunFrame();
@@ -35,7 +35,7 @@ public class CombatTests
 	static GameObject Find(string path) { return GameObject.Find(path); }
 
 	/// <summary>Holds the named item: from its hotbar slot, else moved from the backpack into the last hotbar slot in the backpack window.</summary>
-	public static void Select(string item)
+	internal static void Select(string item)
 	{
 		var equipment = GameObject.Find("Inventory").GetComponent<InvEquipment>();
 		ItemStorage bag = GameObject.Find("Inventory").GetComponent<InventoryCollector>().storages[1];
