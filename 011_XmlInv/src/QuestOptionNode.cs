@@ -111,22 +111,34 @@ public class QuestPlace : QuestConsume
 	public QuestPlace(QuestXml.Place xml, Quest quest) : base(xml, quest) { }
 }
 
-/// <summary>Met once a block was broken since the step began: one of the type came into the inventory as its loot, or for "Any" the world holds fewer blocks.</summary>
+/// <summary>Met once a block of the type (any for "Any") was broken since the step began, as MasterDatabase reports it.</summary>
 public class QuestBreakBlock : QuestOptionAction
 {
 	readonly string type;
-	int had;
+	bool broken;
 
 	public QuestBreakBlock(QuestXml.BreakBlock xml, Quest quest) : base(xml, quest) { type = xml.type; }
 
-	int Blocks()
+	public override void Start()
 	{
-		return type == "Any" ? -((World)MasterDatabase.instance.world).Count : Collector.Count(type, 0);
+		broken = false;
+		MasterDatabase.instance.OnBrokenEvent -= OnBroken;
+		MasterDatabase.instance.OnBrokenEvent += OnBroken;
 	}
 
-	public override void Start() { had = Blocks(); }
+	void OnBroken(Block block, InvBaseItem tool)
+	{
+		if (type == "Any" || block.type.name == type)
+			broken = true;
+	}
 
-	public override bool Verify() { return ignore || Blocks() > had; }
+	public override bool Verify() { return ignore || broken; }
+
+	public override void OnDestroy()
+	{
+		if (MasterDatabase.instance != null)
+			MasterDatabase.instance.OnBrokenEvent -= OnBroken;
+	}
 }
 
 /// <summary>Counts kills of the enemy (any for "Any") in CharPrefs while the step is on; met at count.</summary>

@@ -89,9 +89,13 @@ public class QuestsTests
 	{
 		QuestManager qm = Play();
 		Quest quest = qm.Load(Head + "<step id='a'><option auto='true'><collect item='Apple' count='2'/><kill enemy='Zombie' count='2'/></option>"
-			+ "<option><collect item='Apple'><inverse/></collect></option></step></quest>", "q");
+			+ "<option><collect item='Apple'><inverse/></collect></option><option><breakblock type='Stone'/></option></step></quest>", "q");
 		quest.Begin(0);
-		Step.Action both = quest.step.actions[0], none = quest.step.actions[1];
+		Step.Action both = quest.step.actions[0], none = quest.step.actions[1], dig = quest.step.actions[2];
+		MasterDatabase.instance.Broke(new Block(BlockTypes.Sod), null);
+		Assert.False(dig.IsAvailabel());
+		MasterDatabase.instance.Broke(new Block(BlockTypes.Stone), null);
+		Assert.True(dig.IsAvailabel());
 		Assert.True(none.IsAvailabel());
 		qm.collector.Collect("Apple", 0, 2);
 		MasterDatabase.instance.Killed((byte)MOBTypes.Zombie, null);
