@@ -17,11 +17,7 @@ public class AchievementsTests
 		if (fresh)
 			PlayerPrefs.DeleteAll();
 		PlayerPrefs.Reload();
-		EngineLoop.Reset();
-		TerrainLoader.GlobalPersistence = new WorldPersistence(Path.Combine(Path.GetTempPath(), "achievetests-world-" + Guid.NewGuid()));
-		EngineLoop.RegisterScene("PlayingMobile", PlayingMobile.Build);
-		EngineLoop.LoadScene("PlayingMobile");
-		EngineLoop.RunFrame();
+		PlayScene.Load();
 		return GameObject.Find("Inventory").GetComponent<InventoryCollector>();
 	}
 

@@ -12,13 +12,7 @@ public class BuildingTests
 	// Hotbar: 0 Bread, 1 Bait, 2 Dirt, 3 Door, 4 Ladder, 5 Wheat, 6 Hoe, 7 Teleporter, 8 Wood. The ground's top is y = 3.
 	static string Load(string world = null)
 	{
-		world = world ?? Path.Combine(Path.GetTempPath(), "buildingtests-" + Guid.NewGuid());
-		EngineLoop.Reset();
-		TerrainLoader.GlobalPersistence = new WorldPersistence(world);
-		EngineLoop.RegisterScene("PlayingMobile", PlayingMobile.Build);
-		EngineLoop.LoadScene("PlayingMobile");
-		EngineLoop.RunFrame();
-		return world;
+		return PlayScene.Load(world);
 	}
 
 	static IWorld World { get { return TerrainLoader.instance.world; } }

@@ -17,11 +17,7 @@ public class CombatTests
 
 	internal static void LoadScene()
 	{
-		EngineLoop.Reset();
-		TerrainLoader.GlobalPersistence = new WorldPersistence(System.IO.Path.Combine(System.IO.Path.GetTempPath(), "combattests-" + System.Guid.NewGuid()));
-		EngineLoop.RegisterScene("PlayingMobile", PlayingMobile.Build);
-		EngineLoop.LoadScene("PlayingMobile");
-		EngineLoop.RunFrame();
+		PlayScene.Load();
 	}
 
 	internal static void Click()

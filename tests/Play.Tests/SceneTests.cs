@@ -7,11 +7,7 @@ public class SceneTests
 	[Fact]
 	public void Fire1ReachesTheHeldItemAndHungerDrains()
 	{
-		EngineLoop.Reset();
-		TerrainLoader.GlobalPersistence = new WorldPersistence(System.IO.Path.Combine(System.IO.Path.GetTempPath(), "playtests-scene-" + System.Guid.NewGuid()));
-		EngineLoop.RegisterScene("PlayingMobile", PlayingMobile.Build);
-		EngineLoop.LoadScene("PlayingMobile");
-		EngineLoop.RunFrame();
+		PlayScene.Load();
 		var hand = GameObject.Find("Input/Tools/Hand").GetComponent<Use>();
 		Input.SetButton("Fire1", true);
 		EngineLoop.RunFrame();

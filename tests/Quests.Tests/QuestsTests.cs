@@ -12,15 +12,11 @@ public class QuestsTests
 
 	static QuestManager Play(bool fresh = true)
 	{
-		EngineLoop.Reset();
 		if (fresh) {
 			data = Path.Combine(Path.GetTempPath(), "quest-tests-" + Guid.NewGuid());
 			Application.persistentDataPath = data;
 		}
-		TerrainLoader.GlobalPersistence = new WorldPersistence(Path.Combine(data, "world"));
-		EngineLoop.RegisterScene("PlayingMobile", PlayingMobile.Build);
-		EngineLoop.LoadScene("PlayingMobile");
-		EngineLoop.RunFrame();
+		PlayScene.Load(Path.Combine(data, "world"));
 		return QuestManager.instance;
 	}
 

@@ -13,11 +13,7 @@ public class StoreTests
 		string data = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "storetests-" + Guid.NewGuid());
 		Application.persistentDataPath = data;
 		PlayerPrefs.DeleteAll();
-		EngineLoop.Reset();
-		TerrainLoader.GlobalPersistence = new WorldPersistence(data);
-		EngineLoop.RegisterScene("PlayingMobile", PlayingMobile.Build);
-		EngineLoop.LoadScene("PlayingMobile");
-		EngineLoop.RunFrame();
+		PlayScene.Load(data);
 		Click("HUD/ButtonStore");
 		return GameObject.Find("Inventory").GetComponent<InventoryCollector>();
 	}

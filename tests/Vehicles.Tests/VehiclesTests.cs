@@ -6,12 +6,8 @@ public class VehiclesTests
 {
 	static void Play()
 	{
-		EngineLoop.Reset();
 		PlayerMounted.mounted = null;
-		TerrainLoader.GlobalPersistence = new WorldPersistence(System.IO.Path.Combine(System.IO.Path.GetTempPath(), "vehicletests-" + System.Guid.NewGuid()));
-		EngineLoop.RegisterScene("PlayingMobile", PlayingMobile.Build);
-		EngineLoop.LoadScene("PlayingMobile");
-		EngineLoop.RunFrame();
+		PlayScene.Load();
 	}
 
 	static string Text(string path) { return GameObject.Find(path).GetComponent<UILabel>().text; }
