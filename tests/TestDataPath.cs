@@ -1,7 +1,10 @@
 using System.IO;
 using System.Runtime.CompilerServices;
 
-/// <summary>Gives each test assembly its own data folder, so that test runs in parallel keep apart.</summary>
+// The engine stand-in is single-threaded, as the engine is: the tests of one assembly run one at a time.
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
+/// <summary>Gives each test assembly its own data folder, so that test assemblies run in parallel keep apart.</summary>
 static class TestDataPath
 {
 	[ModuleInitializer]
