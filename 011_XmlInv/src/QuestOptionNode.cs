@@ -356,7 +356,11 @@ public class QuestReward : QuestOptionAction
 		given = true;
 		switch (GetType(xml)) {
 			case Type.Item:
-				Collector.Collect(xml.item, (byte)xml.data, Uses(xml.item, xml.count));
+				// Diamonds go to DiamondManager's balance, as achievement rewards and daily gifts pay them.
+				if (xml.item == "Diamond")
+					DiamondManager.Award(xml.count);
+				else
+					Collector.Collect(xml.item, (byte)xml.data, Uses(xml.item, xml.count));
 				Notify.Notification("+" + xml.count + " " + T.ItemNames(xml.item), Color.white);
 				break;
 			case Type.Exp:
@@ -364,7 +368,7 @@ public class QuestReward : QuestOptionAction
 				Notify.Notification("+" + xml.exp + " XP", Color.white);
 				break;
 			case Type.Recipe:
-				CharPrefs.Current().SetInt("Recipe " + xml.recipe, 1);
+				CharPrefs.Current().SetInt("Recipe: " + xml.recipe, 1);
 				break;
 		}
 	}
