@@ -170,6 +170,8 @@ public class Step
 		[NonSerialized] public List<QuestOptionNode> nodes = new List<QuestOptionNode>();
 		[NonSerialized] public Step step;
 		public float nextCheck;
+		/// <summary>Whether the option was available when the menu listed it.</summary>
+		[NonSerialized] public bool listed;
 
 		public Action(QuestXml.Option xml, Step step, Quest quest)
 		{

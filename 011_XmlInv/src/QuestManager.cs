@@ -36,6 +36,8 @@ public class QuestManager : MonoBehaviour
 	public Craft[] crafts;
 
 	public readonly List<Quest> quests = new List<Quest>();
+	/// <summary>The step whose options the menu lists.</summary>
+	Step menuStep;
 
 	void Awake()
 	{
@@ -97,6 +99,7 @@ public class QuestManager : MonoBehaviour
 	public void EndQuest(Quest quest)
 	{
 		activeQuests.Remove(quest);
+		menuStep = null;
 		if (menu != null)
 			menu.ClearList();
 		Refresh();
@@ -118,8 +121,18 @@ public class QuestManager : MonoBehaviour
 		Changed();
 	}
 
+	/// <summary>Lists the step's options anew when one became available since they were listed, or no longer is.</summary>
+	void Update()
+	{
+		if (menuStep != null && Array.Exists(menuStep.actions, a => a.listed != a.IsAvailabel()))
+			ShowMenu(menuStep);
+	}
+
 	void ShowMenu(Step step)
 	{
+		menuStep = step;
+		foreach (Step.Action action in step.actions)
+			action.listed = action.IsAvailabel();
 		if (menu != null)
 			menu.ShowMenu(Array.FindAll(step.actions, a => !string.IsNullOrEmpty(a.text)));
 	}
