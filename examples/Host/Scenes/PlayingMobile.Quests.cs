@@ -5,7 +5,7 @@ using com.quavarex.i18n;
 /// <summary>
 /// The play scene's quests: the quest manager (tagged Quests) with its widget prefabs, the quest
 /// panel on the HUD (step widgets in "Quest", options in "Menu"), the quest number, the quest list
-/// window with its HUD button, and a pile of apples beside the player for the first quest.
+/// window with its HUD button, and the wizard and a pile of apples beside the player for the first quest.
 /// </summary>
 public static partial class PlayingMobile
 {
@@ -36,6 +36,8 @@ public static partial class PlayingMobile
 			qm.recipePrefabs[i].AddComponent<DisplayRecipe>();
 			Label(qm.recipePrefabs[i], "Name");
 		}
+		// Recipe rewards and drawables find their recipes in the table's recipes, as achievement rewards do.
+		qm.crafts = new[] { new QuestManager.Craft { type = "Table", recipeManager = GameObject.Find("RecipeTable").GetComponent<RecipeManager>() } };
 
 		// The panel: the step's widgets, then its options.
 		var panel = Child(hud, "QuestPanel");
@@ -64,6 +66,13 @@ public static partial class PlayingMobile
 		Child(hud, "ButtonQuests").AddComponent<UIButtonActivate>().target = window;
 		settings.windows.Add(window);
 		window.SetActive(false);
+
+		// The wizard who gives the first quest, with a name from the NPC name list on its label.
+		var wizard = new GameObject("Wizard");
+		var names = wizard.AddComponent<NPCNames>();
+		names.nameList = Resources.Load<TextAsset>("NPCNames");
+		names.firstName = "Wizard";
+		names.nameLable = Label(wizard, "Name");
 
 		// Apples lying beside the player; walking into them collects them.
 		var apples = new GameObject("Apples");
