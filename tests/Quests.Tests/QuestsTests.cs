@@ -47,7 +47,7 @@ public class QuestsTests
 
 		GameObject.Find("HUD/QuestPanel/Menu/Option(Clone)").SendMessage("OnClick");
 		EngineLoop.RunFrame();
-		Assert.Equal(10, qm.collector.Count("Diamond", 0));
+		Assert.Equal(10, Modules.Economy.DiamondManager.amount);
 		Assert.Equal(0, qm.collector.Count("Apple", 0));
 		Assert.Empty(qm.activeQuests);
 		Assert.Null(GameObject.Find("HUD/QuestNumber"));
@@ -111,6 +111,29 @@ public class QuestsTests
 		QuestOptionNode reward = quest.step.actions[0].nodes[0];
 		reward.Activate();
 		reward.Activate();
-		Assert.Equal(3, qm.collector.Count("Diamond", 0));
+		Assert.Equal(3, Modules.Economy.DiamondManager.amount);
+	}
+
+	[Fact]
+	public void AnOptionWhoseAimIsMetAfterTheStepBeganIsListed()
+	{
+		QuestManager qm = Play();
+		qm.Load(Head + "<step id='a'><option text='Here'><collect item='Apple' count='2'/></option></step></quest>", "q").Begin(0);
+		EngineLoop.RunFrame();
+		Assert.Null(GameObject.Find("HUD/QuestPanel/Menu/Option(Clone)"));
+		qm.collector.Collect("Apple", 0, 2);
+		EngineLoop.RunFrame();
+		Assert.Equal("Here", GameObject.Find("HUD/QuestPanel/Menu/Option(Clone)/Text").GetComponent<UILabel>().text);
+	}
+
+	[Fact]
+	public void RecipeRewardIsShownAndUnlocksTheTablesRecipe()
+	{
+		QuestManager qm = Play();
+		Quest quest = qm.Load(Head + "<step id='a'><rewards><reward recipe='Torch'/></rewards><option><reward recipe='Torch'/></option></step></quest>", "q");
+		quest.Begin(0);
+		Assert.Contains("Recipe: Torch", Shown());
+		quest.step.actions[0].nodes[0].Activate();
+		Assert.NotNull(QuestManager.FindCraft("Table").recipeManager.search("Torch", true));
 	}
 }
