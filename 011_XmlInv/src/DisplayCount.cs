@@ -10,6 +10,12 @@ public class DisplayCount : MonoBehaviour
 		Refresh();
 	}
 
+	/// <summary>Follows every change of the balance, whoever spends or awards.</summary>
+	void Update()
+	{
+		Refresh();
+	}
+
 	public void Refresh()
 	{
 		label.text = DiamondManager.amount.ToString();

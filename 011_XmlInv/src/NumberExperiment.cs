@@ -19,6 +19,19 @@ public class NumberExperiment : ABTestingExperiment
 
 	public ABTestingVariant Variant { get { return GetComponent<ABTestingVariant>(); } }
 
+	/// <summary>Activating the number activates its variant, on which goals are then tracked.</summary>
+	public override void Activate()
+	{
+		if (Variant != null)
+			Variant.Activate();
+	}
+
+	public override void Deactivate()
+	{
+		if (Variant != null)
+			Variant.Deactivate();
+	}
+
 	public string variantName
 	{
 		get {

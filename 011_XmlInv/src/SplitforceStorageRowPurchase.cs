@@ -7,8 +7,6 @@ public class SplitforceStorageRowPurchase : StorageRowPurchase
 	{
 		if (CanPurchase())
 		{
-			base.Purchase();
-
 			// Throws if number is not a SplitforceNumberExperiment; a null Variant only skips
 			// tracking.
 			SFVariation variation = (number as SplitforceNumberExperiment).Variant;
@@ -16,6 +14,7 @@ public class SplitforceStorageRowPurchase : StorageRowPurchase
 			{
 				variation.trackQuantifiedGoal("Purchased", _askItem.count);
 			}
+			base.Purchase();
 
 			// Hides the row after purchase so it cannot be bought twice.
 			gameObject.SetActive(false);
