@@ -2,7 +2,6 @@ using System;
 using UnityEngine;
 using UnityEngine.Purchasing;
 using Modules.Economy;
-using UnitySplitForce;
 using Xunit;
 
 [Collection("engine")]
@@ -57,7 +56,7 @@ public class StoreTests
 	}
 
 	[Fact]
-	public void StorageRowAndSkillResetSpendTheirPrices()
+	public void StorageRowAndSkillResetSpendTheirPricesAndTrackTheirGoals()
 	{
 		Load();
 		var bag = (InventoryStorage)GameObject.Find("Inventory").GetComponent<InventoryCollector>().storages[1];
@@ -65,15 +64,22 @@ public class StoreTests
 		Assert.Equal(27, bag.unlocked);
 
 		DiamondManager.Award(100);
+		var log = new System.IO.StringWriter();
+		var console = Console.Out;
+		Console.SetOut(log);
 		Click("Store/Rows/Row1");
-		Assert.Equal(70, DiamondManager.amount);
+		Assert.Equal(96, DiamondManager.amount);
 		Assert.Equal(36, bag.unlocked);
-		Assert.Equal("60", GameObject.Find("Store/Rows/Row2/Price").GetComponent<UILabel>().text);
+		Assert.Equal("8", GameObject.Find("Store/Rows/Row2/Price").GetComponent<UILabel>().text);
 
 		CharPrefs.Current().SetInt("Skill Points Spent", 4);
 		Click("Store/Items/SkillReset");
-		Assert.Equal(60, DiamondManager.amount);
+		Console.SetOut(console);
+		Assert.Equal(94, DiamondManager.amount);
+		Assert.Equal("94", GameObject.Find("Store/DiamondCount").GetComponent<UILabel>().text);
 		Assert.Equal(4, CharPrefs.Current().GetInt("Skill Points", 0));
+		Assert.Contains("goal Storage Row 1 / Purchased = 4", log.ToString());
+		Assert.Contains("goal Skill Reset / Purchased = 2", log.ToString());
 	}
 
 	[Fact]
@@ -84,7 +90,10 @@ public class StoreTests
 		EngineLoop.RunFrame();
 		Assert.Equal("60", GameObject.Find("Diamonds/SmallPack/Count").GetComponent<UILabel>().text);
 		Click("Diamonds/SmallPack");
-		Click("Diamonds/Services/Premium");
+		Click("Store/Services/Premium");
+		Click("Store/Close");
+		Click("HUD/ButtonStore");
+		Assert.False(GameObject.Find("Store/Services").transform.Find("Creative").gameObject.activeSelf);
 		Assert.Equal(0, DiamondManager.amount);
 		Assert.Equal(0, PlayerPrefs.GetInt("Premium", 0));
 		Assert.False(GameObject.Find("HUD").transform.Find("PremiumBadge").gameObject.activeSelf);
@@ -96,24 +105,21 @@ public class StoreTests
 		Assert.True(GameObject.Find("HUD/PremiumBadge").activeSelf);
 
 		StandInStore.ApproveNextPurchase();
-		Click("Diamonds/Services/Premium");
-		Assert.True(GameObject.Find("Diamonds/Services/Creative").GetComponent<UICheckbox>().isChecked);
+		Click("Store/Services/Premium");
+		Click("Store/Close");
+		Click("HUD/ButtonStore");
+		Assert.True(GameObject.Find("Store/Services/Creative").GetComponent<UICheckbox>().isChecked);
+		Assert.Null(GameObject.Find("Store/Services/Premium"));
 	}
 
 	[Fact]
 	public void SplitTestOfferAndRetentionUseTheDefaultVariation()
 	{
-		Load();
-		SFManager.Instance.defaults["Offer"] = "Fireworks,0,3;Diamond,0,4";
-		var go = new GameObject("Offer");
-		go.AddComponent<SplitforceVariant>().variantName = "Offer";
-		var offer = go.AddComponent<SplitforceItemExperiment>();
-		offer.inventory = GameObject.Find("Inventory").GetComponent<InventoryCollector>();
-		offer.Activate();
+		var inventory = Load();
 		DiamondManager.Award(5);
-		offer.Purchase();
-		Assert.Equal(1, DiamondManager.amount);
-		Assert.Equal(3, offer.inventory.Count("Fireworks", 0));
+		Click("Store/Items/Offer");
+		Assert.Equal(4, DiamondManager.amount);
+		Assert.Equal(1, inventory.Count("Fireworks", 0));
 
 		PlayerPrefs.SetString("StartDateTime", DateTime.Now.AddDays(-8).ToString());
 		var retention = new GameObject("Retention");

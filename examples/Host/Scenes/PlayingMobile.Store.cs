@@ -13,6 +13,9 @@ public static partial class PlayingMobile
 	{
 		// Managers: split tests, the platform store (its catalogue is the store console's) and the services' ids.
 		new GameObject("ABTesting").AddComponent<ABTestingManager>();
+		var retention = new GameObject("Retention");
+		retention.AddComponent<SplitforceVariant>().variantName = "Retention";
+		retention.AddComponent<TrackRetention>().experiment = "Retention";
 		StandInStore.catalogue["diamonds_small"] = 0.99m;
 		StandInStore.catalogue["diamonds_large"] = 4.99m;
 		StandInStore.catalogue["premium_creative"] = 2.99m;
@@ -23,6 +26,7 @@ public static partial class PlayingMobile
 		ads.AddComponent<SplitforceVariant>().variantName = "Show Ads";
 		new GameObject("PurchaseSounds") { tag = "PurchaseSounds" }.AddComponent<AudioSource>();
 		var stats = settings.gameObject.AddComponent<StatsCollector>();
+		stats.resetCost = 2;
 		var premium = hud.AddComponent<IfPremium>();
 		premium.target = Child(hud, "PremiumBadge");
 		Label(premium.target, "Label").text = "Premium";
@@ -82,8 +86,16 @@ public static partial class PlayingMobile
 		reset.inventory = collector;
 		reset.askName = "Diamond";
 		reset.price = Label(resetGo, "Price");
-		reset.number = Child(store, "SkillResetNumber").AddComponent<NumberExperiment>();
+		var resetNumber = Child(store, "SkillResetNumber");
+		resetNumber.AddComponent<SplitforceVariant>().variantName = "Skill Reset";
+		reset.number = resetNumber.AddComponent<NumberExperiment>();
 		resetGo.AddComponent<UIButtonMessage>().functionName = "CheckPurchase";
+
+		// A split-tested offer: its items and price are its variation's ("Store - Item 2").
+		var offerGo = Child(itemsGo, "Offer");
+		offerGo.AddComponent<SplitforceVariant>();
+		offerGo.AddComponent<SplitforceItemExperiment>().inventory = collector;
+		offerGo.AddComponent<UIButtonMessage>().functionName = "Purchase";
 
 		// Locked backpack rows: the next one is for sale, priced by its split test.
 		var rowsGo = Child(store, "Rows");
@@ -114,7 +126,8 @@ public static partial class PlayingMobile
 		Close(packs);
 		Pack(packs, "SmallPack", "diamonds_small", 50);
 		Pack(packs, "LargePack", "diamonds_large", 300);
-		var services = Child(packs, "Services");
+		// The services are sold in the store, away from the diamond packs that come up with it.
+		var services = Child(store, "Services");
 		services.AddComponent<UITable>();
 		var creative = Child(services, "Creative");
 		creative.AddComponent<UICheckbox>();
