@@ -1,5 +1,7 @@
 using System;
+using System.Collections;
 using UnityEngine;
+using Blocksters.Terrain.chunk;
 
 /// <summary>What can die: the death event and the test for it.</summary>
 public abstract class HealthBase : MonoBehaviour
@@ -15,7 +17,7 @@ public abstract class HealthBase : MonoBehaviour
 	}
 }
 
-/// <summary>A creature's health. Attacked with a negative amount is damage; at zero it dies once.</summary>
+/// <summary>A creature's health. Attacked with a negative amount is damage; at zero it dies once and drops the loot of its ItemDropLoot.</summary>
 public class Health : HealthBase
 {
 	public float maxHealth = 20f;
@@ -41,6 +43,9 @@ public class Health : HealthBase
 			return;
 		if (from != null && from.CompareTag("Player") && MasterDatabase.instance != null)
 			MasterDatabase.instance.Killed(mob, item);
+		ItemDropLoot loot = GetComponent<ItemDropLoot>();
+		if (loot != null)
+			loot.AttemptDrop(transform);
 		RaiseDeath();
 	}
 
@@ -51,7 +56,27 @@ public class Health : HealthBase
 	}
 }
 
-/// <summary>Marks the player's own collider (the player's health is a CharacterAttributeScaled).</summary>
+/// <summary>
+/// The player's own collider. Its health is the CharacterAttributeScaled tagged PlayerHealth: hits
+/// lower it, and OnFire's block names the damage over time (Lava: fire, Cactus: poison), as much
+/// as the arrow of that kind deals, one point a second.
+/// </summary>
 public class PlayerHealth : MonoBehaviour
 {
+	public CharacterAttributeScaled health { get { return GameObject.FindWithTag("PlayerHealth").GetComponent<CharacterAttributeScaled>(); } }
+
+	void OnFire(Block block)
+	{
+		InvBaseItem arrow = InvDatabase.FindByName(block.type == BlockTypes.Lava ? "Fire Arrow" : block.type == BlockTypes.Cactus ? "Poisoned Arrow" : null);
+		if (arrow != null)
+			StartCoroutine(Burn(arrow.damage));
+	}
+
+	IEnumerator Burn(float damage)
+	{
+		for (; damage > 0f; damage--) {
+			yield return new WaitForSeconds(1);
+			health.value -= Mathf.Min(1f, damage);
+		}
+	}
 }

@@ -31,14 +31,17 @@ public class InvBaseItem
 	public UIAtlas iconAtlas;
 	public Color color = Color.white;
 
-	/// <summary>Applies a hit with this item: the target's Health takes the item's damage.</summary>
+	/// <summary>Applies a hit with this item: the target's Health, or the player's health, takes the item's damage.</summary>
 	public void ApplyEffects(GameObject source, GameObject target, Vector3 pos)
 	{
 		if (target == null)
 			return;
 		Health health = target.GetComponent<Health>();
+		PlayerHealth player = target.GetComponent<PlayerHealth>();
 		if (health != null)
 			health.Attacked(-damage, source, this, InvEffect.Identifier.NormalDamage);
+		else if (player != null)
+			player.health.value -= damage;
 	}
 }
 

@@ -15,8 +15,10 @@ public class CombatTests
 
 	static IWorld world { get { return TerrainLoader.instance.world; } }
 
+	/// <summary>The play scene with a new character.</summary>
 	internal static void LoadScene()
 	{
+		PlayerPrefs.DeleteAll();
 		PlayScene.Load();
 	}
 
@@ -149,7 +151,7 @@ public class CombatTests
 		var pig = Find("Combat/Pig").GetComponent<Health>();
 		Find("Combat/EnemyBow").SendMessage("Shoot");
 		EngineLoop.RunSeconds(1.1f);
-		Assert.Equal(6f, pig.health);
+		Assert.Equal(5f, pig.health);
 		Assert.Equal(pig.transform, Object.FindObjectOfType<EnemyArrow>().transform.parent);
 		Assert.True(Find("Combat/SwimmingMob").GetComponent<AudioSource>().isPlaying);
 		Find("Combat/SwimmingMob").transform.position = new Vector3(6.5f, 4.5f, 6.5f);
@@ -160,6 +162,32 @@ public class CombatTests
 		Assert.True(rocket == null);
 		Assert.False(Find("Combat/SwimmingMob").GetComponent<AudioSource>().isPlaying);
 		Assert.Null(Object.FindObjectOfType<EnemyArrow>());
+	}
+
+	[Fact]
+	public void ACreaturesDeathDropsItsLoot()
+	{
+		LoadScene();
+		Find("Combat/Pig").GetComponent<Health>().Attacked(-10f, null, null, InvEffect.Identifier.NormalDamage);
+		var loot = Find("AppleLoot(Clone)").GetComponent<Loot>();
+		Assert.Equal("Apple", loot.item.name);
+		Assert.Equal(2, loot.count);
+		Assert.Equal(new Vector3(0.5f, 5f, 6.5f), loot.transform.position);
+	}
+
+	[Fact]
+	public void AnEnemyFireArrowHurtsThePlayerThenBurnsForAWhile()
+	{
+		LoadScene();
+		Find("Combat/Pig").transform.position = new Vector3(6.5f, 5f, 6.5f);
+		var health = GameObject.FindWithTag("PlayerHealth").GetComponent<CharacterAttributeScaled>();
+		Find("Combat/EnemyBow").SendMessage("Shoot");
+		EngineLoop.RunSeconds(0.6f);
+		Assert.Equal(95f, health.value);
+		EngineLoop.RunSeconds(2f);
+		Assert.Equal(93f, health.value);
+		EngineLoop.RunSeconds(4f);
+		Assert.Equal(90f, health.value);
 	}
 
 	[Fact]

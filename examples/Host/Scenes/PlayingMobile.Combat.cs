@@ -45,7 +45,7 @@ public static partial class PlayingMobile
 		launcher.rocket2 = Rocket(launcherGo, "Rocket2", 0f, explosion);
 		launcher.rocket3 = Rocket(launcherGo, "Rocket3", 0.3f, explosion);
 
-		// An archer behind the pig, with its own quiver, shooting enemy arrows back along the lane.
+		// An archer behind the pig, with its own quiver, shooting enemy fire arrows back along the lane at the player.
 		var enemyArrow = EngineLoop.AsPrefab(new GameObject("EnemyArrow"));
 		enemyArrow.AddComponent<ItemMotor>();
 		var arrowBox = enemyArrow.AddComponent<BoxCollider>();
@@ -53,15 +53,15 @@ public static partial class PlayingMobile
 		arrowBox.size = new Vector3(0.3f, 0.3f, 0.3f);
 		enemyArrow.AddComponent<AudioSource>().clip = new AudioClip { name = "ArrowHit" };
 		var arrowScript = enemyArrow.AddComponent<EnemyArrow>();
-		arrowScript.name = "Arrow";
+		arrowScript.name = "Fire Arrow";
 		arrowScript.hitEffect = EngineLoop.AsPrefab(new GameObject("ArrowHitEffect"));
-		var archer = Thrower(root, "EnemyBow", new Vector3(0.5f, 5.6f, 12.5f), enemyArrow, "Arrow", 20f, null);
+		var archer = Thrower(root, "EnemyBow", new Vector3(0.5f, 6f, 12.5f), enemyArrow, "Fire Arrow", 30f, null);
 		archer.transform.rotation = Quaternion.Euler(0f, 180f, 0f);
 		var quiver = archer.gameObject.AddComponent<ItemStorage>();
 		quiver.size = 1;
 		archer.collector = archer.gameObject.AddComponent<InventoryCollector>();
 		archer.collector.storages = new[] { quiver };
-		Give(archer.collector, "Arrow", 10);
+		Give(archer.collector, "Fire Arrow", 10);
 		new GameObject("LootSounds") { tag = "LootSounds" }.AddComponent<AudioSource>();
 
 		// A mob in the pond whose sound loops while it swims.
@@ -265,7 +265,7 @@ public static partial class PlayingMobile
 		}
 	}
 
-	/// <summary>What the creature's own scripts would show: the OnFire it is sent, and its death (its loot drops, and it is removed when it dies, if so set).</summary>
+	/// <summary>What the creature's own scripts would show: the OnFire it is sent, and its death (it is removed when it dies, if so set).</summary>
 	class Creature : MonoBehaviour
 	{
 		public bool removeOnDeath;
@@ -275,9 +275,6 @@ public static partial class PlayingMobile
 			Health health = GetComponent<Health>();
 			health.OnDeath += () => {
 				Debug.Log(name + " dies");
-				ItemDropLoot loot = GetComponent<ItemDropLoot>();
-				if (loot != null)
-					loot.AttemptDrop(transform);
 				if (removeOnDeath)
 					Destroy(gameObject);
 			};
