@@ -2,7 +2,7 @@ using System;
 using System.IO;
 using UnityEngine;
 
-/// <summary>Starts the play scene afresh, as the program loads it, on the world kept in the folder (a new one when null).</summary>
+/// <summary>Starts the play scene afresh, as the program loads it, on the world kept in the folder (a new one when null), and closes the quest window that the tutorial opens.</summary>
 static class PlayScene
 {
 	internal static string Load(string world = null)
@@ -13,6 +13,7 @@ static class PlayScene
 		EngineLoop.RegisterScene("PlayingMobile", PlayingMobile.Build);
 		EngineLoop.LoadScene("PlayingMobile");
 		EngineLoop.RunFrame();
+		GameObject.Find("QuestsWindow/Close").SendMessage("OnClick");
 		return world;
 	}
 }

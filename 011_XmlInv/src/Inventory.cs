@@ -20,6 +20,7 @@ public partial class Inventory : MonoBehaviour
 	public GameObject GunButton;
 	public GameObject BowButton;
 	public GameObject dailyDiamondsWindow;
+	public GameObject questWindow;
 
 	void Awake()
 	{
@@ -43,6 +44,11 @@ public partial class Inventory : MonoBehaviour
 		if (UICustomCursor.current != null)
 			UICustomCursor.current.Locked = false;
 		isPaused = true;
+	}
+
+	public void ShowQuestPanel()
+	{
+		ShowWindow(questWindow);
 	}
 
 	/// <summary>Back to play: every window closed, the cursor locked, the game running.</summary>

@@ -5,7 +5,8 @@ using com.quavarex.i18n;
 /// <summary>
 /// The play scene's quests: the quest manager (tagged Quests) with its widget prefabs, the quest
 /// panel on the HUD (step widgets in "Quest", options in "Menu"), the quest number, the quest list
-/// window with its HUD button, and a pile of apples beside the player for the first quest.
+/// window with its HUD button (its close button goes back to play), and a pile of apples beside the
+/// player for the first quest.
 /// </summary>
 public static partial class PlayingMobile
 {
@@ -60,9 +61,10 @@ public static partial class PlayingMobile
 		var entry = Prefab("QuestEntry").AddComponent<QuestEntry>();
 		entry.label = Label(entry.gameObject, "Title");
 		list.AddComponent<UIQuestsStorage>().template = entry;
-		Close(window);
+		Button(window, "Close", settings.gameObject, "GameMode");
 		Child(hud, "ButtonQuests").AddComponent<UIButtonActivate>().target = window;
 		settings.windows.Add(window);
+		settings.questWindow = window;
 		window.SetActive(false);
 
 		// Apples lying beside the player; walking into them collects them.
