@@ -64,6 +64,16 @@ public class CharPrefs
 		PlayerPrefs.SetFloat(Key(key), value);
 	}
 
+	public string GetString(string key, string fallback)
+	{
+		return PlayerPrefs.GetString(Key(key), fallback);
+	}
+
+	public void SetString(string key, string value)
+	{
+		PlayerPrefs.SetString(Key(key), value);
+	}
+
 	public void Save()
 	{
 		PlayerPrefs.Save();

@@ -2,7 +2,7 @@ using System;
 using UnityEngine;
 using Blocksters.Terrain.chunk;
 
-/// <summary>Scene-wide access to the terrain and its world, and the kill event creatures raise.</summary>
+/// <summary>Scene-wide access to the terrain and its world, the kill event creatures raise, and the broken and placed blocks.</summary>
 public class MasterDatabase : MonoBehaviour
 {
 	public static MasterDatabase instance;
@@ -14,6 +14,9 @@ public class MasterDatabase : MonoBehaviour
 
 	/// <summary>A block was broken, with the given tool (null: by hand).</summary>
 	public event Action<Block, InvBaseItem> OnBrokenEvent;
+
+	/// <summary>A block was placed by the player.</summary>
+	public event Action<Block> OnPlacedEvent;
 
 	public IWorld world { get { return terrain.world; } }
 
@@ -34,5 +37,11 @@ public class MasterDatabase : MonoBehaviour
 	{
 		if (OnBrokenEvent != null)
 			OnBrokenEvent(block, tool);
+	}
+
+	public void Placed(Block block)
+	{
+		if (OnPlacedEvent != null)
+			OnPlacedEvent(block);
 	}
 }

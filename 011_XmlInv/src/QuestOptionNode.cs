@@ -81,7 +81,7 @@ public class QuestRemove : QuestCollect
 	}
 }
 
-/// <summary>Met once count of the item left the inventory since the step began: used up (consume) or placed as blocks (place).</summary>
+/// <summary>Met once count of the item left the inventory since the step began (used up).</summary>
 public class QuestConsume : QuestCollect
 {
 	int had;
@@ -106,9 +106,33 @@ public class QuestCraft : QuestOptionAction
 	public override bool Verify() { return ignore || Items(xml.name, 0) - had >= xml.count; }
 }
 
-public class QuestPlace : QuestConsume
+/// <summary>Met once count blocks of the item were placed since the step began, as MasterDatabase reports them.</summary>
+public class QuestPlace : QuestCollect
 {
+	int placed;
+
 	public QuestPlace(QuestXml.Place xml, Quest quest) : base(xml, quest) { }
+
+	public override void Start()
+	{
+		placed = 0;
+		MasterDatabase.instance.OnPlacedEvent -= OnPlaced;
+		MasterDatabase.instance.OnPlacedEvent += OnPlaced;
+	}
+
+	void OnPlaced(Block block)
+	{
+		if (block.type.name == xml.item)
+			placed++;
+	}
+
+	public override bool Verify() { return ignore || placed >= xml.count; }
+
+	public override void OnDestroy()
+	{
+		if (MasterDatabase.instance != null)
+			MasterDatabase.instance.OnPlacedEvent -= OnPlaced;
+	}
 }
 
 /// <summary>Met once a block of the type (any for "Any") was broken since the step began, as MasterDatabase reports it.</summary>

@@ -2,7 +2,7 @@ using UnityEngine;
 
 /// <summary>
 /// A locked row of the backpack, for sale: its price in diamonds is the number experiment's value.
-/// Buying it unlocks rowSize more slots and shows the next locked row.
+/// Buying it unlocks rowSize more slots, saves the character and shows the next locked row.
 /// </summary>
 public class StorageRowPurchase : MonoBehaviour
 {
@@ -38,6 +38,7 @@ public class StorageRowPurchase : MonoBehaviour
 	{
 		DiamondManager.Spend(_askItem.count);
 		storage.unlocked += rowSize;
+		GameObject.FindWithTag("Player").SendMessage("SaveCharacterData");
 		lockedRows.Refresh();
 	}
 }

@@ -10,8 +10,11 @@ using Xunit;
 public class BuildingTests
 {
 	// Hotbar: 0 Bread, 1 Bait, 2 Dirt, 3 Door, 4 Ladder, 5 Wheat, 6 Hoe, 7 Teleporter, 8 Wood. The ground's top is y = 3.
+	/// <summary>The play scene with a new character on a new world, or again on the given world.</summary>
 	static string Load(string world = null)
 	{
+		if (world == null)
+			PlayerPrefs.DeleteAll();
 		return PlayScene.Load(world);
 	}
 

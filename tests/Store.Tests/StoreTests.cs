@@ -77,6 +77,21 @@ public class StoreTests
 	}
 
 	[Fact]
+	public void TheBoughtItemAndRowAreKeptInTheCharacterAcrossARestart()
+	{
+		Load();
+		DiamondManager.Award(30);
+		Buy("Item3");
+		Click("Store/Rows/Row1");
+		PlayerPrefs.Reload();
+		PlayScene.Load(Application.persistentDataPath);
+		var inventory = GameObject.Find("Inventory").GetComponent<InventoryCollector>();
+		Assert.Equal(2, inventory.Count("Apple", 0));
+		Assert.Equal(6, inventory.Count("Bait", 0));
+		Assert.Equal(36, ((InventoryStorage)inventory.storages[1]).unlocked);
+	}
+
+	[Fact]
 	public void PlatformPurchasesFailUnpaidAndAwardOnlyWhenPaid()
 	{
 		Load();

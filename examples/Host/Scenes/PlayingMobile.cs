@@ -56,6 +56,7 @@ public static partial class PlayingMobile
 		hunger.regen = hungerRegen;
 		hunger.hungerRegen = hungerRegen;
 		hunger.health = health;
+		playerGo.AddComponent<CharacterData>().collector = collector;
 		var mana = playerGo.AddComponent<CharStat>();
 		playerGo.AddComponent<PlayerMana>().mana = mana;
 
