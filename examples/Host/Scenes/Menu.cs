@@ -24,6 +24,12 @@ namespace Host.Scenes
 			background.AddComponent<MeshRenderer>();
 			background.AddComponent<MenuBackground>();
 
+			// Split tests, and the retention goals tracked at each start of the game.
+			Object("ABTesting", null).AddComponent<ABTestingManager>();
+			GameObject retention = Object("Retention", null);
+			retention.AddComponent<SplitforceVariant>().variantName = "Retention";
+			retention.AddComponent<TrackRetention>().experiment = "Retention";
+
 			var worlds = Object("Worlds", null).AddComponent<WorldManager>();
 			var install = Object("InstallVersion", null).AddComponent<InstallVersion>();
 			install.version = Resources.Load<TextAsset>("Version");

@@ -13,9 +13,6 @@ public static partial class PlayingMobile
 	{
 		// Managers: split tests, the platform store (its catalogue is the store console's) and the services' ids.
 		new GameObject("ABTesting").AddComponent<ABTestingManager>();
-		var retention = new GameObject("Retention");
-		retention.AddComponent<SplitforceVariant>().variantName = "Retention";
-		retention.AddComponent<TrackRetention>().experiment = "Retention";
 		StandInStore.catalogue["diamonds_small"] = 0.99m;
 		StandInStore.catalogue["diamonds_large"] = 4.99m;
 		StandInStore.catalogue["premium_creative"] = 2.99m;
