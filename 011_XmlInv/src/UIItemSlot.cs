@@ -117,6 +117,12 @@ public class UIItemSlot : MonoBehaviour
 		}
 	}
 
+	/// <summary>A drag let go on this slot (NGUI's OnDrop): the dragged stack is put down here, as by a click.</summary>
+	public void OnDrop(GameObject go)
+	{
+		DropAll(this);
+	}
+
 	/// <summary>A drag let go nowhere: the stack goes back where it came from.</summary>
 	public virtual void OnCancelDrag()
 	{

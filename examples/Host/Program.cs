@@ -21,6 +21,7 @@ namespace Host
 			while ((line = Console.In.ReadLine()) != null)
 				if (!Commands.Run(line, Console.Out))
 					break;
+			EngineLoop.Quit();
 			return 0;
 		}
 
@@ -50,9 +51,10 @@ namespace Host
 					case "quit": return false;
 					case "frames": for (int i = int.Parse(words[1]); i > 0; i--) EngineLoop.RunFrame(Frame); break;
 					case "seconds": EngineLoop.RunSeconds(float.Parse(words[1], System.Globalization.CultureInfo.InvariantCulture), Frame); break;
-					case "click": Find(rest).SendMessage("OnClick", SendMessageOptions.DontRequireReceiver); break;
+					case "click": Notify(Find(rest), "OnClick", null); break;
 					case "press": Press(Find(rest), true); break;
 					case "release": Press(Find(rest), false); break;
+					case "drag": Drag(Find(words[1]), Find(words[2])); break;
 					case "type": TypeText(Find(words[1]), rest.Substring(words[1].Length).Trim()); break;
 					case "button": Input.SetButton(words[1], words[2] == "down"); break;
 					case "key": Input.SetKey((KeyCode)Enum.Parse(typeof(KeyCode), words[1], true), words[2] == "down"); break;
@@ -71,20 +73,34 @@ namespace Host
 					default: output.WriteLine("Unknown command: " + words[0]); break;
 				}
 			}
-			catch (Exception e) when (e is IndexOutOfRangeException || e is FormatException || e is ArgumentException || e is KeyNotFoundException)
+			catch (Exception e) when (e is IndexOutOfRangeException || e is FormatException || e is ArgumentException || e is KeyNotFoundException || e is InvalidCastException)
 			{
 				output.WriteLine("Error: " + e.Message);
 			}
 			return true;
 		}
 
-		/// <summary>`touch X Y DX DY`: one finger moving on the screen, until `touch up`.</summary>
+		/// <summary>`touch X Y DX DY`: one finger moving on the screen, until `touch up`; NGUI's touch follows it.</summary>
 		static void Touch(string[] words)
 		{
 			Input.touches.Clear();
 			if (words[1] == "up") return;
-			float[] v = words.Skip(1).Take(4).Select(w => float.Parse(w, System.Globalization.CultureInfo.InvariantCulture)).ToArray();
+			float[] v = Floats(words.Skip(1).Take(4));
 			Input.touches.Add(new UnityEngine.Touch { position = new Vector2(v[0], v[1]), deltaPosition = new Vector2(v[2], v[3]), phase = TouchPhase.Moved });
+			UICamera.currentTouch.pos = UICamera.lastTouchPosition = new Vector2(v[0], v[1]);
+			UICamera.currentTouch.totalDelta += new Vector2(v[2], v[3]);
+		}
+
+		static float[] Floats(IEnumerable<string> words)
+		{
+			return words.Select(w => float.Parse(w, System.Globalization.CultureInfo.InvariantCulture)).ToArray();
+		}
+
+		/// <summary>A vector written X,Y.</summary>
+		static Vector2 Vector(string xy)
+		{
+			float[] v = Floats(xy.Split(','));
+			return new Vector2(v[0], v[1]);
 		}
 
 		/// <summary>The active object at a path of names from a root, such as UI/Title/Main/Play.</summary>
@@ -102,11 +118,40 @@ namespace Host
 			throw new KeyNotFoundException("No active object at " + path);
 		}
 
-		static void Press(GameObject go, bool pressed)
+		/// <summary>An event as NGUI sends it: from the scene's UI camera, which is the current camera meanwhile.</summary>
+		static void Notify(GameObject go, string method, object arg)
 		{
-			UICamera.currentTouch.pressed = pressed ? go : null;
-			UICamera.currentTouch.current = go;
-			go.SendMessage("OnPress", pressed, SendMessageOptions.DontRequireReceiver);
+			UICamera ui = UnityEngine.Object.FindObjectOfType<UICamera>();
+			UICamera.currentCamera = ui != null ? ui.GetComponent<Camera>() : null;
+			go.SendMessage(method, arg, SendMessageOptions.DontRequireReceiver);
+		}
+
+		/// <summary>
+		/// A press on go, or its release over go or another object, as NGUI sends them: the touch keeps the
+		/// pressed object until OnPress(false) has gone out; a press restarts its time and movement.
+		/// </summary>
+		static void Press(GameObject go, bool pressed, GameObject over = null)
+		{
+			UICamera.MouseOrTouch touch = UICamera.currentTouch;
+			touch.pressed = go;
+			touch.current = over ?? go;
+			if (pressed) {
+				touch.dragged = go;
+				touch.totalDelta = Vector2.zero;
+				touch.startTime = Time.time;
+			}
+			Notify(go, "OnPress", pressed);
+			if (!pressed)
+				touch.pressed = touch.dragged = null;
+		}
+
+		/// <summary>`drag FROM TO`: a press on FROM that moves (OnDrag) and is let go on TO, which gets OnDrop(FROM).</summary>
+		static void Drag(GameObject from, GameObject to)
+		{
+			Press(from, true);
+			Notify(from, "OnDrag", Vector2.zero);
+			Press(from, false, to);
+			Notify(to, "OnDrop", from);
 		}
 
 		static void TypeText(GameObject go, string text)
@@ -137,6 +182,8 @@ namespace Host
 				Type type = info.GetParameters()[0].ParameterType;
 				value = type.IsEnum ? Enum.Parse(type, arg, true) : type == typeof(string) || type == typeof(object) ? arg
 					: typeof(Component).IsAssignableFrom(type) ? Find(arg).GetComponent(type)
+					: type == typeof(GameObject) ? Find(arg)
+					: type == typeof(Vector2) ? Vector(arg)
 					: Convert.ChangeType(arg, type, System.Globalization.CultureInfo.InvariantCulture);
 				break;
 			}

@@ -31,6 +31,8 @@ namespace UnityEngine
                 tmax = Math.Min(tmax, t2);
                 if (tmin > tmax) return false;
             }
+            // A ray that starts inside the box does not hit it, as in the engine.
+            if (tmin <= 0f) return false;
             hit = new RaycastHit(this, ray.GetPoint(tmin), n, tmin);
             return true;
         }
@@ -56,7 +58,6 @@ namespace UnityEngine
             float r = WorldRadius, bq = Vector3.Dot(oc, ray.direction), cq = oc.sqrMagnitude - r * r, disc = bq * bq - cq;
             if (disc < 0) return false;
             float t = -bq - (float)Math.Sqrt(disc);
-            if (t < 0) t = cq <= 0 ? 0 : -1;
             if (t < 0 || t > maxDistance) return false;
             Vector3 p = ray.GetPoint(t);
             hit = new RaycastHit(this, p, (p - c).normalized, t);

@@ -59,6 +59,9 @@ namespace UnityEngine
 
         internal static void RequestLoad(string name, AsyncOperation op) { pendingScene = name; pendingOperation = op; }
 
+        /// <summary>Quits, as the player quits the program: the scene's objects are destroyed (OnDisable, OnDestroy).</summary>
+        public static void Quit() { foreach (GameObject g in Roots()) DestroyNow(g); }
+
         public static void RunSeconds(float seconds, float dt = 1f / 30f)
         {
             int frames = Math.Max(1, (int)Math.Round(seconds / dt));
@@ -312,7 +315,8 @@ namespace UnityEngine
             {
                 foreach (Transform t in go.transform.SelfAndDescendants().Reverse().ToList())
                 {
-                    foreach (Component c in t.gameObject.components.ToList()) DestroyComponent(c);
+                    // Scripts first: their OnDisable and OnDestroy still find the object's built-in components, as in the engine.
+                    foreach (Component c in t.gameObject.components.OrderBy(c => !(c is MonoBehaviour)).ToList()) DestroyComponent(c);
                     t.gameObject.destroyed = true;
                     objects.Remove(t.gameObject);
                 }

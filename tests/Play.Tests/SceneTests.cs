@@ -23,4 +23,16 @@ public class SceneTests
 		Assert.InRange(food.value, 93.9f, 94.1f);
 		TerrainLoader.GlobalPersistence = null;
 	}
+
+	[Fact]
+	public void ATouchReleasedOnTheWorldReleasesTheHeldItem()
+	{
+		PlayScene.Load();
+		var hand = GameObject.Find("Input/Tools/Hand").GetComponent<Use>();
+		Host.Commands.Run("press Input", System.IO.TextWriter.Null);
+		Assert.True(hand.pressed);
+		Host.Commands.Run("release Input", System.IO.TextWriter.Null);
+		Assert.False(hand.pressed);
+		TerrainLoader.GlobalPersistence = null;
+	}
 }

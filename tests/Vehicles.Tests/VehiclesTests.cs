@@ -4,10 +4,35 @@ using Xunit;
 [Collection("engine")]
 public class VehiclesTests
 {
-	static void Play()
+	static string Play()
 	{
 		PlayerMounted.mounted = null;
-		PlayScene.Load();
+		return PlayScene.Load();
+	}
+
+	/// <summary>The Minecart, from the backpack into the last hotbar slot, summoned on the first rail looked down at, mounted and moving.</summary>
+	static Minecart Ride()
+	{
+		GameObject.Find("HUD/ButtonBackpack").SendMessage("OnClick");
+		foreach (string slot in new[] { "Bag/Slot3", "Hotbar/Slot8", "Bag/Slot3", "Close" })
+			GameObject.Find("Backpack/" + slot).SendMessage("OnClick");
+		GameObject.Find("Inventory").GetComponent<InvEquipment>().Select(8);
+		Host.AimCommand.Run(new[] { "1", "4", "-1" });
+		EngineLoop.RunFrame();
+		GameObject.Find("HUD/ButtonSummon").SendMessage("OnClick");
+		EngineLoop.RunSeconds(2f / 30f);
+		var cart = GameObject.Find("Minecart(Clone)").GetComponent<Minecart>();
+		cart.SendMessage("OnClick");
+		Assert.True(cart.mounted);
+		GameObject.Find("HUD/Cart/MoveForward").SendMessage("OnClick");
+		return cart;
+	}
+
+	/// <summary>Flips the switch at the end of the track, once the rails have their models.</summary>
+	static void FlipSwitch()
+	{
+		EngineLoop.RunSeconds(2f / 30f);
+		GameObject.Find("Vehicles/Track/Rail_13_4_-1/RailsT(Clone)").SendMessage("OnClick");
 	}
 
 	static string Text(string path) { return GameObject.Find(path).GetComponent<UILabel>().text; }
@@ -80,19 +105,7 @@ public class VehiclesTests
 	public void MinecartIsSummonedRidesSpeedsUpTakesTheSwitchAndCrashesAtTheEnd()
 	{
 		Play();
-		// The Minecart, from the backpack into the last hotbar slot; then a look down at the first rail.
-		GameObject.Find("HUD/ButtonBackpack").SendMessage("OnClick");
-		foreach (string slot in new[] { "Bag/Slot3", "Hotbar/Slot8", "Bag/Slot3", "Close" })
-			GameObject.Find("Backpack/" + slot).SendMessage("OnClick");
-		GameObject.Find("Inventory").GetComponent<InvEquipment>().Select(8);
-		Host.AimCommand.Run(new[] { "1", "4", "-1" });
-		EngineLoop.RunFrame();
-		GameObject.Find("HUD/ButtonSummon").SendMessage("OnClick");
-		EngineLoop.RunSeconds(2f / 30f);
-		var cart = GameObject.Find("Minecart(Clone)").GetComponent<Minecart>();
-		cart.SendMessage("OnClick");
-		Assert.True(cart.mounted);
-		GameObject.Find("HUD/Cart/MoveForward").SendMessage("OnClick");
+		var cart = Ride();
 		EngineLoop.RunSeconds(3f);
 		Assert.Equal(1.5f, cart.maxSpeedModificator);
 		EngineLoop.RunSeconds(4f);
@@ -105,6 +118,30 @@ public class VehiclesTests
 		t.SendMessage("OnClick");
 		Assert.Equal(RailsType.TRails.Left, t.tRailsType);
 		Assert.Equal(6, TerrainLoader.instance.world[13, 4, -1].data);
+	}
+
+	[Fact]
+	public void ARiddenMinecartTakesTheFlippedSwitch()
+	{
+		// The cart's ray down starts inside its rider's box, which it must not hit, and finds the switch.
+		Play();
+		FlipSwitch();
+		var cart = Ride();
+		EngineLoop.RunSeconds(7f);
+		Assert.True(cart.transform.position.z > 2f);
+	}
+
+	[Fact]
+	public void RailsAreBuiltAgainFromTheSavedWorld()
+	{
+		string world = Play();
+		FlipSwitch();
+		GameObject.Find("Vehicles").SendMessage("PlaceRails", "12 4 -2");
+		EngineLoop.Quit();
+		PlayScene.Load(world);
+		EngineLoop.RunSeconds(2f / 30f);
+		Assert.NotNull(GameObject.Find("Vehicles/Track/Rail_13_4_-1/RailsTLeft(Clone)"));
+		Assert.NotNull(GameObject.Find("Vehicles/Track/Rail_12_4_-2/Rails90(Clone)"));
 	}
 
 	[Fact]

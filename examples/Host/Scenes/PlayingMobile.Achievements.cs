@@ -60,9 +60,8 @@ public static partial class PlayingMobile
 		manager.attention = Child(hudButton, "Attention").AddComponent<UISprite>();
 
 		var window = new GameObject("AchievementsWindow");
-		hudButton.AddComponent<UIButtonActivate>().target = window;
-		Child(window, "Close").AddComponent<UIButtonActivate>().target = window;
-		window.GetComponentInChildren<UIButtonActivate>().state = false;
+		hudButton.AddComponent<ShowsWindow>().window = window;
+		Close(window);
 		settings.windows.Add(window);
 		manager.contents = Child(window, "Contents").AddComponent<UITable>();
 		manager.itemDesc = Label(window, "ItemInfo");

@@ -61,7 +61,7 @@ public static partial class PlayingMobile
 		entry.label = Label(entry.gameObject, "Title");
 		list.AddComponent<UIQuestsStorage>().template = entry;
 		Close(window);
-		Child(hud, "ButtonQuests").AddComponent<UIButtonActivate>().target = window;
+		WindowButton(hud, "ButtonQuests", window);
 		settings.windows.Add(window);
 		window.SetActive(false);
 

@@ -44,7 +44,7 @@ public static partial class PlayingMobile
 		// Store window.
 		var store = new GameObject("Store");
 		settings.windows.Add(store);
-		Child(hud, "ButtonStore").AddComponent<UIButtonActivate>().target = store;
+		WindowButton(hud, "ButtonStore", store);
 		Close(store);
 		var diamonds = Child(store, "DiamondCount").AddComponent<DisplayCount>();
 		diamonds.label = diamonds.gameObject.AddComponent<UILabel>();
@@ -154,11 +154,12 @@ public static partial class PlayingMobile
 		return button;
 	}
 
+	/// <summary>A window's close button: back to play (Inventory.GameMode closes the windows and locks the cursor).</summary>
 	static void Close(GameObject window)
 	{
-		var close = Child(window, "Close").AddComponent<UIButtonActivate>();
-		close.target = window;
-		close.state = false;
+		var close = Child(window, "Close").AddComponent<UIButtonMessage>();
+		close.target = GameObject.FindWithTag("Settings");
+		close.functionName = "GameMode";
 	}
 
 	/// <summary>Sets a private inspector field, as the scene file would.</summary>

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using UnityEngine;
 using Blocksters.MathLib;
 using Blocksters.Terrain.chunk;
@@ -75,6 +76,7 @@ public static partial class PlayingMobile
 		var tool = Child(router.gameObject.transform.Find("Tools").gameObject, "Minecart");
 		var summoner = tool.AddComponent<MinecartSummoner>();
 		summoner.placer = tool.AddComponent<Placer>();
+		summoner.placer.collector = collector;
 		summoner.prefab = Minecart();
 		summoner.collector = collector;
 		tool.SetActive(false);
@@ -94,11 +96,15 @@ public static partial class PlayingMobile
 	static GameObject RailModel(string name, RailsType.Type type)
 	{
 		var model = new GameObject(name) { tag = "Rails" };
-		// The collider spans the rail's cell and the one above, where the summoner's probe looks
-		// (a cell above the one the placer selects when the player looks down at the rail).
+		// A thin collider just under the rail, which a cart on it finds with its ray down, and one
+		// over the cell above, where the summoner's probe looks (a cell above the one the placer
+		// selects when the player looks down at the rail).
 		var box = model.AddComponent<BoxCollider>();
-		box.center = new Vector3(0f, 1f, 0f);
-		box.size = new Vector3(1f, 2.4f, 1f);
+		box.center = new Vector3(0f, -0.1f, 0f);
+		box.size = new Vector3(1f, 0.1f, 1f);
+		box = model.AddComponent<BoxCollider>();
+		box.center = new Vector3(0f, 1.6f, 0f);
+		box.size = new Vector3(1f, 1.2f, 1f);
 		model.AddComponent<RailsType>().type = type;
 		return EngineLoop.AsPrefab(model);
 	}
@@ -154,10 +160,11 @@ public static partial class PlayingMobile
 				track.Add(new Vector3i(13, ground, -1 + z));
 			}
 			foreach (Vector3i p in track)
-				world[p] = new Block(BlockTypes.Rails);
-			foreach (Vector3i p in track)
+				if (world[p].type != BlockTypes.Rails)
+					world[p] = new Block(BlockTypes.Rails);
+			// A Rails object on each rail block the world holds, as saved (a switch keeps its data).
+			foreach (Vector3i p in ((World)world).Positions.Where(p => world[p].type == BlockTypes.Rails).ToList())
 				AddRails(p);
-
 		}
 
 		/// <summary>Where the player is, and what the player rides.</summary>

@@ -74,6 +74,8 @@ public static partial class PlayingMobile
 		hudLabels.healthBar = Bar(hud, "HealthBar");
 		hudLabels.hungerBar = Bar(hud, "HungerBar");
 		hudLabels.manaBar = Bar(hud, "ManaBar");
+		// NGUI's camera, from which the interface's events come.
+		new GameObject("UI Camera").AddComponent<Camera>().gameObject.AddComponent<UICamera>();
 		Notify.label = Label(hud, "Notice");
 		Notify.label.gameObject.SetActive(false);
 		var joystickGo = new GameObject("Joystick");
@@ -119,19 +121,19 @@ public static partial class PlayingMobile
 		// Message window: shown by its HUD button, hiding the HUD while open.
 		var window = new GameObject("MessageWindow");
 		window.AddComponent<MessageWindow>().mainGUI = hud;
-		Child(window, "Close").AddComponent<UIButtonActivate>().target = window;
-		window.GetComponentInChildren<UIButtonActivate>().state = false;
-		Child(hud, "ButtonMessages").AddComponent<UIButtonActivate>().target = window;
+		Close(window);
+		WindowButton(hud, "ButtonMessages", window);
 		settings.windows.Add(window);
 		MessageItem(window, "Item1", InvDatabase.CreateItem("Diamond", 0, 5), true);
 		MessageItem(window, "Item2", InvDatabase.CreateItem("Bread", 0, 2), true);
 		MessageItem(window, "Item3", InvDatabase.CreateItem("Apple", 0, 1), false);
 		window.SetActive(false);
 
-		// Fortuna wheel: a drag on the wheel spins it.
+		// Fortuna wheel, in front of its camera: a drag on the wheel spins it.
 		var fortunaGo = new GameObject("Fortuna");
 		var wheelCam = Child(fortunaGo, "WheelCamera").AddComponent<Camera>();
 		var wheel = Child(fortunaGo, "Wheel");
+		wheel.transform.localPosition = new Vector3(0f, 0f, 2f);
 		wheel.AddComponent<BoxCollider>();
 		var fortuna = fortunaGo.AddComponent<FortunaWheelController>();
 		fortuna.databases = new InvDatabase[] { database };
@@ -150,7 +152,7 @@ public static partial class PlayingMobile
 		// Backpack window: a click on a slot picks its stack up, a click on another puts it down or
 		// swaps, so items move between the backpack and the hotbar.
 		var backpack = new GameObject("Backpack");
-		Child(hud, "ButtonBackpack").AddComponent<UIButtonActivate>().target = backpack;
+		WindowButton(hud, "ButtonBackpack", backpack);
 		Close(backpack);
 		settings.windows.Add(backpack);
 		foreach (ItemStorage storage in collector.storages) {
@@ -194,6 +196,22 @@ public static partial class PlayingMobile
 	static void Give(InventoryCollector collector, string name, int count)
 	{
 		collector.Collect(name, 0, count * InvDatabase.FindByName(name).durability);
+	}
+
+	/// <summary>A HUD button that opens the window as the game opens its windows (Inventory.ShowWindow: the cursor is freed).</summary>
+	static void WindowButton(GameObject hud, string name, GameObject window)
+	{
+		Child(hud, name).AddComponent<ShowsWindow>().window = window;
+	}
+
+	class ShowsWindow : MonoBehaviour
+	{
+		public GameObject window;
+
+		void OnClick()
+		{
+			Inventory.Instance.ShowWindow(window);
+		}
 	}
 
 	static UILabel Label(GameObject parent, string name)

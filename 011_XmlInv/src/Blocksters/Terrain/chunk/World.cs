@@ -25,6 +25,9 @@ namespace Blocksters.Terrain.chunk
 
 		public int Count { get { return blocks.Count; } }
 
+		/// <summary>Where the blocks other than air are.</summary>
+		public IEnumerable<Vector3i> Positions { get { return blocks.Keys; } }
+
 		public Block this[int x, int y, int z]
 		{
 			get { return this[new Vector3i(x, y, z)]; }
