@@ -63,8 +63,8 @@ public static partial class PlayingMobile
 		var entry = Prefab("QuestEntry").AddComponent<QuestEntry>();
 		entry.label = Label(entry.gameObject, "Title");
 		list.AddComponent<UIQuestsStorage>().template = entry;
-		Button(window, "Close", settings.gameObject, "GameMode");
-		Child(hud, "ButtonQuests").AddComponent<UIButtonActivate>().target = window;
+		Close(window);
+		WindowButton(hud, "ButtonQuests", window);
 		settings.windows.Add(window);
 		settings.questWindow = window;
 		window.SetActive(false);
