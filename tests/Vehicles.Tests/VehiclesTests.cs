@@ -7,6 +7,7 @@ public class VehiclesTests
 	static string Play()
 	{
 		PlayerMounted.mounted = null;
+		PlayerPrefs.DeleteAll();
 		return PlayScene.Load();
 	}
 
