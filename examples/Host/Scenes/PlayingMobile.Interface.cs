@@ -31,11 +31,11 @@ public static partial class PlayingMobile
 		controller.quests = new GameObject[3];
 		for (int i = 0; i < controller.quests.Length; i++) {
 			controller.quests[i] = Child(tutorial, "Quest" + i);
+			controller.quests[i].AddComponent<Quest>().title = "Tutorial " + i;
 			controller.quests[i].SetActive(false);
 		}
 		// Desktop players get the keyboard step of the first quest.
-		var quest = controller.quests[0].AddComponent<Quest>();
-		quest.title = "Tutorial";
+		var quest = controller.quests[0].GetComponent<Quest>();
 		var platformStep = controller.quests[0].AddComponent<PlatformQuestStep>();
 		platformStep.platform = new[] { RuntimePlatform.WindowsPlayer, RuntimePlatform.OSXPlayer, RuntimePlatform.LinuxPlayer };
 		platformStep.step = new Step(new QuestXml.Step { id = "Keyboard" }, quest);
