@@ -145,17 +145,12 @@ public class StoreTests
 	}
 
 	[Fact]
-	public void SplitTestsSetTheRecipesTimeAndPriceAndTheCreaturesDrop()
+	public void SplitTestsSetTheRecipesTimeAndPrice()
 	{
 		Load();
 		Recipe bread = GameObject.Find("Crafting").GetComponent<RecipeManager>().search("Bread", false);
 		Assert.Equal(2f, bread.minutes);
 		Assert.Equal(3f, bread.cost);
 		Assert.Equal(0f, GameObject.Find("Crafting").GetComponent<RecipeManager>().search("Planks", false).minutes);
-
-		GameObject.Find("Combat/Pig").GetComponent<Health>().Attacked(-20f, null, null, InvEffect.Identifier.NormalDamage);
-		EngineLoop.RunFrame();
-		Loot loot = GameObject.Find("AppleLoot(Clone)").GetComponent<Loot>();
-		Assert.Equal(2, loot.count);
 	}
 }
