@@ -1123,7 +1123,7 @@ public class BTBehaviourLibraryC0T11 : Tree
 			{
 				if(ATFStartAnimation == null) 
 				{
-					ATFStartAnimation = StartAnimationActionProperty.GetGetMethod();
+					ATFStartAnimation = StartAnimationActionProperty.GetGetMethod(true);
 					ATFStartAnimationIsProperty = true;
 				}
 
@@ -1131,7 +1131,7 @@ public class BTBehaviourLibraryC0T11 : Tree
 				{
 					// For a getter-only property this returns null, so no reset forward is bound
 					// and the reset step below is skipped.
-					ARFStartAnimation = StartAnimationActionProperty.GetSetMethod();
+					ARFStartAnimation = StartAnimationActionProperty.GetSetMethod(true);
 					ARFStartAnimationIsProperty = true;
 				}
 			}
@@ -1216,13 +1216,13 @@ public class BTBehaviourLibraryC0T11 : Tree
 			{
 				if(ATFWalkRandomDir == null) 
 				{
-					ATFWalkRandomDir = WalkRandomDirActionProperty.GetGetMethod();
+					ATFWalkRandomDir = WalkRandomDirActionProperty.GetGetMethod(true);
 					ATFWalkRandomDirIsProperty = true;
 				}
 
 				if(ARFWalkRandomDir == null)
 				{
-					ARFWalkRandomDir = WalkRandomDirActionProperty.GetSetMethod();
+					ARFWalkRandomDir = WalkRandomDirActionProperty.GetSetMethod(true);
 					ARFWalkRandomDirIsProperty = true;
 				}
 			}
@@ -1305,13 +1305,13 @@ public class BTBehaviourLibraryC0T11 : Tree
 			{
 				if(ATFWait == null) 
 				{
-					ATFWait = WaitActionProperty.GetGetMethod();
+					ATFWait = WaitActionProperty.GetGetMethod(true);
 					ATFWaitIsProperty = true;
 				}
 
 				if(ARFWait == null)
 				{
-					ARFWait = WaitActionProperty.GetSetMethod();
+					ARFWait = WaitActionProperty.GetSetMethod(true);
 					ARFWaitIsProperty = true;
 				}
 			}
@@ -1394,13 +1394,13 @@ public class BTBehaviourLibraryC0T11 : Tree
 			{
 				if(ATFStop == null) 
 				{
-					ATFStop = StopActionProperty.GetGetMethod();
+					ATFStop = StopActionProperty.GetGetMethod(true);
 					ATFStopIsProperty = true;
 				}
 
 				if(ARFStop == null)
 				{
-					ARFStop = StopActionProperty.GetSetMethod();
+					ARFStop = StopActionProperty.GetSetMethod(true);
 					ARFStopIsProperty = true;
 				}
 			}
@@ -1483,13 +1483,13 @@ public class BTBehaviourLibraryC0T11 : Tree
 			{
 				if(ATFRandomRotate == null) 
 				{
-					ATFRandomRotate = RandomRotateActionProperty.GetGetMethod();
+					ATFRandomRotate = RandomRotateActionProperty.GetGetMethod(true);
 					ATFRandomRotateIsProperty = true;
 				}
 
 				if(ARFRandomRotate == null)
 				{
-					ARFRandomRotate = RandomRotateActionProperty.GetSetMethod();
+					ARFRandomRotate = RandomRotateActionProperty.GetSetMethod(true);
 					ARFRandomRotateIsProperty = true;
 				}
 			}
@@ -1572,13 +1572,13 @@ public class BTBehaviourLibraryC0T11 : Tree
 			{
 				if(DTFDuration == null) 
 				{
-					DTFDuration = DurationDecoratorProperty.GetGetMethod();
+					DTFDuration = DurationDecoratorProperty.GetGetMethod(true);
 					DTFDurationIsProperty = true;
 				}
 
 				if(DRFDuration == null)
 				{
-					DRFDuration = DurationDecoratorProperty.GetSetMethod();
+					DRFDuration = DurationDecoratorProperty.GetSetMethod(true);
 					DRFDurationIsProperty = true;
 				}
 			}
