@@ -749,10 +749,10 @@ public class BTBehaviourLibraryC0T32 : Behave.Runtime.Tree
 	private bool rst9 = false;
 	/// <summary>
 	/// Root composite over seven children, in order: stop, death-animation priority, die effect,
-	/// notify death, adjust experience, wait, destroy. A child's Failure moves idx0 on and returns
-	/// Running, so the next child runs on the next tick, not in this one. A child's Success resets
-	/// the composite and returns Success at once, which ends the tree without running the later
-	/// children. Failure is returned only after all seven children have failed.
+	/// notify death, adjust experience, wait, destroy. A child's Success moves idx0 on and returns
+	/// Running, so the next child runs on the next tick, not in this one. A child's Failure resets
+	/// the composite and returns Failure at once, which ends the tree without running the later
+	/// children. Success is returned only after all seven children have succeeded.
 	/// </summary>
 	private Behave.Runtime.BehaveResult Tick0(Behave.Runtime.IAgent agent, Behave.Runtime.Tree sender, object data)
 	{
@@ -769,15 +769,15 @@ public class BTBehaviourLibraryC0T32 : Behave.Runtime.Tree
 			case 5: result = Tick6(agent, sender, data); break;
 			case 6: result = Tick7(agent, sender, data); break;
 			// An idx0 outside 0 to 6 is treated as exhausted: the composite resets and reports
-			// Failure.
-			default: Reset0(agent, sender, data); return Behave.Runtime.BehaveResult.Failure;
+			// Success.
+			default: Reset0(agent, sender, data); return Behave.Runtime.BehaveResult.Success;
 		}
 		switch (result)
 		{
-			// 7 is the child count. For example, after the seventh failure idx0 is 7, so the
-			// composite resets and fails.
-			case Behave.Runtime.BehaveResult.Failure: idx0++; if (idx0 >= 7) { Reset0(agent, sender, data); return Behave.Runtime.BehaveResult.Failure; } return Behave.Runtime.BehaveResult.Running;
-			case Behave.Runtime.BehaveResult.Success: Reset0(agent, sender, data); return Behave.Runtime.BehaveResult.Success;
+			// 7 is the child count. For example, after the seventh success idx0 is 7, so the
+			// composite resets and succeeds.
+			case Behave.Runtime.BehaveResult.Success: idx0++; if (idx0 >= 7) { Reset0(agent, sender, data); return Behave.Runtime.BehaveResult.Success; } return Behave.Runtime.BehaveResult.Running;
+			case Behave.Runtime.BehaveResult.Failure: Reset0(agent, sender, data); return Behave.Runtime.BehaveResult.Failure;
 			// Running keeps idx0, so the same child resumes on the next tick.
 			default: return Behave.Runtime.BehaveResult.Running;
 		}
@@ -981,8 +981,8 @@ public class BTBehaviourLibraryC0T32 : Behave.Runtime.Tree
 		if (init8)
 		{
 			// The agent decides the branch. Any value other than the two outputs makes this child
-			// succeed without playing an animation. Because Tick0 treats that Success as the end
-			// of the tree, the later steps do not run in that case.
+			// succeed without playing an animation. Tick0 treats that Success as a completed
+			// step, so the later steps still run in that case.
 			switch ((BLBehaviourLibrary.PriorityType)agent.SelectTopPriority(sender, 0, 3))
 			{
 				// The idx8 values are the child node numbers: 2 for Tick2 and 9 for Tick9.

@@ -95,6 +95,14 @@ public class CreatureTreeTests
 	}
 
 	[Fact]
+	public void DeathRunsAllSevenStepsBeforeItSucceeds()
+	{
+		Tree tree = InstantiateTree(TreeType.MOB_SpiderDeath, new Creature());
+		BehaveResult r = BehaveResult.Running;
+		Assert.Equal(new[] { r, r, r, r, r, r, BehaveResult.Success }, Run(tree, 7));
+	}
+
+	[Fact]
 	public void PrioritySelectorFailsOnAPriorityItDoesNotList()
 	{
 		Creature creature = new Creature();
