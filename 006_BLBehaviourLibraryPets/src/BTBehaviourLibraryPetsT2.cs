@@ -738,12 +738,12 @@ public class BTBehaviourLibraryPetsT2 : Tree
         sender.LastTickedDecorator = (int)BLBehaviourLibraryPets.DecoratorType.IfRandomDecorator;
         switch(result)
         {
-            // When the random decorator succeeds, this branch reports Failure to the parent
+            // When the random decorator fails, this branch reports Success to the parent
             // without ticking the referenced tree. Reset11 still clears the decorator and the
             // referenced tree, so the next entry starts fresh.
-            case BehaveResult.Success: Reset11(sender); return BehaveResult.Failure;
-            case BehaveResult.Failure:
-                // On a decorator Failure the referenced tree is ticked, and its result becomes
+            case BehaveResult.Failure: Reset11(sender); return BehaveResult.Success;
+            case BehaveResult.Success:
+                // On a decorator Success the referenced tree is ticked, and its result becomes
                 // this node's result. A Running child keeps init11 false, so the decorator is not
                 // re-initialised on the next tick.
                 switch(Tick12(sender))

@@ -15,11 +15,12 @@ public class PetsTests
     {
         public List<string> Log = new List<string>();
         public int Choice;
+        public HashSet<string> Failing = new HashSet<string>();
         BehaveResult Do(string name, Tree sender)
         {
             Log.Add(name + (sender.ActiveStringParameter == "" ? "" : " " + sender.ActiveStringParameter)
                 + (sender.ActiveFloatParameter == 0f ? "" : " " + sender.ActiveFloatParameter));
-            return BehaveResult.Success;
+            return Failing.Contains(Log[^1]) ? BehaveResult.Failure : BehaveResult.Success;
         }
         public BehaveResult Tick(Tree sender) { return Do("?", sender); }
         public void Reset(Tree sender) { }
@@ -81,6 +82,18 @@ public class PetsTests
         var agent = new Agent { Choice = 1 };
         Pets.InstantiateTree(Pets.TreeType.ALIENDOG_Death, agent).Tick();
         Assert.Equal(new[] { "Stop", "StartAnimation die2" }, agent.Log);
+    }
+
+    [Theory]
+    [InlineData(false, "Stop,StartAnimation attack1,?,? 0.2,Stop")]
+    [InlineData(true, "Stop,StartAnimation attack1,?,? 0.2")]
+    public void RandomDecoratorRunsItsSubtreeOnSuccessAndSucceedsWithoutItOnFailure(bool randomFails, string calls)
+    {
+        var agent = new Agent { Failing = { "Stop", "StartAnimation attack1", "?" } };
+        if (randomFails) agent.Failing.Add("? 0.2");
+        List<BehaveResult> results = TickUntilDone(Pets.InstantiateTree(Pets.TreeType.ALIENDOG_Attack, agent), 10);
+        Assert.Equal(calls, string.Join(",", agent.Log));
+        Assert.Equal(randomFails ? BehaveResult.Success : BehaveResult.Failure, results[^1]);
     }
 
     [Fact]
