@@ -79,6 +79,8 @@ public sealed class AchieveRewardItem : AchieveReward
 
 	public override bool Verify()
 	{
+		if (item == null)
+			return true;
 		// Diamonds go to DiamondManager instead of the inventory, so no space check applies.
 		if (item.name == "Diamond")
 			return true;
@@ -92,6 +94,8 @@ public sealed class AchieveRewardItem : AchieveReward
 
 	public override void Activate()
 	{
+		if (item == null)
+			return;
 		if (item.name == "Diamond")
 		{
 			DiamondManager.Award(item.count);
@@ -105,6 +109,8 @@ public sealed class AchieveRewardItem : AchieveReward
 
 	public override void CreateDrawable(UnityEngine.Transform parent)
 	{
+		if (item == null)
+			return;
 		AchievementManager achieve = AchievementManager.instance;
 		UnityEngine.GameObject clone = UnityEngine.Object.Instantiate(achieve.rewardItemPrefab) as UnityEngine.GameObject;
 		clone.transform.parent = parent;

@@ -115,6 +115,19 @@ public class AchievementsTests
 		Assert.Throws<Exception>(() => AchievementManager.Load("<achievements><achievement title='P'><pet name='Dog' level='2' /></achievement></achievements>"));
 	}
 
+	[Fact]
+	public void ABadItemRewardIsNotShownAndTheOtherRewardsAreClaimed()
+	{
+		Play();
+		Achievement a = AchievementManager.Load("<achievements><achievement title='F'><player level='1' /><reward item='Nope' /><reward exp='5' /></achievement></achievements>")[0];
+		a.Start();
+		var rewards = new GameObject("Rewards").transform;
+		a.CreateRewards(rewards);
+		Assert.Equal(1, rewards.childCount);
+		Assert.True(a.ActivateRewards());
+		Assert.Equal(5, CharPrefs.Current().GetInt("Experience", 0));
+	}
+
 	static int Day()
 	{
 		return PlayerPrefs.GetInt("Gift Day", 0) >> 21;
