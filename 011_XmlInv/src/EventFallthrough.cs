@@ -196,7 +196,7 @@ public class EventFallthrough : MonoBehaviour {
 				// Drops just in front of the player, shifted by half a block on x and z; if that
 				// cell is solid, the drop moves one more step forward.
 				Vector3 start = player.position + player.forward*0.9f - new Vector3(0.5f, 0f, 0.5f);
-				if(MasterDatabase.instance.terrain.world[new Vector3i(Mathf.FloorToInt(start.x), Mathf.FloorToInt(start.y), Mathf.FloorToInt(start.z))].IsSolid) {
+				if(!MasterDatabase.instance.terrain.world[new Vector3i(Mathf.FloorToInt(start.x), Mathf.FloorToInt(start.y), Mathf.FloorToInt(start.z))].IsSolid) {
 					collector.DropLoot(start, draggedItem, false);
 				} else {
 					collector.DropLoot(start+ player.forward, draggedItem, false);
