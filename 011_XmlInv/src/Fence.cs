@@ -15,6 +15,7 @@ public class Fence : MonoBehaviour {
 	
 	private TerrainLoader terrain;
 	private IWorld world;
+	private List<GameObject> spawnedPlanks = new List<GameObject>();
 	
 	public void Refresh(){
 		StartCoroutine(Reload());
@@ -26,6 +27,9 @@ public class Fence : MonoBehaviour {
 	/// </summary>
 	IEnumerator Reload(){
 		yield return new WaitForSeconds(1f);
+		foreach (GameObject p in spawnedPlanks) { if (p != null) Destroy(p); }
+		spawnedPlanks.Clear();
+		yield return null;
 		Debug.Log ("Refreshing fence");
 		Start();
 	}
@@ -66,6 +70,7 @@ public class Fence : MonoBehaviour {
 				// makes of it.
 				GameObject copy = Instantiate(planks, pos, new Quaternion(0,0,0,0)) as GameObject;
 				copy.transform.parent = transform;
+				spawnedPlanks.Add(copy);
 			}
 		}
 		if (wnX.connectToFence)
@@ -87,6 +92,7 @@ public class Fence : MonoBehaviour {
 				
 				GameObject copy = Instantiate(planks, pos, new Quaternion(0,0,0,0)) as GameObject;
 				copy.transform.parent = transform;
+				spawnedPlanks.Add(copy);
 			}
 		}
 		
@@ -111,6 +117,7 @@ public class Fence : MonoBehaviour {
 				
 				GameObject copy = Instantiate(planks, pos, rot) as GameObject;
 				copy.transform.parent = transform;
+				spawnedPlanks.Add(copy);
 			}
 		}
 		
@@ -134,6 +141,7 @@ public class Fence : MonoBehaviour {
 				
 				GameObject copy = Instantiate(planks, pos, rot) as GameObject;
 				copy.transform.parent = transform;
+				spawnedPlanks.Add(copy);
 			}
 		}
 	}
