@@ -61,7 +61,7 @@ public class InstallVersion : MonoBehaviour {
 		}
 		// Someone with .9 install has custom characters, while a .8 install should have none
 		else if (chars.Count() > 0) {
-			installVersion = 8f;
+			installVersion = 9f;
 		}
 
 		// Or count worlds
