@@ -48,6 +48,7 @@ public class MenuActions : MonoBehaviour
 	public void Exit()
 	{
 		mainGamePanel.SetActive(false);
+		PlayerPrefs.Save();
 		// Kill ends the process at once, so Unity's quit callbacks do not run after this point.
 		Process.GetCurrentProcess().Kill();
 	}
