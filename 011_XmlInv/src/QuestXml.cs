@@ -844,9 +844,9 @@ public class QuestXml
     /// Both bounds default to 1, so min and max are equal unless given.
     /// </summary>
     [XmlAttribute, DefaultValue(1f)]
-    public float min;
+    public float min = 1f;
     [XmlAttribute, DefaultValue(1f)]
-    public float max;
+    public float max = 1f;
 
     public Store() { }
 
