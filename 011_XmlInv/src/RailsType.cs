@@ -69,6 +69,7 @@ public class RailsType : MonoBehaviour
 	/// </summary>
 	void OnClick()
 	{
+		if (type != Type.RailsT) return;
 		if (!NGUITools.mute && sound != null) sound.Play();
 
 		if (tRailsType == TRails.Right)

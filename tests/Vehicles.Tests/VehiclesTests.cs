@@ -1,3 +1,4 @@
+using Blocksters.Terrain.chunk;
 using UnityEngine;
 using Xunit;
 
@@ -119,6 +120,15 @@ public class VehiclesTests
 		t.SendMessage("OnClick");
 		Assert.Equal(RailsType.TRails.Left, t.tRailsType);
 		Assert.Equal(6, TerrainLoader.instance.world[13, 4, -1].data);
+	}
+
+	[Fact]
+	public void AClickOnAStraightRailLeavesItInTheWorld()
+	{
+		Play();
+		EngineLoop.RunSeconds(2f / 30f);
+		GameObject.Find("Vehicles/Track/Rail_6_4_-1/RailsDefault(Clone)").SendMessage("OnClick");
+		Assert.Equal(BlockTypes.Rails, TerrainLoader.instance.world[6, 4, -1].type);
 	}
 
 	[Fact]
