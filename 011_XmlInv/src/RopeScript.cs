@@ -21,6 +21,7 @@ public class RopeScript : MonoBehaviour {
      
     private Vector3[] segmentPos;
     private GameObject[] joints;
+    private CharacterJoint targetJoint;
   
     private LineRenderer line;
      
@@ -91,6 +92,7 @@ public class RopeScript : MonoBehaviour {
         // The target is tied to the last joint, so it hangs from the chain rather than from this
         // object.
         CharacterJoint cj = target.gameObject.AddComponent<CharacterJoint>();
+        targetJoint = cj;
         cj.connectedBody = joints[(joints.Length-1)].transform.GetComponent<Rigidbody>();
         cj.swingAxis = swingAxis;
          
@@ -167,6 +169,8 @@ public class RopeScript : MonoBehaviour {
         for(int i=0; i<joints.Length; i++){
             Destroy(joints[i]);
         }
+        Destroy(targetJoint);
+        targetJoint = null;
          
         segmentPos = new Vector3[0];
         joints = new GameObject[0];
