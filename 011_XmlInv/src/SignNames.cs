@@ -94,10 +94,10 @@ public class SignNames : MonoBehaviour
 			object data = TerrainLoader.instance.world.persistence.GetData("Sign");
 
 			// If the stored data is not a List<SignData>, the as cast gives null and the list
-			// becomes null. RemoveSign checks for that case.
+			// starts empty instead.
 			var tmp = (data != null) ? data as List<SignData> : new List<SignData>();
 
-			signs = tmp;
+			signs = tmp ?? new List<SignData>();
 		}
 		catch (System.Exception e)
 		{
