@@ -49,6 +49,8 @@ namespace XmlInv
 			foreach (QuestDrawable reward in rewards)
 			{
 				drawable = reward.Activate(null, rowObject);
+				if (drawable == null)
+					continue;
 				// Each icon's own UIPanel is removed so the icon draws within the row's panel.
 				Object.Destroy(drawable.GetComponent<UIPanel>());
 			}
