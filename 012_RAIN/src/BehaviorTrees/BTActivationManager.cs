@@ -16,6 +16,7 @@ namespace RAIN.BehaviorTrees
 
     public virtual void LoadBehaviorTree(Agent agent, string filename, string rootName)
     {
+      Reset(agent);
       root = BTLoader.Load(filename, rootName, agent.actionContext);
       // Nodes evaluate against the agent's own context.
       if (root != null) { root.SetActionContext(agent.actionContext); }
