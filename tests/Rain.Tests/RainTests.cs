@@ -155,4 +155,19 @@ public class RainAgentJobTests
         for (int frame = 0; frame < 90; frame++) EngineLoop.RunFrame(1f / 30f);
         Assert.True((avatar.transform.position - new Vector3(3, 0, 4)).magnitude <= 0.1f);
     }
+
+    [Fact]
+    public void AgentAdaptedToItsParentRunsTheMindItAdds()
+    {
+        EngineLoop.Reset();
+        GameObject avatar = new GameObject("Walker");
+        avatar.AddComponent<RAIN.Motion.AIKinematicController>();
+        RAINAgent agent = avatar.AddComponent<RAINAgent>();
+        agent.avatar = avatar;
+        agent.maxSpeed = 2;
+        avatar.AddComponent<RAINPathManager>().moveTarget.VectorTarget = new Vector3(3, 0, 4);
+        agent.AdaptToParent("simple");
+        for (int frame = 0; frame < 90; frame++) EngineLoop.RunFrame(1f / 30f);
+        Assert.True((avatar.transform.position - new Vector3(3, 0, 4)).magnitude <= 0.1f);
+    }
 }

@@ -256,6 +256,10 @@ namespace RAIN.Core
             EnsureAstarPresence(agentObject);
             EnsureAvoidancePresence(agentObject);
 
+            // Rebuild the agent so it runs with the avatar and mind chosen above.
+            _agent = null;
+            Init();
+
             this.Start();
         }
 
