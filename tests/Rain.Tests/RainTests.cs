@@ -170,4 +170,29 @@ public class RainAgentJobTests
         for (int frame = 0; frame < 90; frame++) EngineLoop.RunFrame(1f / 30f);
         Assert.True((avatar.transform.position - new Vector3(3, 0, 4)).magnitude <= 0.1f);
     }
+
+    [Fact]
+    public void PrePathWithoutAGraphFindsNoPath()
+    {
+        EngineLoop.Reset();
+        GameObject avatar = new GameObject("Walker");
+        RAIN.Minds.SimpleMind mind = avatar.AddComponent<RAIN.Minds.SimpleMind>();
+        RAINPathManager paths = avatar.AddComponent<RAINPathManager>();
+        paths.moveTarget.VectorTarget = new Vector3(3, 0, 4);
+        Agent agent = new Agent(avatar, mind, null);
+        mind.Init(agent);
+        PathBase path;
+        Assert.True(paths.PrePath(agent, 0, out path));
+        Assert.Null(path);
+    }
+
+    [Fact]
+    public void WaypointGraphLoadsFromTheFileNamed()
+    {
+        EngineLoop.Reset();
+        RAINPathManager paths = new GameObject("Path Manager").AddComponent<RAINPathManager>();
+        paths.LoadWaypointGraphFromFile("guard", true);
+        Assert.NotNull(paths.waypointPathGraph);
+        Assert.Same(paths.waypointPathGraph, RAINPathManager.RetrieveGraph("guard"));
+    }
 }

@@ -271,8 +271,8 @@ namespace RAIN.Path
                     waypointPathGraph = (WaypointPathGraph)RetrieveGraph(waypointFilename);
                     if (waypointPathGraph == null)
                     {
-                        // The load trims and reads waypointFilename rather than the name passed
-                        // in. The graph is stored under the name passed in.
+                        // The load trims the name passed in, keeps it in waypointFilename and
+                        // reads that file. The graph is stored under the name passed in.
                         LoadWaypointGraphFromFile(waypointFilename, false);
                     }
 
@@ -559,8 +559,8 @@ namespace RAIN.Path
             {
                 _pathFollower.Stop(agent, deltaTime);
                 _pathFollower.Start(agent, deltaTime);
-                // This assumes _currentGraph is non-null once the search finishes.
-                _lastQuantTarget = _currentGraph.Quantize(targetPosition);
+                // With no graph the target cell is left unknown.
+                _lastQuantTarget = _currentGraph != null ? _currentGraph.Quantize(targetPosition) : -1;
                 _lastMoveTarget = targetPosition;
                 // The next Move call sees _isNewPath as false, so the follower is not restarted
                 // and the path found here is kept.
@@ -667,12 +667,12 @@ namespace RAIN.Path
 
             angles = MathUtils.WrapAngles(angles);
 
-            // Only yaw is checked by default. With allow3DLook, the result is cleared only when
-            // the pitch and roll errors both exceed the angle.
+            // Only yaw is checked by default. With allow3DLook, the result is cleared when
+            // either the pitch or the roll error exceeds the angle.
             result = Mathf.Abs(angles.y) <= closeEnoughAngle;
             if (result && allow3DLook && 
-                Mathf.Abs(angles.x) > closeEnoughAngle &&
-                Mathf.Abs(angles.z) > closeEnoughAngle)
+                (Mathf.Abs(angles.x) > closeEnoughAngle ||
+                Mathf.Abs(angles.z) > closeEnoughAngle))
             {
                 result = false;
             }
@@ -763,7 +763,7 @@ namespace RAIN.Path
         {
             if (replaceExistingGraph || waypointPathGraph == null)
             {
-                waypointFilename = waypointFilename.Trim();
+                waypointFilename = filename.Trim();
                 if (waypointFilename.Length > 0)
                 {
                     // Files are read relative to the Assets/AI/Resources/Navigation folder.
@@ -783,9 +783,9 @@ namespace RAIN.Path
         {
             if (replaceExistingGraph || waypointPathGraph == null)
             {
-                // This uses the waypointCollection field, not the collection passed in. The graph
+                // This uses the collection passed in. The graph
                 // is not added to the shared graphs.
-                waypointPathGraph = WaypointPathGraph.Create(waypointCollection, false);
+                waypointPathGraph = WaypointPathGraph.Create(collection, false);
             }
         }
         /// <summary>
