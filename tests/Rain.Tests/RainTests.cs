@@ -195,4 +195,22 @@ public class RainAgentJobTests
         Assert.NotNull(paths.waypointPathGraph);
         Assert.Same(paths.waypointPathGraph, RAINPathManager.RetrieveGraph("guard"));
     }
+
+    [Fact]
+    public void WaypointGraphLinksOnlyTheWaypointsOfItsCollection()
+    {
+        EngineLoop.Reset();
+        GameObject collection = new GameObject("Waypoints");
+        RAIN.Path.Waypoints.Waypoint[] waypoints = new RAIN.Path.Waypoints.Waypoint[3];
+        for (int i = 0; i < 3; i++)
+        {
+            waypoints[i] = new GameObject("Waypoint" + i).AddComponent<RAIN.Path.Waypoints.Waypoint>();
+            if (i < 2) waypoints[i].transform.parent = collection.transform;
+        }
+        waypoints[0].neighbors.Add(waypoints[1].gameObject);
+        waypoints[1].neighbors.Add(waypoints[2].gameObject);
+        WaypointPathGraph graph = WaypointPathGraph.Create(collection);
+        Assert.Equal(new[] { 1 }, graph.GetNode(0).edges);
+        Assert.Empty(graph.GetNode(1).edges);
+    }
 }

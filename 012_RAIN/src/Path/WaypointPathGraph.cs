@@ -67,7 +67,7 @@ namespace RAIN.Path
                     foreach (GameObject gameObject in waypoint.neighbors)
                     {
                         Waypoint waypointNeighbor = gameObject.GetComponent<Waypoint>();
-                        if (waypointNeighbor != null)
+                        if (waypointNeighbor != null && waypointNeighbor.GraphIndex >= 0 && waypointNeighbor.GraphIndex < waypoints.Length && waypoints[waypointNeighbor.GraphIndex] == waypointNeighbor)
                         {
                             AddEdge(waypoint.GraphIndex, waypointNeighbor.GraphIndex);
                         }
