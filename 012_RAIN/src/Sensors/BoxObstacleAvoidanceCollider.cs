@@ -36,7 +36,7 @@ namespace RAIN.Sensors
         /// </summary>
         public void Start()
         {
-            boxCollider = (BoxCollider)gameObject.GetComponent<Collider>();
+            boxCollider = gameObject.GetComponent<BoxCollider>();
         }
 
         [NonSerialized]
