@@ -1613,8 +1613,8 @@ public class BTBehaviourLibraryC0T12 : Tree {
         }
         property = type.GetProperty("StartAnimationAction", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance, null, typeof(BehaveResult), new System.Type[] { }, null);
         if(property != null) {
-            if(getter == null) { getter = property.GetGetMethod(); isProperty = true; }
-            if(setter == null) { setter = property.GetSetMethod(); isPropertySetter = true; }
+            if(getter == null) { getter = property.GetGetMethod(true); isProperty = true; }
+            if(setter == null) { setter = property.GetSetMethod(true); isPropertySetter = true; }
         }
         if(info != null) {
             if(isShortInit) SetInitForward(1, (TickForwardShort) System.Delegate.CreateDelegate(typeof(TickForwardShort), target, info));
@@ -1659,8 +1659,8 @@ public class BTBehaviourLibraryC0T12 : Tree {
         }
         property = type.GetProperty("WalkRandomDirAction", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance, null, typeof(BehaveResult), new System.Type[] { }, null);
         if(property != null) {
-            if(getter == null) { getter = property.GetGetMethod(); isProperty = true; }
-            if(setter == null) { setter = property.GetSetMethod(); isPropertySetter = true; }
+            if(getter == null) { getter = property.GetGetMethod(true); isProperty = true; }
+            if(setter == null) { setter = property.GetSetMethod(true); isPropertySetter = true; }
         }
         if(info != null) {
             if(isShortInit) SetInitForward(2, (TickForwardShort) System.Delegate.CreateDelegate(typeof(TickForwardShort), target, info));
@@ -1705,8 +1705,8 @@ public class BTBehaviourLibraryC0T12 : Tree {
         }
         property = type.GetProperty("WaitAction", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance, null, typeof(BehaveResult), new System.Type[] { }, null);
         if(property != null) {
-            if(getter == null) { getter = property.GetGetMethod(); isProperty = true; }
-            if(setter == null) { setter = property.GetSetMethod(); isPropertySetter = true; }
+            if(getter == null) { getter = property.GetGetMethod(true); isProperty = true; }
+            if(setter == null) { setter = property.GetSetMethod(true); isPropertySetter = true; }
         }
         if(info != null) {
             if(isShortInit) SetInitForward(3, (TickForwardShort) System.Delegate.CreateDelegate(typeof(TickForwardShort), target, info));
@@ -1751,8 +1751,8 @@ public class BTBehaviourLibraryC0T12 : Tree {
         }
         property = type.GetProperty("StopAction", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance, null, typeof(BehaveResult), new System.Type[] { }, null);
         if(property != null) {
-            if(getter == null) { getter = property.GetGetMethod(); isProperty = true; }
-            if(setter == null) { setter = property.GetSetMethod(); isPropertySetter = true; }
+            if(getter == null) { getter = property.GetGetMethod(true); isProperty = true; }
+            if(setter == null) { setter = property.GetSetMethod(true); isPropertySetter = true; }
         }
         if(info != null) {
             if(isShortInit) SetInitForward(4, (TickForwardShort) System.Delegate.CreateDelegate(typeof(TickForwardShort), target, info));
@@ -1797,8 +1797,8 @@ public class BTBehaviourLibraryC0T12 : Tree {
         }
         property = type.GetProperty("RandomRotateAction", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance, null, typeof(BehaveResult), new System.Type[] { }, null);
         if(property != null) {
-            if(getter == null) { getter = property.GetGetMethod(); isProperty = true; }
-            if(setter == null) { setter = property.GetSetMethod(); isPropertySetter = true; }
+            if(getter == null) { getter = property.GetGetMethod(true); isProperty = true; }
+            if(setter == null) { setter = property.GetSetMethod(true); isPropertySetter = true; }
         }
         if(info != null) {
             if(isShortInit) SetInitForward(5, (TickForwardShort) System.Delegate.CreateDelegate(typeof(TickForwardShort), target, info));
@@ -1843,8 +1843,8 @@ public class BTBehaviourLibraryC0T12 : Tree {
         }
         property = type.GetProperty("SeekPlayerAction", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance, null, typeof(BehaveResult), new System.Type[] { }, null);
         if(property != null) {
-            if(getter == null) { getter = property.GetGetMethod(); isProperty = true; }
-            if(setter == null) { setter = property.GetSetMethod(); isPropertySetter = true; }
+            if(getter == null) { getter = property.GetGetMethod(true); isProperty = true; }
+            if(setter == null) { setter = property.GetSetMethod(true); isPropertySetter = true; }
         }
         if(info != null) {
             if(isShortInit) SetInitForward(6, (TickForwardShort) System.Delegate.CreateDelegate(typeof(TickForwardShort), target, info));
@@ -1889,8 +1889,8 @@ public class BTBehaviourLibraryC0T12 : Tree {
         }
         property = type.GetProperty("AttackAction", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance, null, typeof(BehaveResult), new System.Type[] { }, null);
         if(property != null) {
-            if(getter == null) { getter = property.GetGetMethod(); isProperty = true; }
-            if(setter == null) { setter = property.GetSetMethod(); isPropertySetter = true; }
+            if(getter == null) { getter = property.GetGetMethod(true); isProperty = true; }
+            if(setter == null) { setter = property.GetSetMethod(true); isPropertySetter = true; }
         }
         if(info != null) {
             if(isShortInit) SetInitForward(7, (TickForwardShort) System.Delegate.CreateDelegate(typeof(TickForwardShort), target, info));
@@ -1935,8 +1935,8 @@ public class BTBehaviourLibraryC0T12 : Tree {
         }
         property = type.GetProperty("EvadePlayerAction", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance, null, typeof(BehaveResult), new System.Type[] { }, null);
         if(property != null) {
-            if(getter == null) { getter = property.GetGetMethod(); isProperty = true; }
-            if(setter == null) { setter = property.GetSetMethod(); isPropertySetter = true; }
+            if(getter == null) { getter = property.GetGetMethod(true); isProperty = true; }
+            if(setter == null) { setter = property.GetSetMethod(true); isPropertySetter = true; }
         }
         if(info != null) {
             if(isShortInit) SetInitForward(8, (TickForwardShort) System.Delegate.CreateDelegate(typeof(TickForwardShort), target, info));
@@ -1981,8 +1981,8 @@ public class BTBehaviourLibraryC0T12 : Tree {
         }
         property = type.GetProperty("DestroyAction", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance, null, typeof(BehaveResult), new System.Type[] { }, null);
         if(property != null) {
-            if(getter == null) { getter = property.GetGetMethod(); isProperty = true; }
-            if(setter == null) { setter = property.GetSetMethod(); isPropertySetter = true; }
+            if(getter == null) { getter = property.GetGetMethod(true); isProperty = true; }
+            if(setter == null) { setter = property.GetSetMethod(true); isPropertySetter = true; }
         }
         if(info != null) {
             if(isShortInit) SetInitForward(9, (TickForwardShort) System.Delegate.CreateDelegate(typeof(TickForwardShort), target, info));
@@ -2027,8 +2027,8 @@ public class BTBehaviourLibraryC0T12 : Tree {
         }
         property = type.GetProperty("NotifyDeathAction", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance, null, typeof(BehaveResult), new System.Type[] { }, null);
         if(property != null) {
-            if(getter == null) { getter = property.GetGetMethod(); isProperty = true; }
-            if(setter == null) { setter = property.GetSetMethod(); isPropertySetter = true; }
+            if(getter == null) { getter = property.GetGetMethod(true); isProperty = true; }
+            if(setter == null) { setter = property.GetSetMethod(true); isPropertySetter = true; }
         }
         if(info != null) {
             if(isShortInit) SetInitForward(10, (TickForwardShort) System.Delegate.CreateDelegate(typeof(TickForwardShort), target, info));
@@ -2073,8 +2073,8 @@ public class BTBehaviourLibraryC0T12 : Tree {
         }
         property = type.GetProperty("AdjustExperienceAction", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance, null, typeof(BehaveResult), new System.Type[] { }, null);
         if(property != null) {
-            if(getter == null) { getter = property.GetGetMethod(); isProperty = true; }
-            if(setter == null) { setter = property.GetSetMethod(); isPropertySetter = true; }
+            if(getter == null) { getter = property.GetGetMethod(true); isProperty = true; }
+            if(setter == null) { setter = property.GetSetMethod(true); isPropertySetter = true; }
         }
         if(info != null) {
             if(isShortInit) SetInitForward(11, (TickForwardShort) System.Delegate.CreateDelegate(typeof(TickForwardShort), target, info));
@@ -2119,8 +2119,8 @@ public class BTBehaviourLibraryC0T12 : Tree {
         }
         property = type.GetProperty("DieEffectAction", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance, null, typeof(BehaveResult), new System.Type[] { }, null);
         if(property != null) {
-            if(getter == null) { getter = property.GetGetMethod(); isProperty = true; }
-            if(setter == null) { setter = property.GetSetMethod(); isPropertySetter = true; }
+            if(getter == null) { getter = property.GetGetMethod(true); isProperty = true; }
+            if(setter == null) { setter = property.GetSetMethod(true); isPropertySetter = true; }
         }
         if(info != null) {
             if(isShortInit) SetInitForward(12, (TickForwardShort) System.Delegate.CreateDelegate(typeof(TickForwardShort), target, info));
@@ -2165,8 +2165,8 @@ public class BTBehaviourLibraryC0T12 : Tree {
         }
         property = type.GetProperty("DurationDecorator", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance, null, typeof(BehaveResult), new System.Type[] { }, null);
         if(property != null) {
-            if(getter == null) { getter = property.GetGetMethod(); isProperty = true; }
-            if(setter == null) { setter = property.GetSetMethod(); isPropertySetter = true; }
+            if(getter == null) { getter = property.GetGetMethod(true); isProperty = true; }
+            if(setter == null) { setter = property.GetSetMethod(true); isPropertySetter = true; }
         }
         if(info != null) {
             if(isShortInit) SetInitForward(15, (TickForwardShort) System.Delegate.CreateDelegate(typeof(TickForwardShort), target, info));
@@ -2211,8 +2211,8 @@ public class BTBehaviourLibraryC0T12 : Tree {
         }
         property = type.GetProperty("WhileAliveDecorator", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance, null, typeof(BehaveResult), new System.Type[] { }, null);
         if(property != null) {
-            if(getter == null) { getter = property.GetGetMethod(); isProperty = true; }
-            if(setter == null) { setter = property.GetSetMethod(); isPropertySetter = true; }
+            if(getter == null) { getter = property.GetGetMethod(true); isProperty = true; }
+            if(setter == null) { setter = property.GetSetMethod(true); isPropertySetter = true; }
         }
         if(info != null) {
             if(isShortInit) SetInitForward(16, (TickForwardShort) System.Delegate.CreateDelegate(typeof(TickForwardShort), target, info));
@@ -2257,8 +2257,8 @@ public class BTBehaviourLibraryC0T12 : Tree {
         }
         property = type.GetProperty("WhilePlayerNotInRangeDecorator", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance, null, typeof(BehaveResult), new System.Type[] { }, null);
         if(property != null) {
-            if(getter == null) { getter = property.GetGetMethod(); isProperty = true; }
-            if(setter == null) { setter = property.GetSetMethod(); isPropertySetter = true; }
+            if(getter == null) { getter = property.GetGetMethod(true); isProperty = true; }
+            if(setter == null) { setter = property.GetSetMethod(true); isPropertySetter = true; }
         }
         if(info != null) {
             if(isShortInit) SetInitForward(17, (TickForwardShort) System.Delegate.CreateDelegate(typeof(TickForwardShort), target, info));
@@ -2303,8 +2303,8 @@ public class BTBehaviourLibraryC0T12 : Tree {
         }
         property = type.GetProperty("WhilePlayerInRangeDecorator", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance, null, typeof(BehaveResult), new System.Type[] { }, null);
         if(property != null) {
-            if(getter == null) { getter = property.GetGetMethod(); isProperty = true; }
-            if(setter == null) { setter = property.GetSetMethod(); isPropertySetter = true; }
+            if(getter == null) { getter = property.GetGetMethod(true); isProperty = true; }
+            if(setter == null) { setter = property.GetSetMethod(true); isPropertySetter = true; }
         }
         if(info != null) {
             if(isShortInit) SetInitForward(18, (TickForwardShort) System.Delegate.CreateDelegate(typeof(TickForwardShort), target, info));
@@ -2349,8 +2349,8 @@ public class BTBehaviourLibraryC0T12 : Tree {
         }
         property = type.GetProperty("WhileHealthDecorator", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance, null, typeof(BehaveResult), new System.Type[] { }, null);
         if(property != null) {
-            if(getter == null) { getter = property.GetGetMethod(); isProperty = true; }
-            if(setter == null) { setter = property.GetSetMethod(); isPropertySetter = true; }
+            if(getter == null) { getter = property.GetGetMethod(true); isProperty = true; }
+            if(setter == null) { setter = property.GetSetMethod(true); isPropertySetter = true; }
         }
         if(info != null) {
             if(isShortInit) SetInitForward(19, (TickForwardShort) System.Delegate.CreateDelegate(typeof(TickForwardShort), target, info));
@@ -2395,8 +2395,8 @@ public class BTBehaviourLibraryC0T12 : Tree {
         }
         property = type.GetProperty("WhileNotHealthDecorator", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance, null, typeof(BehaveResult), new System.Type[] { }, null);
         if(property != null) {
-            if(getter == null) { getter = property.GetGetMethod(); isProperty = true; }
-            if(setter == null) { setter = property.GetSetMethod(); isPropertySetter = true; }
+            if(getter == null) { getter = property.GetGetMethod(true); isProperty = true; }
+            if(setter == null) { setter = property.GetSetMethod(true); isPropertySetter = true; }
         }
         if(info != null) {
             if(isShortInit) SetInitForward(20, (TickForwardShort) System.Delegate.CreateDelegate(typeof(TickForwardShort), target, info));
