@@ -1412,12 +1412,12 @@ public class BTBehaviourLibraryC0T13: Behave.Runtime.Tree
 			{
 				if (funcTickForward == null)
 				{
-					funcTickForward = funcForwardProperty.GetGetMethod();
+					funcTickForward = funcForwardProperty.GetGetMethod(true);
 					propertyTick = true;
 				}
 				if (funcResetForward == null)
 				{
-					funcResetForward = funcForwardProperty.GetSetMethod();
+					funcResetForward = funcForwardProperty.GetSetMethod(true);
 					propertyReset = true;
 				}
 			}
@@ -1474,12 +1474,12 @@ public class BTBehaviourLibraryC0T13: Behave.Runtime.Tree
 			{
 				if (funcTickForward == null)
 				{
-					funcTickForward = funcForwardProperty.GetGetMethod();
+					funcTickForward = funcForwardProperty.GetGetMethod(true);
 					propertyTick = true;
 				}
 				if (funcResetForward == null)
 				{
-					funcResetForward = funcForwardProperty.GetSetMethod();
+					funcResetForward = funcForwardProperty.GetSetMethod(true);
 					propertyReset = true;
 				}
 			}
@@ -1534,12 +1534,12 @@ public class BTBehaviourLibraryC0T13: Behave.Runtime.Tree
 			{
 				if (funcTickForward == null)
 				{
-					funcTickForward = funcForwardProperty.GetGetMethod();
+					funcTickForward = funcForwardProperty.GetGetMethod(true);
 					propertyTick = true;
 				}
 				if (funcResetForward == null)
 				{
-					funcResetForward = funcForwardProperty.GetSetMethod();
+					funcResetForward = funcForwardProperty.GetSetMethod(true);
 					propertyReset = true;
 				}
 			}
@@ -1594,12 +1594,12 @@ public class BTBehaviourLibraryC0T13: Behave.Runtime.Tree
 			{
 				if (funcTickForward == null)
 				{
-					funcTickForward = funcForwardProperty.GetGetMethod();
+					funcTickForward = funcForwardProperty.GetGetMethod(true);
 					propertyTick = true;
 				}
 				if (funcResetForward == null)
 				{
-					funcResetForward = funcForwardProperty.GetSetMethod();
+					funcResetForward = funcForwardProperty.GetSetMethod(true);
 					propertyReset = true;
 				}
 			}
@@ -1654,12 +1654,12 @@ public class BTBehaviourLibraryC0T13: Behave.Runtime.Tree
 			{
 				if (funcTickForward == null)
 				{
-					funcTickForward = funcForwardProperty.GetGetMethod();
+					funcTickForward = funcForwardProperty.GetGetMethod(true);
 					propertyTick = true;
 				}
 				if (funcResetForward == null)
 				{
-					funcResetForward = funcForwardProperty.GetSetMethod();
+					funcResetForward = funcForwardProperty.GetSetMethod(true);
 					propertyReset = true;
 				}
 			}
