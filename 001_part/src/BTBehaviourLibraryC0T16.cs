@@ -541,14 +541,12 @@ public class BTBehaviourLibraryC0T16 : Tree
 			{
 				if (methodInfo_ATFStartAnimationAction == null)
 				{
-					// GetGetMethod returns only a public getter; a non-public getter leaves the
-					// tick step unset.
-					methodInfo_ATFStartAnimationAction = propertyInfo_StartAnimationAction.GetGetMethod();
+					methodInfo_ATFStartAnimationAction = propertyInfo_StartAnimationAction.GetGetMethod(true);
 					isProperty_ATFStartAnimationAction = true;
 				}
 				if (methodInfo_ARFStartAnimationAction == null)
 				{
-					methodInfo_ARFStartAnimationAction = propertyInfo_StartAnimationAction.GetSetMethod();
+					methodInfo_ARFStartAnimationAction = propertyInfo_StartAnimationAction.GetSetMethod(true);
 					isProperty_ARFStartAnimationAction = true;
 				}
 			}
