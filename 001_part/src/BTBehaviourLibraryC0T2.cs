@@ -741,12 +741,12 @@ public class BTBehaviourLibraryC0T2 : Tree
 			{
 				if ((tickedMethod == null))
 				{
-					tickedMethod = tickedProperty.GetGetMethod();
+					tickedMethod = tickedProperty.GetGetMethod(true);
 					shouldUsePropertyTickedForward = true;
 				}
 				if ((resetMethod == null))
 				{
-					resetMethod = tickedProperty.GetSetMethod();
+					resetMethod = tickedProperty.GetSetMethod(true);
 					shouldUsePropertyResetForward = true;
 				}
 			}
@@ -870,12 +870,12 @@ public class BTBehaviourLibraryC0T2 : Tree
 			{
 				if ((tickedMethod == null))
 				{
-					tickedMethod = tickedProperty.GetGetMethod();
+					tickedMethod = tickedProperty.GetGetMethod(true);
 					shouldUsePropertyTickedForward = true;
 				}
 				if ((resetMethod == null))
 				{
-					resetMethod = tickedProperty.GetSetMethod();
+					resetMethod = tickedProperty.GetSetMethod(true);
 					shouldUsePropertyResetForward = true;
 				}
 			}
