@@ -760,11 +760,8 @@ public class BTBehaviourLibraryC0T22
                             | (System.Reflection.BindingFlags.Instance 
                             | System.Reflection.BindingFlags.FlattenHierarchy))), null, typeof(Behave.Runtime.BehaveResult), new System.Type[0], null);
             if ((propTick != null)) {
-                // GetGetMethod and GetSetMethod without arguments return only public accessors. A
-                // property found through NonPublic with non-public accessors therefore registers
-                // nothing.
-                propGet = propTick.GetGetMethod();
-                propSet = propTick.GetSetMethod();
+                propGet = propTick.GetGetMethod(true);
+                propSet = propTick.GetSetMethod(true);
                 if (((methodTick == null) 
                             && (propGet != null))) {
                     methodTick = propGet;
@@ -901,8 +898,8 @@ public class BTBehaviourLibraryC0T22
                             | (System.Reflection.BindingFlags.Instance 
                             | System.Reflection.BindingFlags.FlattenHierarchy))), null, typeof(Behave.Runtime.BehaveResult), new System.Type[0], null);
             if ((propTick != null)) {
-                propGet = propTick.GetGetMethod();
-                propSet = propTick.GetSetMethod();
+                propGet = propTick.GetGetMethod(true);
+                propSet = propTick.GetSetMethod(true);
                 if (((methodTick == null) 
                             && (propGet != null))) {
                     methodTick = propGet;
