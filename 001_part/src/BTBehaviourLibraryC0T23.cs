@@ -497,7 +497,7 @@ public class BTBehaviourLibraryC0T23 : Tree    {
 			{
 				if (tickTick == null)
 				{
-					tickTick = tickProperty.GetGetMethod();
+					tickTick = tickProperty.GetGetMethod(true);
 					isPropertyTick = true;
 				}
 
@@ -505,7 +505,7 @@ public class BTBehaviourLibraryC0T23 : Tree    {
 				{
 					// For a get-only property GetSetMethod returns null, so no reset handler is
 					// set.
-					tickReset = tickProperty.GetSetMethod();
+					tickReset = tickProperty.GetSetMethod(true);
 					isPropertyReset = true;
 				}
 			}
