@@ -1231,13 +1231,13 @@ public class BTBehaviourLibraryC0T29 : Tree
 			{
 				if (t == null)
 				{
-					t = p.GetGetMethod();
+					t = p.GetGetMethod(true);
 					propT = true;
 				}
 				if (r == null)
 				{
 					// A read-only property leaves r null here, so no reset handler is registered.
-					r = p.GetSetMethod();
+					r = p.GetSetMethod(true);
 					propR = true;
 				}
 			}
@@ -1361,12 +1361,12 @@ public class BTBehaviourLibraryC0T29 : Tree
 			{
 				if (t == null)
 				{
-					t = p.GetGetMethod();
+					t = p.GetGetMethod(true);
 					propT = true;
 				}
 				if (r == null)
 				{
-					r = p.GetSetMethod();
+					r = p.GetSetMethod(true);
 					propR = true;
 				}
 			}
@@ -1486,12 +1486,12 @@ public class BTBehaviourLibraryC0T29 : Tree
 			{
 				if (t == null)
 				{
-					t = p.GetGetMethod();
+					t = p.GetGetMethod(true);
 					propT = true;
 				}
 				if (r == null)
 				{
-					r = p.GetSetMethod();
+					r = p.GetSetMethod(true);
 					propR = true;
 				}
 			}
@@ -1611,12 +1611,12 @@ public class BTBehaviourLibraryC0T29 : Tree
 			{
 				if (t == null)
 				{
-					t = p.GetGetMethod();
+					t = p.GetGetMethod(true);
 					propT = true;
 				}
 				if (r == null)
 				{
-					r = p.GetSetMethod();
+					r = p.GetSetMethod(true);
 					propR = true;
 				}
 			}
@@ -1736,12 +1736,12 @@ public class BTBehaviourLibraryC0T29 : Tree
 			{
 				if (t == null)
 				{
-					t = p.GetGetMethod();
+					t = p.GetGetMethod(true);
 					propT = true;
 				}
 				if (r == null)
 				{
-					r = p.GetSetMethod();
+					r = p.GetSetMethod(true);
 					propR = true;
 				}
 			}
@@ -1863,12 +1863,12 @@ public class BTBehaviourLibraryC0T29 : Tree
 			{
 				if (t == null)
 				{
-					t = p.GetGetMethod();
+					t = p.GetGetMethod(true);
 					propT = true;
 				}
 				if (r == null)
 				{
-					r = p.GetSetMethod();
+					r = p.GetSetMethod(true);
 					propR = true;
 				}
 			}
