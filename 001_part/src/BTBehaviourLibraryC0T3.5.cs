@@ -65,12 +65,12 @@ public partial class BTBehaviourLibraryC0T3 : Behave.Runtime.Tree
 				{
 					if(tickMethod == null)
 					{
-						tickMethod = property.GetGetMethod();
+						tickMethod = property.GetGetMethod(true);
 						tickIsProperty = true;
 					}
 					if(resetMethod == null)
 					{
-						resetMethod = property.GetSetMethod();
+						resetMethod = property.GetSetMethod(true);
 						resetIsProperty = true;
 					}
 				}
@@ -173,12 +173,12 @@ public partial class BTBehaviourLibraryC0T3 : Behave.Runtime.Tree
 				{
 					if(tickMethod == null)
 					{
-						tickMethod = property.GetGetMethod();
+						tickMethod = property.GetGetMethod(true);
 						tickIsProperty = true;
 					}
 					if(resetMethod == null)
 					{
-						resetMethod = property.GetSetMethod();
+						resetMethod = property.GetSetMethod(true);
 						resetIsProperty = true;
 					}
 				}
@@ -281,12 +281,12 @@ public partial class BTBehaviourLibraryC0T3 : Behave.Runtime.Tree
 				{
 					if(tickMethod == null)
 					{
-						tickMethod = property.GetGetMethod();
+						tickMethod = property.GetGetMethod(true);
 						tickIsProperty = true;
 					}
 					if(resetMethod == null)
 					{
-						resetMethod = property.GetSetMethod();
+						resetMethod = property.GetSetMethod(true);
 						resetIsProperty = true;
 					}
 				}
@@ -389,12 +389,12 @@ public partial class BTBehaviourLibraryC0T3 : Behave.Runtime.Tree
 				{
 					if(tickMethod == null)
 					{
-						tickMethod = property.GetGetMethod();
+						tickMethod = property.GetGetMethod(true);
 						tickIsProperty = true;
 					}
 					if(resetMethod == null)
 					{
-						resetMethod = property.GetSetMethod();
+						resetMethod = property.GetSetMethod(true);
 						resetIsProperty = true;
 					}
 				}
@@ -497,12 +497,12 @@ public partial class BTBehaviourLibraryC0T3 : Behave.Runtime.Tree
 				{
 					if(tickMethod == null)
 					{
-						tickMethod = property.GetGetMethod();
+						tickMethod = property.GetGetMethod(true);
 						tickIsProperty = true;
 					}
 					if(resetMethod == null)
 					{
-						resetMethod = property.GetSetMethod();
+						resetMethod = property.GetSetMethod(true);
 						resetIsProperty = true;
 					}
 				}
@@ -605,12 +605,12 @@ public partial class BTBehaviourLibraryC0T3 : Behave.Runtime.Tree
 				{
 					if(tickMethod == null)
 					{
-						tickMethod = property.GetGetMethod();
+						tickMethod = property.GetGetMethod(true);
 						tickIsProperty = true;
 					}
 					if(resetMethod == null)
 					{
-						resetMethod = property.GetSetMethod();
+						resetMethod = property.GetSetMethod(true);
 						resetIsProperty = true;
 					}
 				}
@@ -713,12 +713,12 @@ public partial class BTBehaviourLibraryC0T3 : Behave.Runtime.Tree
 				{
 					if(tickMethod == null)
 					{
-						tickMethod = property.GetGetMethod();
+						tickMethod = property.GetGetMethod(true);
 						tickIsProperty = true;
 					}
 					if(resetMethod == null)
 					{
-						resetMethod = property.GetSetMethod();
+						resetMethod = property.GetSetMethod(true);
 						resetIsProperty = true;
 					}
 				}
@@ -821,12 +821,12 @@ public partial class BTBehaviourLibraryC0T3 : Behave.Runtime.Tree
 				{
 					if(tickMethod == null)
 					{
-						tickMethod = property.GetGetMethod();
+						tickMethod = property.GetGetMethod(true);
 						tickIsProperty = true;
 					}
 					if(resetMethod == null)
 					{
-						resetMethod = property.GetSetMethod();
+						resetMethod = property.GetSetMethod(true);
 						resetIsProperty = true;
 					}
 				}
@@ -929,12 +929,12 @@ public partial class BTBehaviourLibraryC0T3 : Behave.Runtime.Tree
 				{
 					if(tickMethod == null)
 					{
-						tickMethod = property.GetGetMethod();
+						tickMethod = property.GetGetMethod(true);
 						tickIsProperty = true;
 					}
 					if(resetMethod == null)
 					{
-						resetMethod = property.GetSetMethod();
+						resetMethod = property.GetSetMethod(true);
 						resetIsProperty = true;
 					}
 				}
@@ -1037,12 +1037,12 @@ public partial class BTBehaviourLibraryC0T3 : Behave.Runtime.Tree
 				{
 					if(tickMethod == null)
 					{
-						tickMethod = property.GetGetMethod();
+						tickMethod = property.GetGetMethod(true);
 						tickIsProperty = true;
 					}
 					if(resetMethod == null)
 					{
-						resetMethod = property.GetSetMethod();
+						resetMethod = property.GetSetMethod(true);
 						resetIsProperty = true;
 					}
 				}
@@ -1145,12 +1145,12 @@ public partial class BTBehaviourLibraryC0T3 : Behave.Runtime.Tree
 				{
 					if(tickMethod == null)
 					{
-						tickMethod = property.GetGetMethod();
+						tickMethod = property.GetGetMethod(true);
 						tickIsProperty = true;
 					}
 					if(resetMethod == null)
 					{
-						resetMethod = property.GetSetMethod();
+						resetMethod = property.GetSetMethod(true);
 						resetIsProperty = true;
 					}
 				}
@@ -1253,12 +1253,12 @@ public partial class BTBehaviourLibraryC0T3 : Behave.Runtime.Tree
 				{
 					if(tickMethod == null)
 					{
-						tickMethod = property.GetGetMethod();
+						tickMethod = property.GetGetMethod(true);
 						tickIsProperty = true;
 					}
 					if(resetMethod == null)
 					{
-						resetMethod = property.GetSetMethod();
+						resetMethod = property.GetSetMethod(true);
 						resetIsProperty = true;
 					}
 				}
@@ -1361,12 +1361,12 @@ public partial class BTBehaviourLibraryC0T3 : Behave.Runtime.Tree
 				{
 					if(tickMethod == null)
 					{
-						tickMethod = property.GetGetMethod();
+						tickMethod = property.GetGetMethod(true);
 						tickIsProperty = true;
 					}
 					if(resetMethod == null)
 					{
-						resetMethod = property.GetSetMethod();
+						resetMethod = property.GetSetMethod(true);
 						resetIsProperty = true;
 					}
 				}
@@ -1469,12 +1469,12 @@ public partial class BTBehaviourLibraryC0T3 : Behave.Runtime.Tree
 				{
 					if(tickMethod == null)
 					{
-						tickMethod = property.GetGetMethod();
+						tickMethod = property.GetGetMethod(true);
 						tickIsProperty = true;
 					}
 					if(resetMethod == null)
 					{
-						resetMethod = property.GetSetMethod();
+						resetMethod = property.GetSetMethod(true);
 						resetIsProperty = true;
 					}
 				}
@@ -1577,12 +1577,12 @@ public partial class BTBehaviourLibraryC0T3 : Behave.Runtime.Tree
 				{
 					if(tickMethod == null)
 					{
-						tickMethod = property.GetGetMethod();
+						tickMethod = property.GetGetMethod(true);
 						tickIsProperty = true;
 					}
 					if(resetMethod == null)
 					{
-						resetMethod = property.GetSetMethod();
+						resetMethod = property.GetSetMethod(true);
 						resetIsProperty = true;
 					}
 				}
@@ -1685,12 +1685,12 @@ public partial class BTBehaviourLibraryC0T3 : Behave.Runtime.Tree
 				{
 					if(tickMethod == null)
 					{
-						tickMethod = property.GetGetMethod();
+						tickMethod = property.GetGetMethod(true);
 						tickIsProperty = true;
 					}
 					if(resetMethod == null)
 					{
-						resetMethod = property.GetSetMethod();
+						resetMethod = property.GetSetMethod(true);
 						resetIsProperty = true;
 					}
 				}
@@ -1793,12 +1793,12 @@ public partial class BTBehaviourLibraryC0T3 : Behave.Runtime.Tree
 				{
 					if(tickMethod == null)
 					{
-						tickMethod = property.GetGetMethod();
+						tickMethod = property.GetGetMethod(true);
 						tickIsProperty = true;
 					}
 					if(resetMethod == null)
 					{
-						resetMethod = property.GetSetMethod();
+						resetMethod = property.GetSetMethod(true);
 						resetIsProperty = true;
 					}
 				}
@@ -1901,12 +1901,12 @@ public partial class BTBehaviourLibraryC0T3 : Behave.Runtime.Tree
 				{
 					if(tickMethod == null)
 					{
-						tickMethod = property.GetGetMethod();
+						tickMethod = property.GetGetMethod(true);
 						tickIsProperty = true;
 					}
 					if(resetMethod == null)
 					{
-						resetMethod = property.GetSetMethod();
+						resetMethod = property.GetSetMethod(true);
 						resetIsProperty = true;
 					}
 				}
