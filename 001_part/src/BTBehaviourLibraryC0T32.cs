@@ -428,11 +428,10 @@ public class BTBehaviourLibraryC0T32 : Behave.Runtime.Tree
 			property = type.GetProperty("StartAnimationAction", BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public, null, typeof(Behave.Runtime.BehaveResult), new Type[] { }, null);
 			if (property != null)
 			{
-				// GetGetMethod() and GetSetMethod() with no arguments return only public
-				// accessors. A non-public accessor yields null, and that slot stays empty. The
-				// property flags are set even then, but nothing is registered for that slot,
-				// because tick or reset stays null.
-				if (tick == null) { tick = property.GetGetMethod(); tickProperty = true; } if (reset == null) { reset = property.GetSetMethod(); resetProperty = true; }
+				// A missing accessor yields null, and that slot stays empty. The property flags
+				// are set even then, but nothing is registered for that slot, because tick or
+				// reset stays null.
+				if (tick == null) { tick = property.GetGetMethod(true); tickProperty = true; } if (reset == null) { reset = property.GetSetMethod(true); resetProperty = true; }
 			}
 			// The delegate type must match the signature that was found. For example, a (Tree)
 			// method bound as TickForward would make CreateDelegate throw.
@@ -469,7 +468,7 @@ public class BTBehaviourLibraryC0T32 : Behave.Runtime.Tree
 			property = type.GetProperty("WaitAction", BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public, null, typeof(Behave.Runtime.BehaveResult), new Type[] { }, null);
 			if (property != null)
 			{
-				if (tick == null) { tick = property.GetGetMethod(); tickProperty = true; } if (reset == null) { reset = property.GetSetMethod(); resetProperty = true; }
+				if (tick == null) { tick = property.GetGetMethod(true); tickProperty = true; } if (reset == null) { reset = property.GetSetMethod(true); resetProperty = true; }
 			}
 			// Wait handlers register under ID 3.
 			if (init != null) { if (initPriority) { SetInitForward(3, (Behave.Runtime.TickForwardShort)Delegate.CreateDelegate(typeof(Behave.Runtime.TickForwardShort), target, init)); } else { SetInitForward(3, (Behave.Runtime.TickForward)Delegate.CreateDelegate(typeof(Behave.Runtime.TickForward), target, init)); } }
@@ -501,7 +500,7 @@ public class BTBehaviourLibraryC0T32 : Behave.Runtime.Tree
 			property = type.GetProperty("StopAction", BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public, null, typeof(Behave.Runtime.BehaveResult), new Type[] { }, null);
 			if (property != null)
 			{
-				if (tick == null) { tick = property.GetGetMethod(); tickProperty = true; } if (reset == null) { reset = property.GetSetMethod(); resetProperty = true; }
+				if (tick == null) { tick = property.GetGetMethod(true); tickProperty = true; } if (reset == null) { reset = property.GetSetMethod(true); resetProperty = true; }
 			}
 			// Stop handlers register under ID 4.
 			if (init != null) { if (initPriority) { SetInitForward(4, (Behave.Runtime.TickForwardShort)Delegate.CreateDelegate(typeof(Behave.Runtime.TickForwardShort), target, init)); } else { SetInitForward(4, (Behave.Runtime.TickForward)Delegate.CreateDelegate(typeof(Behave.Runtime.TickForward), target, init)); } }
@@ -533,7 +532,7 @@ public class BTBehaviourLibraryC0T32 : Behave.Runtime.Tree
 			property = type.GetProperty("DestroyAction", BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public, null, typeof(Behave.Runtime.BehaveResult), new Type[] { }, null);
 			if (property != null)
 			{
-				if (tick == null) { tick = property.GetGetMethod(); tickProperty = true; } if (reset == null) { reset = property.GetSetMethod(); resetProperty = true; }
+				if (tick == null) { tick = property.GetGetMethod(true); tickProperty = true; } if (reset == null) { reset = property.GetSetMethod(true); resetProperty = true; }
 			}
 			// Destroy handlers register under ID 9.
 			if (init != null) { if (initPriority) { SetInitForward(9, (Behave.Runtime.TickForwardShort)Delegate.CreateDelegate(typeof(Behave.Runtime.TickForwardShort), target, init)); } else { SetInitForward(9, (Behave.Runtime.TickForward)Delegate.CreateDelegate(typeof(Behave.Runtime.TickForward), target, init)); } }
@@ -565,7 +564,7 @@ public class BTBehaviourLibraryC0T32 : Behave.Runtime.Tree
 			property = type.GetProperty("NotifyDeathAction", BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public, null, typeof(Behave.Runtime.BehaveResult), new Type[] { }, null);
 			if (property != null)
 			{
-				if (tick == null) { tick = property.GetGetMethod(); tickProperty = true; } if (reset == null) { reset = property.GetSetMethod(); resetProperty = true; }
+				if (tick == null) { tick = property.GetGetMethod(true); tickProperty = true; } if (reset == null) { reset = property.GetSetMethod(true); resetProperty = true; }
 			}
 			// Notify-death handlers register under ID 10.
 			if (init != null) { if (initPriority) { SetInitForward(10, (Behave.Runtime.TickForwardShort)Delegate.CreateDelegate(typeof(Behave.Runtime.TickForwardShort), target, init)); } else { SetInitForward(10, (Behave.Runtime.TickForward)Delegate.CreateDelegate(typeof(Behave.Runtime.TickForward), target, init)); } }
@@ -597,7 +596,7 @@ public class BTBehaviourLibraryC0T32 : Behave.Runtime.Tree
 			property = type.GetProperty("AdjustExperienceAction", BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public, null, typeof(Behave.Runtime.BehaveResult), new Type[] { }, null);
 			if (property != null)
 			{
-				if (tick == null) { tick = property.GetGetMethod(); tickProperty = true; } if (reset == null) { reset = property.GetSetMethod(); resetProperty = true; }
+				if (tick == null) { tick = property.GetGetMethod(true); tickProperty = true; } if (reset == null) { reset = property.GetSetMethod(true); resetProperty = true; }
 			}
 			// Adjust-experience handlers register under ID 11.
 			if (init != null) { if (initPriority) { SetInitForward(11, (Behave.Runtime.TickForwardShort)Delegate.CreateDelegate(typeof(Behave.Runtime.TickForwardShort), target, init)); } else { SetInitForward(11, (Behave.Runtime.TickForward)Delegate.CreateDelegate(typeof(Behave.Runtime.TickForward), target, init)); } }
@@ -629,7 +628,7 @@ public class BTBehaviourLibraryC0T32 : Behave.Runtime.Tree
 			property = type.GetProperty("DieEffectAction", BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public, null, typeof(Behave.Runtime.BehaveResult), new Type[] { }, null);
 			if (property != null)
 			{
-				if (tick == null) { tick = property.GetGetMethod(); tickProperty = true; } if (reset == null) { reset = property.GetSetMethod(); resetProperty = true; }
+				if (tick == null) { tick = property.GetGetMethod(true); tickProperty = true; } if (reset == null) { reset = property.GetSetMethod(true); resetProperty = true; }
 			}
 			// Die-effect handlers register under ID 12.
 			if (init != null) { if (initPriority) { SetInitForward(12, (Behave.Runtime.TickForwardShort)Delegate.CreateDelegate(typeof(Behave.Runtime.TickForwardShort), target, init)); } else { SetInitForward(12, (Behave.Runtime.TickForward)Delegate.CreateDelegate(typeof(Behave.Runtime.TickForward), target, init)); } }
