@@ -1117,11 +1117,11 @@ public class BTBehaviourLibraryC0T7 : Tree {
                 System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance, null, typeof(BehaveResult), new Type[] { }, null);
             if (propInfo != null) {
                 if (tickMethod == null) {
-                    tickMethod = propInfo.GetGetMethod();
+                    tickMethod = propInfo.GetGetMethod(true);
                     propTick = true;
                 }
                 if (resetMethod == null) {
-                    resetMethod = propInfo.GetSetMethod();
+                    resetMethod = propInfo.GetSetMethod(true);
                     propReset = true;
                 }
             }
@@ -1175,11 +1175,11 @@ public class BTBehaviourLibraryC0T7 : Tree {
                 System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance, null, typeof(BehaveResult), new Type[] { }, null);
             if (propInfo != null) {
                 if (tickMethod == null) {
-                    tickMethod = propInfo.GetGetMethod();
+                    tickMethod = propInfo.GetGetMethod(true);
                     propTick = true;
                 }
                 if (resetMethod == null) {
-                    resetMethod = propInfo.GetSetMethod();
+                    resetMethod = propInfo.GetSetMethod(true);
                     propReset = true;
                 }
             }
@@ -1233,11 +1233,11 @@ public class BTBehaviourLibraryC0T7 : Tree {
                 System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance, null, typeof(BehaveResult), new Type[] { }, null);
             if (propInfo != null) {
                 if (tickMethod == null) {
-                    tickMethod = propInfo.GetGetMethod();
+                    tickMethod = propInfo.GetGetMethod(true);
                     propTick = true;
                 }
                 if (resetMethod == null) {
-                    resetMethod = propInfo.GetSetMethod();
+                    resetMethod = propInfo.GetSetMethod(true);
                     propReset = true;
                 }
             }
@@ -1291,11 +1291,11 @@ public class BTBehaviourLibraryC0T7 : Tree {
                 System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance, null, typeof(BehaveResult), new Type[] { }, null);
             if (propInfo != null) {
                 if (tickMethod == null) {
-                    tickMethod = propInfo.GetGetMethod();
+                    tickMethod = propInfo.GetGetMethod(true);
                     propTick = true;
                 }
                 if (resetMethod == null) {
-                    resetMethod = propInfo.GetSetMethod();
+                    resetMethod = propInfo.GetSetMethod(true);
                     propReset = true;
                 }
             }
@@ -1349,11 +1349,11 @@ public class BTBehaviourLibraryC0T7 : Tree {
                 System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance, null, typeof(BehaveResult), new Type[] { }, null);
             if (propInfo != null) {
                 if (tickMethod == null) {
-                    tickMethod = propInfo.GetGetMethod();
+                    tickMethod = propInfo.GetGetMethod(true);
                     propTick = true;
                 }
                 if (resetMethod == null) {
-                    resetMethod = propInfo.GetSetMethod();
+                    resetMethod = propInfo.GetSetMethod(true);
                     propReset = true;
                 }
             }
@@ -1407,11 +1407,11 @@ public class BTBehaviourLibraryC0T7 : Tree {
                 System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance, null, typeof(BehaveResult), new Type[] { }, null);
             if (propInfo != null) {
                 if (tickMethod == null) {
-                    tickMethod = propInfo.GetGetMethod();
+                    tickMethod = propInfo.GetGetMethod(true);
                     propTick = true;
                 }
                 if (resetMethod == null) {
-                    resetMethod = propInfo.GetSetMethod();
+                    resetMethod = propInfo.GetSetMethod(true);
                     propReset = true;
                 }
             }
@@ -1465,11 +1465,11 @@ public class BTBehaviourLibraryC0T7 : Tree {
                 System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance, null, typeof(BehaveResult), new Type[] { }, null);
             if (propInfo != null) {
                 if (tickMethod == null) {
-                    tickMethod = propInfo.GetGetMethod();
+                    tickMethod = propInfo.GetGetMethod(true);
                     propTick = true;
                 }
                 if (resetMethod == null) {
-                    resetMethod = propInfo.GetSetMethod();
+                    resetMethod = propInfo.GetSetMethod(true);
                     propReset = true;
                 }
             }
