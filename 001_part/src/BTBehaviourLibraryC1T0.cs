@@ -995,14 +995,14 @@ public class BTBehaviourLibraryC1T0 : global::Behave.Runtime.Tree
       {
         if(mTick == null)
         {
-          mTick = pBinding.GetGetMethod();
+          mTick = pBinding.GetGetMethod(true);
           // The name propertyIsShort marks the tick as the property form, not the short form. It
           // selects TickForwardProperty below.
           propertyIsShort = true;
         }
         if(mReset == null)
         {
-          mReset = pBinding.GetSetMethod();
+          mReset = pBinding.GetSetMethod(true);
           isProperty = true;
         }
       }
@@ -1122,12 +1122,12 @@ public class BTBehaviourLibraryC1T0 : global::Behave.Runtime.Tree
       {
         if(mTick == null)
         {
-          mTick = pBinding.GetGetMethod();
+          mTick = pBinding.GetGetMethod(true);
           propertyIsShort = true;
         }
         if(mReset == null)
         {
-          mReset = pBinding.GetSetMethod();
+          mReset = pBinding.GetSetMethod(true);
           isProperty = true;
         }
       }
@@ -1243,12 +1243,12 @@ public class BTBehaviourLibraryC1T0 : global::Behave.Runtime.Tree
       {
         if(mTick == null)
         {
-          mTick = pBinding.GetGetMethod();
+          mTick = pBinding.GetGetMethod(true);
           propertyIsShort = true;
         }
         if(mReset == null)
         {
-          mReset = pBinding.GetSetMethod();
+          mReset = pBinding.GetSetMethod(true);
           isProperty = true;
         }
       }
@@ -1364,12 +1364,12 @@ public class BTBehaviourLibraryC1T0 : global::Behave.Runtime.Tree
       {
         if(mTick == null)
         {
-          mTick = pBinding.GetGetMethod();
+          mTick = pBinding.GetGetMethod(true);
           propertyIsShort = true;
         }
         if(mReset == null)
         {
-          mReset = pBinding.GetSetMethod();
+          mReset = pBinding.GetSetMethod(true);
           isProperty = true;
         }
       }
@@ -1486,12 +1486,12 @@ public class BTBehaviourLibraryC1T0 : global::Behave.Runtime.Tree
       {
         if(mTick == null)
         {
-          mTick = pBinding.GetGetMethod();
+          mTick = pBinding.GetGetMethod(true);
           propertyIsShort = true;
         }
         if(mReset == null)
         {
-          mReset = pBinding.GetSetMethod();
+          mReset = pBinding.GetSetMethod(true);
           isProperty = true;
         }
       }
