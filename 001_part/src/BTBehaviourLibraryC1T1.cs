@@ -2507,17 +2507,13 @@ return m_Init;
 			{
 				if (methodStartAnimationATF == null)
 				{
-					// GetGetMethod() without arguments returns only a public accessor. A
-					// non-public getter gives null, and no tick forward is bound from the
-					// property.
-					methodStartAnimationATF = methodStartAnimationProperty.GetGetMethod();
+					methodStartAnimationATF = methodStartAnimationProperty.GetGetMethod(true);
 					effectiveProperty = true;
 				}
 				if (methodStartAnimationARF == null)
 				{
-					// The same applies to the setter: a property without a public setter supplies
-					// no reset forward.
-					methodStartAnimationARF = methodStartAnimationProperty.GetSetMethod();
+					// A property without a setter supplies no reset forward.
+					methodStartAnimationARF = methodStartAnimationProperty.GetSetMethod(true);
 					effectiveProperty = true;
 				}
 			}
@@ -2593,12 +2589,12 @@ return m_Init;
 			{
 				if (methodWaitATF == null)
 				{
-					methodWaitATF = methodWaitProperty.GetGetMethod();
+					methodWaitATF = methodWaitProperty.GetGetMethod(true);
 					effectiveProperty = true;
 				}
 				if (methodWaitARF == null)
 				{
-					methodWaitARF = methodWaitProperty.GetSetMethod();
+					methodWaitARF = methodWaitProperty.GetSetMethod(true);
 					effectiveProperty = true;
 				}
 			}
@@ -2669,12 +2665,12 @@ return m_Init;
 			{
 				if (methodStopATF == null)
 				{
-					methodStopATF = methodStopProperty.GetGetMethod();
+					methodStopATF = methodStopProperty.GetGetMethod(true);
 					effectiveProperty = true;
 				}
 				if (methodStopARF == null)
 				{
-					methodStopARF = methodStopProperty.GetSetMethod();
+					methodStopARF = methodStopProperty.GetSetMethod(true);
 					effectiveProperty = true;
 				}
 			}
@@ -2745,12 +2741,12 @@ return m_Init;
 			{
 				if (methodDestroyATF == null)
 				{
-					methodDestroyATF = methodDestroyProperty.GetGetMethod();
+					methodDestroyATF = methodDestroyProperty.GetGetMethod(true);
 					effectiveProperty = true;
 				}
 				if (methodDestroyARF == null)
 				{
-					methodDestroyARF = methodDestroyProperty.GetSetMethod();
+					methodDestroyARF = methodDestroyProperty.GetSetMethod(true);
 					effectiveProperty = true;
 				}
 			}
@@ -2821,12 +2817,12 @@ return m_Init;
 			{
 				if (methodNotifyDeathATF == null)
 				{
-					methodNotifyDeathATF = methodNotifyDeathProperty.GetGetMethod();
+					methodNotifyDeathATF = methodNotifyDeathProperty.GetGetMethod(true);
 					effectiveProperty = true;
 				}
 				if (methodNotifyDeathARF == null)
 				{
-					methodNotifyDeathARF = methodNotifyDeathProperty.GetSetMethod();
+					methodNotifyDeathARF = methodNotifyDeathProperty.GetSetMethod(true);
 					effectiveProperty = true;
 				}
 			}
@@ -2897,12 +2893,12 @@ return m_Init;
 			{
 				if (methodAdjustExperienceATF == null)
 				{
-					methodAdjustExperienceATF = methodAdjustExperienceProperty.GetGetMethod();
+					methodAdjustExperienceATF = methodAdjustExperienceProperty.GetGetMethod(true);
 					effectiveProperty = true;
 				}
 				if (methodAdjustExperienceARF == null)
 				{
-					methodAdjustExperienceARF = methodAdjustExperienceProperty.GetSetMethod();
+					methodAdjustExperienceARF = methodAdjustExperienceProperty.GetSetMethod(true);
 					effectiveProperty = true;
 				}
 			}
@@ -2973,12 +2969,12 @@ return m_Init;
 			{
 				if (methodDieEffectATF == null)
 				{
-					methodDieEffectATF = methodDieEffectProperty.GetGetMethod();
+					methodDieEffectATF = methodDieEffectProperty.GetGetMethod(true);
 					effectiveProperty = true;
 				}
 				if (methodDieEffectARF == null)
 				{
-					methodDieEffectARF = methodDieEffectProperty.GetSetMethod();
+					methodDieEffectARF = methodDieEffectProperty.GetSetMethod(true);
 					effectiveProperty = true;
 				}
 			}
@@ -3049,12 +3045,12 @@ return m_Init;
 			{
 				if (methodWalkRandomDirATF == null)
 				{
-					methodWalkRandomDirATF = methodWalkRandomDirProperty.GetGetMethod();
+					methodWalkRandomDirATF = methodWalkRandomDirProperty.GetGetMethod(true);
 					effectiveProperty = true;
 				}
 				if (methodWalkRandomDirARF == null)
 				{
-					methodWalkRandomDirARF = methodWalkRandomDirProperty.GetSetMethod();
+					methodWalkRandomDirARF = methodWalkRandomDirProperty.GetSetMethod(true);
 					effectiveProperty = true;
 				}
 			}
@@ -3125,12 +3121,12 @@ return m_Init;
 			{
 				if (methodEvadePlayerATF == null)
 				{
-					methodEvadePlayerATF = methodEvadePlayerProperty.GetGetMethod();
+					methodEvadePlayerATF = methodEvadePlayerProperty.GetGetMethod(true);
 					effectiveProperty = true;
 				}
 				if (methodEvadePlayerARF == null)
 				{
-					methodEvadePlayerARF = methodEvadePlayerProperty.GetSetMethod();
+					methodEvadePlayerARF = methodEvadePlayerProperty.GetSetMethod(true);
 					effectiveProperty = true;
 				}
 			}
@@ -3202,12 +3198,12 @@ return m_Init;
 			{
 				if (methodDurationDecoratorATF == null)
 				{
-					methodDurationDecoratorATF = methodDurationDecoratorProperty.GetGetMethod();
+					methodDurationDecoratorATF = methodDurationDecoratorProperty.GetGetMethod(true);
 					effectiveProperty = true;
 				}
 				if (methodDurationDecoratorARF == null)
 				{
-					methodDurationDecoratorARF = methodDurationDecoratorProperty.GetSetMethod();
+					methodDurationDecoratorARF = methodDurationDecoratorProperty.GetSetMethod(true);
 					effectiveProperty = true;
 				}
 			}
@@ -3278,12 +3274,12 @@ return m_Init;
 			{
 				if (methodWhileAliveDecoratorATF == null)
 				{
-					methodWhileAliveDecoratorATF = methodWhileAliveDecoratorProperty.GetGetMethod();
+					methodWhileAliveDecoratorATF = methodWhileAliveDecoratorProperty.GetGetMethod(true);
 					effectiveProperty = true;
 				}
 				if (methodWhileAliveDecoratorARF == null)
 				{
-					methodWhileAliveDecoratorARF = methodWhileAliveDecoratorProperty.GetSetMethod();
+					methodWhileAliveDecoratorARF = methodWhileAliveDecoratorProperty.GetSetMethod(true);
 					effectiveProperty = true;
 				}
 			}
@@ -3354,12 +3350,12 @@ return m_Init;
 			{
 				if (methodWhilePlayerNotInRangeDecoratorATF == null)
 				{
-					methodWhilePlayerNotInRangeDecoratorATF = methodWhilePlayerNotInRangeDecoratorProperty.GetGetMethod();
+					methodWhilePlayerNotInRangeDecoratorATF = methodWhilePlayerNotInRangeDecoratorProperty.GetGetMethod(true);
 					effectiveProperty = true;
 				}
 				if (methodWhilePlayerNotInRangeDecoratorARF == null)
 				{
-					methodWhilePlayerNotInRangeDecoratorARF = methodWhilePlayerNotInRangeDecoratorProperty.GetSetMethod();
+					methodWhilePlayerNotInRangeDecoratorARF = methodWhilePlayerNotInRangeDecoratorProperty.GetSetMethod(true);
 					effectiveProperty = true;
 				}
 			}
@@ -3430,12 +3426,12 @@ return m_Init;
 			{
 				if (methodWhilePlayerInRangeDecoratorATF == null)
 				{
-					methodWhilePlayerInRangeDecoratorATF = methodWhilePlayerInRangeDecoratorProperty.GetGetMethod();
+					methodWhilePlayerInRangeDecoratorATF = methodWhilePlayerInRangeDecoratorProperty.GetGetMethod(true);
 					effectiveProperty = true;
 				}
 				if (methodWhilePlayerInRangeDecoratorARF == null)
 				{
-					methodWhilePlayerInRangeDecoratorARF = methodWhilePlayerInRangeDecoratorProperty.GetSetMethod();
+					methodWhilePlayerInRangeDecoratorARF = methodWhilePlayerInRangeDecoratorProperty.GetSetMethod(true);
 					effectiveProperty = true;
 				}
 			}
@@ -3506,12 +3502,12 @@ return m_Init;
 			{
 				if (methodWhileHealthDecoratorATF == null)
 				{
-					methodWhileHealthDecoratorATF = methodWhileHealthDecoratorProperty.GetGetMethod();
+					methodWhileHealthDecoratorATF = methodWhileHealthDecoratorProperty.GetGetMethod(true);
 					effectiveProperty = true;
 				}
 				if (methodWhileHealthDecoratorARF == null)
 				{
-					methodWhileHealthDecoratorARF = methodWhileHealthDecoratorProperty.GetSetMethod();
+					methodWhileHealthDecoratorARF = methodWhileHealthDecoratorProperty.GetSetMethod(true);
 					effectiveProperty = true;
 				}
 			}
@@ -3582,12 +3578,12 @@ return m_Init;
 			{
 				if (methodWhileNotHealthDecoratorATF == null)
 				{
-					methodWhileNotHealthDecoratorATF = methodWhileNotHealthDecoratorProperty.GetGetMethod();
+					methodWhileNotHealthDecoratorATF = methodWhileNotHealthDecoratorProperty.GetGetMethod(true);
 					effectiveProperty = true;
 				}
 				if (methodWhileNotHealthDecoratorARF == null)
 				{
-					methodWhileNotHealthDecoratorARF = methodWhileNotHealthDecoratorProperty.GetSetMethod();
+					methodWhileNotHealthDecoratorARF = methodWhileNotHealthDecoratorProperty.GetSetMethod(true);
 					effectiveProperty = true;
 				}
 			}
