@@ -496,11 +496,11 @@ public class BTBehaviourLibraryC0T33 : Tree {
             // The getter or setter may be null if the property lacks that accessor; that call to
             // GetGetMethod or GetSetMethod then returns null and nothing is registered for that
             // slot.
-            mTick = pInfo.GetGetMethod();
+            mTick = pInfo.GetGetMethod(true);
             tick_pVoid = true;
          }
          if(mReset == null) {
-            mReset = pInfo.GetSetMethod();
+            mReset = pInfo.GetSetMethod(true);
             reset_pVoid = true;
          }
       }
@@ -553,11 +553,11 @@ public class BTBehaviourLibraryC0T33 : Tree {
       pInfo = t.GetProperty("EvadePlayerAction", BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public, null, typeof(BehaveResult), new Type[] {}, null);
       if(pInfo != null) {
          if(mTick == null) {
-            mTick = pInfo.GetGetMethod();
+            mTick = pInfo.GetGetMethod(true);
             tick_pVoid = true;
          }
          if(mReset == null) {
-            mReset = pInfo.GetSetMethod();
+            mReset = pInfo.GetSetMethod(true);
             reset_pVoid = true;
          }
       }
