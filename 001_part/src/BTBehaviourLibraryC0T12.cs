@@ -2421,19 +2421,19 @@ public class BTBehaviourLibraryC0T12 : Tree {
         case 1: result = Tick11(agent, sender, data); break;
         default:
             Reset0(agent, sender, data);
-            return Behave.Runtime.BehaveResult.Failure;
+            return Behave.Runtime.BehaveResult.Success;
         }
         switch(result) {
-        case Behave.Runtime.BehaveResult.Failure:
+        case Behave.Runtime.BehaveResult.Success:
             ++idx0;
             if(idx0 >= 2) {
                 Reset0(agent, sender, data);
-                return Behave.Runtime.BehaveResult.Failure;
+                return Behave.Runtime.BehaveResult.Success;
             }
             return Behave.Runtime.BehaveResult.Running;
-        case Behave.Runtime.BehaveResult.Success:
+        case Behave.Runtime.BehaveResult.Failure:
             Reset0(agent, sender, data);
-            return Behave.Runtime.BehaveResult.Success;
+            return Behave.Runtime.BehaveResult.Failure;
         default: return Behave.Runtime.BehaveResult.Running;
         }
     }
@@ -2448,13 +2448,13 @@ public class BTBehaviourLibraryC0T12 : Tree {
         rst1 = true;
         var guard = sender.TickAgent(agent, 16, init1, sender, string.Empty, 0f, data); sender.LastTickedDecorator = 16;
         switch(guard) {
-        case Behave.Runtime.BehaveResult.Failure:
+        case Behave.Runtime.BehaveResult.Success:
             switch(Tick2(agent, sender, data)) {
             case Behave.Runtime.BehaveResult.Failure: Reset1(agent, sender, data); return Behave.Runtime.BehaveResult.Failure;
             case Behave.Runtime.BehaveResult.Success: Reset1(agent, sender, data); return Behave.Runtime.BehaveResult.Success;
             default: init1 = false; return Behave.Runtime.BehaveResult.Running;
             }
-        case Behave.Runtime.BehaveResult.Success: Reset1(agent, sender, data); return Behave.Runtime.BehaveResult.Failure;
+        case Behave.Runtime.BehaveResult.Failure: Reset1(agent, sender, data); return Behave.Runtime.BehaveResult.Success;
         default:
             switch(Tick2(agent, sender, data)) {
             case Behave.Runtime.BehaveResult.Failure: Reset2(agent, sender, data); break;
@@ -2478,19 +2478,19 @@ public class BTBehaviourLibraryC0T12 : Tree {
         case 1: result = Tick5(agent, sender, data); break;
         default:
             Reset2(agent, sender, data);
-            return Behave.Runtime.BehaveResult.Failure;
+            return Behave.Runtime.BehaveResult.Success;
         }
         switch(result) {
-        case Behave.Runtime.BehaveResult.Failure:
+        case Behave.Runtime.BehaveResult.Success:
             ++idx2;
             if(idx2 >= 2) {
                 Reset2(agent, sender, data);
-                return Behave.Runtime.BehaveResult.Failure;
+                return Behave.Runtime.BehaveResult.Success;
             }
             return Behave.Runtime.BehaveResult.Running;
-        case Behave.Runtime.BehaveResult.Success:
+        case Behave.Runtime.BehaveResult.Failure:
             Reset2(agent, sender, data);
-            return Behave.Runtime.BehaveResult.Success;
+            return Behave.Runtime.BehaveResult.Failure;
         default: return Behave.Runtime.BehaveResult.Running;
         }
     }
@@ -2505,13 +2505,13 @@ public class BTBehaviourLibraryC0T12 : Tree {
         rst3 = true;
         var guard = sender.TickAgent(agent, 17, init3, sender, string.Empty, 10f, data); sender.LastTickedDecorator = 17;
         switch(guard) {
-        case Behave.Runtime.BehaveResult.Failure:
+        case Behave.Runtime.BehaveResult.Success:
             switch(Tick4(agent, sender, data)) {
             case Behave.Runtime.BehaveResult.Failure: Reset3(agent, sender, data); return Behave.Runtime.BehaveResult.Failure;
             case Behave.Runtime.BehaveResult.Success: Reset3(agent, sender, data); return Behave.Runtime.BehaveResult.Success;
             default: init3 = false; return Behave.Runtime.BehaveResult.Running;
             }
-        case Behave.Runtime.BehaveResult.Success: Reset3(agent, sender, data); return Behave.Runtime.BehaveResult.Failure;
+        case Behave.Runtime.BehaveResult.Failure: Reset3(agent, sender, data); return Behave.Runtime.BehaveResult.Success;
         default:
             switch(Tick4(agent, sender, data)) {
             case Behave.Runtime.BehaveResult.Failure: Reset4(agent, sender, data); break;
@@ -2545,13 +2545,13 @@ public class BTBehaviourLibraryC0T12 : Tree {
         rst5 = true;
         var guard = sender.TickAgent(agent, 18, init5, sender, string.Empty, 10f, data); sender.LastTickedDecorator = 18;
         switch(guard) {
-        case Behave.Runtime.BehaveResult.Failure:
+        case Behave.Runtime.BehaveResult.Success:
             switch(Tick6(agent, sender, data)) {
             case Behave.Runtime.BehaveResult.Failure: Reset5(agent, sender, data); return Behave.Runtime.BehaveResult.Failure;
             case Behave.Runtime.BehaveResult.Success: Reset5(agent, sender, data); return Behave.Runtime.BehaveResult.Success;
             default: init5 = false; return Behave.Runtime.BehaveResult.Running;
             }
-        case Behave.Runtime.BehaveResult.Success: Reset5(agent, sender, data); return Behave.Runtime.BehaveResult.Failure;
+        case Behave.Runtime.BehaveResult.Failure: Reset5(agent, sender, data); return Behave.Runtime.BehaveResult.Success;
         default:
             switch(Tick6(agent, sender, data)) {
             case Behave.Runtime.BehaveResult.Failure: Reset6(agent, sender, data); break;
@@ -2575,19 +2575,19 @@ public class BTBehaviourLibraryC0T12 : Tree {
         case 1: result = Tick9(agent, sender, data); break;
         default:
             Reset6(agent, sender, data);
-            return Behave.Runtime.BehaveResult.Failure;
+            return Behave.Runtime.BehaveResult.Success;
         }
         switch(result) {
-        case Behave.Runtime.BehaveResult.Failure:
+        case Behave.Runtime.BehaveResult.Success:
             ++idx6;
             if(idx6 >= 2) {
                 Reset6(agent, sender, data);
-                return Behave.Runtime.BehaveResult.Failure;
+                return Behave.Runtime.BehaveResult.Success;
             }
             return Behave.Runtime.BehaveResult.Running;
-        case Behave.Runtime.BehaveResult.Success:
+        case Behave.Runtime.BehaveResult.Failure:
             Reset6(agent, sender, data);
-            return Behave.Runtime.BehaveResult.Success;
+            return Behave.Runtime.BehaveResult.Failure;
         default: return Behave.Runtime.BehaveResult.Running;
         }
     }
@@ -2602,13 +2602,13 @@ public class BTBehaviourLibraryC0T12 : Tree {
         rst7 = true;
         var guard = sender.TickAgent(agent, 19, init7, sender, string.Empty, 0.33f, data); sender.LastTickedDecorator = 19;
         switch(guard) {
-        case Behave.Runtime.BehaveResult.Failure:
+        case Behave.Runtime.BehaveResult.Success:
             switch(Tick8(agent, sender, data)) {
             case Behave.Runtime.BehaveResult.Failure: Reset7(agent, sender, data); return Behave.Runtime.BehaveResult.Failure;
             case Behave.Runtime.BehaveResult.Success: Reset7(agent, sender, data); return Behave.Runtime.BehaveResult.Success;
             default: init7 = false; return Behave.Runtime.BehaveResult.Running;
             }
-        case Behave.Runtime.BehaveResult.Success: Reset7(agent, sender, data); return Behave.Runtime.BehaveResult.Failure;
+        case Behave.Runtime.BehaveResult.Failure: Reset7(agent, sender, data); return Behave.Runtime.BehaveResult.Success;
         default:
             switch(Tick8(agent, sender, data)) {
             case Behave.Runtime.BehaveResult.Failure: Reset8(agent, sender, data); break;
@@ -2642,13 +2642,13 @@ public class BTBehaviourLibraryC0T12 : Tree {
         rst9 = true;
         var guard = sender.TickAgent(agent, 20, init9, sender, string.Empty, 0.33f, data); sender.LastTickedDecorator = 20;
         switch(guard) {
-        case Behave.Runtime.BehaveResult.Failure:
+        case Behave.Runtime.BehaveResult.Success:
             switch(Tick10(agent, sender, data)) {
             case Behave.Runtime.BehaveResult.Failure: Reset9(agent, sender, data); return Behave.Runtime.BehaveResult.Failure;
             case Behave.Runtime.BehaveResult.Success: Reset9(agent, sender, data); return Behave.Runtime.BehaveResult.Success;
             default: init9 = false; return Behave.Runtime.BehaveResult.Running;
             }
-        case Behave.Runtime.BehaveResult.Success: Reset9(agent, sender, data); return Behave.Runtime.BehaveResult.Failure;
+        case Behave.Runtime.BehaveResult.Failure: Reset9(agent, sender, data); return Behave.Runtime.BehaveResult.Success;
         default:
             switch(Tick10(agent, sender, data)) {
             case Behave.Runtime.BehaveResult.Failure: Reset10(agent, sender, data); break;
