@@ -1,8 +1,8 @@
 using Behave.Runtime;
 
 /// <summary>
-/// Behaviour tree for "MOB.GoblinChase". The root first tries the walk-and-seek branch and, once
-/// that fails, the stop-animate-attack-wait branch. Each leaf action is handed to the agent through
+/// Behaviour tree for "MOB.GoblinChase". The root first runs the walk-and-seek branch and, once
+/// that succeeds, the stop-animate-attack-wait branch. Each leaf action is handed to the agent through
 /// TickAgent and ResetAgent, using action ids 1 (StartAnimation), 3 (Wait), 4 (Stop), 6
 /// (SeekPlayer) and 7 (Attack).
 /// </summary>
@@ -1704,9 +1704,9 @@ public class BTBehaviourLibraryC0T25 : Tree
 	private int idx0 = 0;
 	private bool rst0 = false;
 	/// <summary>
-	/// Root node that walks its children in order. If child 0 (walk/seek) fails, the root reports
-	/// Running and child 1 (stop/attack) runs on the next tick. The root fails once both children
-	/// have failed, and succeeds as soon as either child succeeds. Either outcome resets the whole
+	/// Root node that walks its children in order. If child 0 (walk/seek) succeeds, the root reports
+	/// Running and child 1 (stop/attack) runs on the next tick. The root succeeds once both children
+	/// have succeeded, and fails as soon as either child fails. Either outcome resets the whole
 	/// subtree.
 	/// </summary>
 	private BehaveResult Tick0(IAgent agent, Tree sender, object data)
@@ -1724,28 +1724,28 @@ public class BTBehaviourLibraryC0T25 : Tree
 				__result = Tick4(agent, sender, data);
 				break;
 			// An out-of-range index can only be left over from an unfinished reset. It is treated
-			// as failure and the node starts over.
+			// as finished and the node starts over.
 			default:
 				Reset0(agent, sender, data);
-				return BehaveResult.Failure;
+				return BehaveResult.Success;
 		}
 		switch (__result)
 		{
-			case BehaveResult.Failure:
+			case BehaveResult.Success:
 				idx0++;
 				if (idx0 >= 2)
 				{
 					Reset0(agent, sender, data);
-					return BehaveResult.Failure;
+					return BehaveResult.Success;
 				}
 				if (idx0-1 == 1)
 				{
 					return Tick0(agent, sender, data);
 				}
 				return BehaveResult.Running;
-			case BehaveResult.Success:
+			case BehaveResult.Failure:
 				Reset0(agent, sender, data);
-				return BehaveResult.Success;
+				return BehaveResult.Failure;
 		}
 		return BehaveResult.Running;
 	}
@@ -1765,12 +1765,12 @@ public class BTBehaviourLibraryC0T25 : Tree
 		this.rst0 = false;
 	}
 	
-	//  -> Selector
+	//  -> Sequence
 	private int idx1 = 0;
 	private bool rst1 = false;
 	/// <summary>
-	/// Tries StartAnimation("walk") and then SeekPlayer, advancing one child per tick on failure.
-	/// It succeeds on the first child that succeeds, and fails only after both have failed.
+	/// Runs StartAnimation("walk") and then SeekPlayer, advancing one child per tick on success.
+	/// It fails on the first child that fails, and succeeds only after both have succeeded.
 	/// </summary>
 	private BehaveResult Tick1(IAgent agent, Tree sender, object data)
 	{
@@ -1786,21 +1786,21 @@ public class BTBehaviourLibraryC0T25 : Tree
 				break;
 			default:
 				Reset1(agent, sender, data);
-				return BehaveResult.Failure;
+				return BehaveResult.Success;
 		}
 		switch (__result)
 		{
-			case BehaveResult.Failure:
+			case BehaveResult.Success:
 				idx1++;
 				if (idx1 >= 2)
 				{
 					Reset1(agent, sender, data);
-					return BehaveResult.Failure;
+					return BehaveResult.Success;
 				}
 				return BehaveResult.Running;
-			case BehaveResult.Success:
+			case BehaveResult.Failure:
 				Reset1(agent, sender, data);
-				return BehaveResult.Success;
+				return BehaveResult.Failure;
 		}
 		return BehaveResult.Running;
 	}
@@ -1889,13 +1889,13 @@ public class BTBehaviourLibraryC0T25 : Tree
 		this.rst3 = false;
 	}
 	
-	//  -> Selector
+	//  -> Sequence
 	private int idx4 = 0;
 	private bool rst4 = false;
 	/// <summary>
-	/// Tries Stop, StartAnimation("attack01"), Attack and Wait(0.1) in turn. On a failure it moves
+	/// Runs Stop, StartAnimation("attack01"), Attack and Wait(0.1) in turn. On a success it moves
 	/// to the next child within the same tick by calling itself again, so up to all four can run in
-	/// one tick. The node succeeds on the first child that succeeds and fails once idx4 reaches 4.
+	/// one tick. The node fails on the first child that fails and succeeds once idx4 reaches 4.
 	/// The recursion is bounded because idx4 rises by one each time.
 	/// </summary>
 	private BehaveResult Tick4(IAgent agent, Tree sender, object data)
@@ -1918,16 +1918,16 @@ public class BTBehaviourLibraryC0T25 : Tree
 				break;
 			default:
 				Reset4(agent, sender, data);
-				return BehaveResult.Failure;
+				return BehaveResult.Success;
 		}
 		switch (__result)
 		{
-			case BehaveResult.Failure:
+			case BehaveResult.Success:
 				idx4++;
 				if (idx4 >= 4)
 				{
 					Reset4(agent, sender, data);
-					return BehaveResult.Failure;
+					return BehaveResult.Success;
 				}
 				if (idx4-1 == 0)
 				{
@@ -1946,9 +1946,9 @@ public class BTBehaviourLibraryC0T25 : Tree
 					return Tick4(agent, sender, data);
 				}
 				return BehaveResult.Running;
-			case BehaveResult.Success:
+			case BehaveResult.Failure:
 				Reset4(agent, sender, data);
-				return BehaveResult.Success;
+				return BehaveResult.Failure;
 		}
 		return BehaveResult.Running;
 	}
