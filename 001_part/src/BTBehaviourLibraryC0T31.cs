@@ -1668,7 +1668,7 @@ public class BTBehaviourLibraryC0T31 : Behave.Runtime.Tree {
   private int idx0 = 0;
   private bool rst0 = false;
   /// <summary>
-  /// This is the root: two children tried in order. See the Failure handling below for when the
+  /// This is the root: two children run in order. See the Success handling below for when the
   /// next child runs.
   /// </summary>
   private Behave.Runtime.BehaveResult Tick0(Behave.Runtime.IAgent agent, Behave.Runtime.Tree sender, object data) {
@@ -1684,30 +1684,30 @@ public class BTBehaviourLibraryC0T31 : Behave.Runtime.Tree {
         result = Tick4(agent, sender, data);
         break;
       // An index outside 0..1 can only come from state left by a half-finished run. The node
-      // resets and fails rather than guess a child.
+      // resets and succeeds rather than guess a child.
       default:
         Reset0(agent, sender, data);
-        return Behave.Runtime.BehaveResult.Failure;
+        return Behave.Runtime.BehaveResult.Success;
       }
-    // This node moves to its next child only on Failure and stops on the first Success. So if
-    // Tick1 succeeds, Tick4 never runs in that pass.
+    // This node moves to its next child only on Success and stops on the first Failure. So if
+    // Tick1 fails, Tick4 never runs in that pass.
     switch (result) {
-      case Behave.Runtime.BehaveResult.Failure:
-        // Advancing past the last child, so idx0 reaches 2, ends the whole tree with Failure and
+      case Behave.Runtime.BehaveResult.Success:
+        // Advancing past the last child, so idx0 reaches 2, ends the whole tree with Success and
         // clears every index below it.
         idx0++;
         if (idx0 >= 2) {
           Reset0(agent, sender, data);
-          return Behave.Runtime.BehaveResult.Failure;
+          return Behave.Runtime.BehaveResult.Success;
         }
         else if ((idx0 - 1) == 1) {
           return Tick0(agent, sender, data);
         }
         // The next child is not ticked now. It runs when Tick0 is entered again with the new idx0.
         return Behave.Runtime.BehaveResult.Running;
-      case Behave.Runtime.BehaveResult.Success:
+      case Behave.Runtime.BehaveResult.Failure:
         Reset0(agent, sender, data);
-        return Behave.Runtime.BehaveResult.Success;
+        return Behave.Runtime.BehaveResult.Failure;
     }
     return Behave.Runtime.BehaveResult.Running;
   }
@@ -1726,7 +1726,7 @@ public class BTBehaviourLibraryC0T31 : Behave.Runtime.Tree {
   private int idx1 = 0;
   private bool rst1 = false;
   /// <summary>
-  /// This holds the walk leaf and then the SeekPlayer leaf, moving on only when one fails.
+  /// This holds the walk leaf and then the SeekPlayer leaf, moving on only when one succeeds.
   /// </summary>
   private Behave.Runtime.BehaveResult Tick1(Behave.Runtime.IAgent agent, Behave.Runtime.Tree sender, object data) {
     var result = Behave.Runtime.BehaveResult.Failure;
@@ -1740,24 +1740,24 @@ public class BTBehaviourLibraryC0T31 : Behave.Runtime.Tree {
         break;
       default:
         Reset1(agent, sender, data);
-        return Behave.Runtime.BehaveResult.Failure;
+        return Behave.Runtime.BehaveResult.Success;
       }
-    // Same rule as Tick0: Failure moves on to the next child, Success ends the node. When the walk
-    // animation fails, SeekPlayer is tried next, but only on the following tick, because this
+    // Same rule as Tick0: Success moves on to the next child, Failure ends the node. When the walk
+    // animation succeeds, SeekPlayer runs next, but only on the following tick, because this
     // method has no same-frame retry.
     switch (result) {
-      case Behave.Runtime.BehaveResult.Failure:
+      case Behave.Runtime.BehaveResult.Success:
         idx1++;
-        // When both children fail, idx1 reaches 2 and the node fails. Tick0 then moves on to
+        // When both children succeed, idx1 reaches 2 and the node succeeds. Tick0 then moves on to
         // Tick4.
         if (idx1 >= 2) {
           Reset1(agent, sender, data);
-          return Behave.Runtime.BehaveResult.Failure;
+          return Behave.Runtime.BehaveResult.Success;
         }
         return Behave.Runtime.BehaveResult.Running;
-      case Behave.Runtime.BehaveResult.Success:
+      case Behave.Runtime.BehaveResult.Failure:
         Reset1(agent, sender, data);
-        return Behave.Runtime.BehaveResult.Success;
+        return Behave.Runtime.BehaveResult.Failure;
     }
     return Behave.Runtime.BehaveResult.Running;
   }
@@ -1832,8 +1832,8 @@ public class BTBehaviourLibraryC0T31 : Behave.Runtime.Tree {
   private int idx4 = 0;
   private bool rst4 = false;
   /// <summary>
-  /// This holds Stop, the priority-chosen attack animation, Attack and Wait, tried in that order,
-  /// and moves on only on Failure.
+  /// This holds Stop, the priority-chosen attack animation, Attack and Wait, run in that order,
+  /// and moves on only on Success.
   /// </summary>
   private Behave.Runtime.BehaveResult Tick4(Behave.Runtime.IAgent agent, Behave.Runtime.Tree sender, object data) {
     var result = Behave.Runtime.BehaveResult.Failure;
@@ -1855,19 +1855,19 @@ public class BTBehaviourLibraryC0T31 : Behave.Runtime.Tree {
         break;
       default:
         Reset4(agent, sender, data);
-        return Behave.Runtime.BehaveResult.Failure;
+        return Behave.Runtime.BehaveResult.Success;
       }
-    // On Failure, some children are retried in the same frame and some wait a frame. When Stop
-    // (idx4 0) fails, the priority child runs at once. When the priority child fails, Running is
-    // returned and Attack waits for the next tick. When Attack fails, Wait runs at once.
+    // On Success, some children are run in the same frame and some wait a frame. When Stop
+    // (idx4 0) succeeds, the priority child runs at once. When the priority child succeeds, Running
+    // is returned and Attack waits for the next tick. When Attack succeeds, Wait runs at once.
     switch (result) {
-      case Behave.Runtime.BehaveResult.Failure:
+      case Behave.Runtime.BehaveResult.Success:
         idx4++;
-        // All four children failing ends the node with Failure. Because Tick4 is the last child of
-        // Tick0, this also fails the whole tree.
+        // All four children succeeding ends the node with Success. Because Tick4 is the last child
+        // of Tick0, this also ends the whole tree with Success.
         if (idx4 >= 4) {
           Reset4(agent, sender, data);
-          return Behave.Runtime.BehaveResult.Failure;
+          return Behave.Runtime.BehaveResult.Success;
         }
         else if ((idx4 - 1) == 0) {
           return Tick4(agent, sender, data);
@@ -1881,9 +1881,9 @@ public class BTBehaviourLibraryC0T31 : Behave.Runtime.Tree {
         // Only the step after the priority child (idx4 becomes 2) reaches here. Attack is ticked
         // on the next frame.
         return Behave.Runtime.BehaveResult.Running;
-      case Behave.Runtime.BehaveResult.Success:
+      case Behave.Runtime.BehaveResult.Failure:
         Reset4(agent, sender, data);
-        return Behave.Runtime.BehaveResult.Success;
+        return Behave.Runtime.BehaveResult.Failure;
     }
     return Behave.Runtime.BehaveResult.Running;
   }
@@ -1905,7 +1905,7 @@ public class BTBehaviourLibraryC0T31 : Behave.Runtime.Tree {
   private bool rst5 = false;
   private Behave.Runtime.BehaveResult Tick5(Behave.Runtime.IAgent agent, Behave.Runtime.Tree sender, object data) {
     rst5 = true;
-    // Action 4 with no parameters. If it returns Success, Tick4 ends with Success and the attack
+    // Action 4 with no parameters. If it returns Failure, Tick4 ends with Failure and the attack
     // part is skipped.
     var result = sender.TickAgent(agent, 4, init5, sender, "", 0f, data);
     sender.LastTickedAction = 4;
@@ -1931,7 +1931,7 @@ public class BTBehaviourLibraryC0T31 : Behave.Runtime.Tree {
   private bool rst6 = false;
   private Behave.Runtime.BehaveResult Tick6(Behave.Runtime.IAgent agent, Behave.Runtime.Tree sender, object data) {
     rst6 = true;
-    // Action 7 gets an empty string and 0f. Its Failure makes Tick4 go on to Wait in the same
+    // Action 7 gets an empty string and 0f. Its Success makes Tick4 go on to Wait in the same
     // frame.
     var result = sender.TickAgent(agent, 7, init6, sender, "", 0f, data);
     sender.LastTickedAction = 7;
@@ -2058,8 +2058,7 @@ public class BTBehaviourLibraryC0T31 : Behave.Runtime.Tree {
           this.idx10 = 9;
           break;
         // If no priority output is chosen, the node reports Success without ticking either child.
-        // Its parent, Tick4, then treats this as done and does not go on to Attack or Wait in this
-        // pass.
+        // Its parent, Tick4, then treats this step as done and runs Attack on the next tick.
         case (int) BLBehaviourLibrary.PriorityType.Unknown:
           return Behave.Runtime.BehaveResult.Success;
         // Any other value also counts as Success with no child ticked. Returning here leaves idx10
