@@ -1523,9 +1523,9 @@ public class BTBehaviourLibraryC0T35 : Behave.Runtime.Tree {
 	}
 
 	/// <summary>
-	/// Selector over the walk branch: play the "walk" animation, then walk in a random direction
-	/// under a timed decorator, then stop. A Failure moves to the next child but returns Running,
-	/// so that child first runs on the following tick. Any Success ends the selector with Success.
+	/// Sequence over the walk branch: play the "walk" animation, then walk in a random direction
+	/// under a timed decorator, then stop. A Success moves to the next child but returns Running,
+	/// so that child first runs on the following tick. Any Failure ends the sequence with Failure.
 	/// </summary>
 	Behave.Runtime.BehaveResult Tick0(Behave.Runtime.IAgent agent, Behave.Runtime.Tree sender, System.Object data) {
 		rst0 = true;
@@ -1535,25 +1535,25 @@ public class BTBehaviourLibraryC0T35 : Behave.Runtime.Tree {
 		case 1: r0 = Tick2(agent, sender, data); break;
 		case 2: r0 = Tick4(agent, sender, data); break;
 		// idx0 can only go beyond 2 if it is left set from outside the normal flow. In that case
-		// the selector resets and fails.
+		// the sequence resets and succeeds.
 		default: {
 			Reset0(agent, sender, data);
-			return Behave.Runtime.BehaveResult.Failure;
+			return Behave.Runtime.BehaveResult.Success;
 		}
 		}
 		switch (r0) {
-		case Behave.Runtime.BehaveResult.Failure: {
+		case Behave.Runtime.BehaveResult.Success: {
 			idx0++;
-			// All three children failed. The selector fails and idx0 goes back to 0 through
+			// All three children succeeded. The sequence succeeds and idx0 goes back to 0 through
 			// Reset0.
 			if (idx0 >= 3) {
 				Reset0(agent, sender, data);
-				return Behave.Runtime.BehaveResult.Failure;
+				return Behave.Runtime.BehaveResult.Success;
 			} else return Behave.Runtime.BehaveResult.Running;
 		}
-		case Behave.Runtime.BehaveResult.Success: {
+		case Behave.Runtime.BehaveResult.Failure: {
 			Reset0(agent, sender, data);
-			return Behave.Runtime.BehaveResult.Success;
+			return Behave.Runtime.BehaveResult.Failure;
 		}
 		default: return Behave.Runtime.BehaveResult.Running;
 		}
@@ -1609,9 +1609,9 @@ public class BTBehaviourLibraryC0T35 : Behave.Runtime.Tree {
 		Behave.Runtime.BehaveResult result = sender.TickAgent(agent, 15, init2, sender, string.Empty, 1.5f, data);
 		sender.LastTickedDecorator = 15;
 		switch (result) {
-		// When the decorator reports Failure, the child is ticked and its result is passed up. A
+		// When the decorator reports Success, the child is ticked and its result is passed up. A
 		// Running child keeps the decorator out of init on the next tick.
-		case Behave.Runtime.BehaveResult.Failure: {
+		case Behave.Runtime.BehaveResult.Success: {
 			switch (Tick3(agent, sender, data)) {
 			case Behave.Runtime.BehaveResult.Failure: {
 				Reset2(agent, sender, data);
@@ -1627,11 +1627,11 @@ public class BTBehaviourLibraryC0T35 : Behave.Runtime.Tree {
 			}
 			}
 		}
-		// Decorator Success is turned into Failure for this node. In the walk selector, that moves
+		// Decorator Failure is turned into Success for this node. In the walk sequence, that moves
 		// control on to the stop action.
-		case Behave.Runtime.BehaveResult.Success: {
+		case Behave.Runtime.BehaveResult.Failure: {
 			Reset2(agent, sender, data);
-			return Behave.Runtime.BehaveResult.Failure;
+			return Behave.Runtime.BehaveResult.Success;
 		}
 		// When the decorator reports Running, the child is ticked but its result is not passed up.
 		// A child that finishes is reset so it starts over with init on the next tick, and the
@@ -1691,7 +1691,7 @@ public class BTBehaviourLibraryC0T35 : Behave.Runtime.Tree {
 	}
 
 	/// <summary>
-	/// Leaf for action id 4 (Stop), the last fallback of the walk selector.
+	/// Leaf for action id 4 (Stop), the last step of the walk sequence.
 	/// </summary>
 	Behave.Runtime.BehaveResult Tick4(Behave.Runtime.IAgent agent, Behave.Runtime.Tree sender, System.Object data) {
 		rst4 = true;
@@ -1716,7 +1716,7 @@ public class BTBehaviourLibraryC0T35 : Behave.Runtime.Tree {
 	}
 
 	/// <summary>
-	/// Two-step selector for the jump emotion: the "jump" animation, then Wait with 0.3.
+	/// Two-step sequence for the jump emotion: the "jump" animation, then Wait with 0.3.
 	/// </summary>
 	Behave.Runtime.BehaveResult Tick5(Behave.Runtime.IAgent agent, Behave.Runtime.Tree sender, System.Object data) {
 		rst5 = true;
@@ -1726,21 +1726,21 @@ public class BTBehaviourLibraryC0T35 : Behave.Runtime.Tree {
 		case 1: r0 = Tick7(agent, sender, data); break;
 		default: {
 			Reset5(agent, sender, data);
-			return Behave.Runtime.BehaveResult.Failure;
+			return Behave.Runtime.BehaveResult.Success;
 		}
 		}
 		switch (r0) {
-		case Behave.Runtime.BehaveResult.Failure: {
+		case Behave.Runtime.BehaveResult.Success: {
 			idx5++;
 			if (idx5 >= 2) {
 				Reset5(agent, sender, data);
-				return Behave.Runtime.BehaveResult.Failure;
+				return Behave.Runtime.BehaveResult.Success;
 			} else if (idx5-1 == 0) return Tick5(agent, sender, data);
 			else return Behave.Runtime.BehaveResult.Running;
 		}
-		case Behave.Runtime.BehaveResult.Success: {
+		case Behave.Runtime.BehaveResult.Failure: {
 			Reset5(agent, sender, data);
-			return Behave.Runtime.BehaveResult.Success;
+			return Behave.Runtime.BehaveResult.Failure;
 		}
 		default: return Behave.Runtime.BehaveResult.Running;
 		}
@@ -1808,8 +1808,8 @@ public class BTBehaviourLibraryC0T35 : Behave.Runtime.Tree {
 	}
 
 	/// <summary>
-	/// Selector for the rotate priority: the "idle" animation first, then a timed random rotation.
-	/// As in Tick0, a failed child gives way to the next one only on the following tick.
+	/// Sequence for the rotate priority: the "idle" animation first, then a timed random rotation.
+	/// As in Tick0, a child that succeeds gives way to the next one only on the following tick.
 	/// </summary>
 	Behave.Runtime.BehaveResult Tick8(Behave.Runtime.IAgent agent, Behave.Runtime.Tree sender, System.Object data) {
 		rst8 = true;
@@ -1819,20 +1819,20 @@ public class BTBehaviourLibraryC0T35 : Behave.Runtime.Tree {
 		case 1: r0 = Tick10(agent, sender, data); break;
 		default: {
 			Reset8(agent, sender, data);
-			return Behave.Runtime.BehaveResult.Failure;
+			return Behave.Runtime.BehaveResult.Success;
 		}
 		}
 		switch (r0) {
-		case Behave.Runtime.BehaveResult.Failure: {
+		case Behave.Runtime.BehaveResult.Success: {
 			idx8++;
 			if (idx8 >= 2) {
 				Reset8(agent, sender, data);
-				return Behave.Runtime.BehaveResult.Failure;
+				return Behave.Runtime.BehaveResult.Success;
 			} else return Behave.Runtime.BehaveResult.Running;
 		}
-		case Behave.Runtime.BehaveResult.Success: {
+		case Behave.Runtime.BehaveResult.Failure: {
 			Reset8(agent, sender, data);
-			return Behave.Runtime.BehaveResult.Success;
+			return Behave.Runtime.BehaveResult.Failure;
 		}
 		default: return Behave.Runtime.BehaveResult.Running;
 		}
@@ -1873,7 +1873,7 @@ public class BTBehaviourLibraryC0T35 : Behave.Runtime.Tree {
 
 	/// <summary>
 	/// Decorator id 15 (Duration) with a parameter of 1 around RandomRotate. Its results are mapped
-	/// as in Tick2: decorator Success becomes Failure, and while the decorator runs, a finished
+	/// as in Tick2: decorator Failure becomes Success, and while the decorator runs, a finished
 	/// child is restarted.
 	/// </summary>
 	Behave.Runtime.BehaveResult Tick10(Behave.Runtime.IAgent agent, Behave.Runtime.Tree sender, System.Object data) {
@@ -1881,7 +1881,7 @@ public class BTBehaviourLibraryC0T35 : Behave.Runtime.Tree {
 		Behave.Runtime.BehaveResult result = sender.TickAgent(agent, 15, init10, sender, string.Empty, 1, data);
 		sender.LastTickedDecorator = 15;
 		switch (result) {
-		case Behave.Runtime.BehaveResult.Failure: {
+		case Behave.Runtime.BehaveResult.Success: {
 			switch (Tick11(agent, sender, data)) {
 			case Behave.Runtime.BehaveResult.Failure: {
 				Reset10(agent, sender, data);
@@ -1897,9 +1897,9 @@ public class BTBehaviourLibraryC0T35 : Behave.Runtime.Tree {
 			}
 			}
 		}
-		case Behave.Runtime.BehaveResult.Success: {
+		case Behave.Runtime.BehaveResult.Failure: {
 			Reset10(agent, sender, data);
-			return Behave.Runtime.BehaveResult.Failure;
+			return Behave.Runtime.BehaveResult.Success;
 		}
 		// While the decorator is Running, a finished rotation is reset and restarted on the next
 		// tick instead of ending this node.
@@ -1956,7 +1956,7 @@ public class BTBehaviourLibraryC0T35 : Behave.Runtime.Tree {
 	}
 
 	/// <summary>
-	/// Selector for the taunt emotion. It has the same shape and the same immediate fall-through to
+	/// Sequence for the taunt emotion. It has the same shape and the same immediate fall-through to
 	/// the second child as Tick5, but uses "taunt" in place of "jump".
 	/// </summary>
 	Behave.Runtime.BehaveResult Tick12(Behave.Runtime.IAgent agent, Behave.Runtime.Tree sender, System.Object data) {
@@ -1967,21 +1967,21 @@ public class BTBehaviourLibraryC0T35 : Behave.Runtime.Tree {
 		case 1: r0 = Tick14(agent, sender, data); break;
 		default: {
 			Reset12(agent, sender, data);
-			return Behave.Runtime.BehaveResult.Failure;
+			return Behave.Runtime.BehaveResult.Success;
 		}
 		}
 		switch (r0) {
-		case Behave.Runtime.BehaveResult.Failure: {
+		case Behave.Runtime.BehaveResult.Success: {
 			idx12++;
 			if (idx12 >= 2) {
 				Reset12(agent, sender, data);
-				return Behave.Runtime.BehaveResult.Failure;
+				return Behave.Runtime.BehaveResult.Success;
 			} else if (idx12-1 == 0) return Tick12(agent, sender, data);
 			else return Behave.Runtime.BehaveResult.Running;
 		}
-		case Behave.Runtime.BehaveResult.Success: {
+		case Behave.Runtime.BehaveResult.Failure: {
 			Reset12(agent, sender, data);
-			return Behave.Runtime.BehaveResult.Success;
+			return Behave.Runtime.BehaveResult.Failure;
 		}
 		default: return Behave.Runtime.BehaveResult.Running;
 		}
@@ -2046,8 +2046,8 @@ public class BTBehaviourLibraryC0T35 : Behave.Runtime.Tree {
 	}
 
 	/// <summary>
-	/// Selector for the idle emotion: the "idle" animation, then Wait 1. There is no same-tick
-	/// fall-through here, so after a failed animation the wait starts on the next tick.
+	/// Sequence for the idle emotion: the "idle" animation, then Wait 1. There is no same-tick
+	/// fall-through here, so after the animation succeeds the wait starts on the next tick.
 	/// </summary>
 	Behave.Runtime.BehaveResult Tick15(Behave.Runtime.IAgent agent, Behave.Runtime.Tree sender, System.Object data) {
 		rst15 = true;
@@ -2057,20 +2057,20 @@ public class BTBehaviourLibraryC0T35 : Behave.Runtime.Tree {
 		case 1: r0 = Tick17(agent, sender, data); break;
 		default: {
 			Reset15(agent, sender, data);
-			return Behave.Runtime.BehaveResult.Failure;
+			return Behave.Runtime.BehaveResult.Success;
 		}
 		}
 		switch (r0) {
-		case Behave.Runtime.BehaveResult.Failure: {
+		case Behave.Runtime.BehaveResult.Success: {
 			idx15++;
 			if (idx15 >= 2) {
 				Reset15(agent, sender, data);
-				return Behave.Runtime.BehaveResult.Failure;
+				return Behave.Runtime.BehaveResult.Success;
 			} else return Behave.Runtime.BehaveResult.Running;
 		}
-		case Behave.Runtime.BehaveResult.Success: {
+		case Behave.Runtime.BehaveResult.Failure: {
 			Reset15(agent, sender, data);
-			return Behave.Runtime.BehaveResult.Success;
+			return Behave.Runtime.BehaveResult.Failure;
 		}
 		default: return Behave.Runtime.BehaveResult.Running;
 		}
@@ -2149,7 +2149,7 @@ public class BTBehaviourLibraryC0T35 : Behave.Runtime.Tree {
 		switch ((BLBehaviourLibrary.PriorityType) agent.SelectTopPriority(sender, new int[]{7, 8, 9})) {
 		case BLBehaviourLibrary.PriorityType.emotion:
 		  // idx18 holds the number of the child Tick method rather than a position: 19 is the
-		  // emotion selector, 8 the rotate sequence and 0 the walk selector. The switch below must
+		  // emotion selector, 8 the rotate sequence and 0 the walk sequence. The switch below must
 		  // use the same numbers.
 		  idx18 = 19;
 		  break;
@@ -2298,9 +2298,9 @@ public class BTBehaviourLibraryC0T35 : Behave.Runtime.Tree {
 	}
 
 	/// <summary>
-	/// Selector for the jump_rotate emotion: the "jump" animation, then a RandomRotate limited by
+	/// Sequence for the jump_rotate emotion: the "jump" animation, then a RandomRotate limited by
 	/// the Duration decorator with 0.5. The second child starts on the next tick after the first
-	/// fails.
+	/// succeeds.
 	/// </summary>
 	Behave.Runtime.BehaveResult Tick20(Behave.Runtime.IAgent agent, Behave.Runtime.Tree sender, System.Object data) {
 		rst20 = true;
@@ -2310,20 +2310,20 @@ public class BTBehaviourLibraryC0T35 : Behave.Runtime.Tree {
 		case 1: r0 = Tick22(agent, sender, data); break;
 		default: {
 			Reset20(agent, sender, data);
-			return Behave.Runtime.BehaveResult.Failure;
+			return Behave.Runtime.BehaveResult.Success;
 		}
 		}
 		switch (r0) {
-		case Behave.Runtime.BehaveResult.Failure: {
+		case Behave.Runtime.BehaveResult.Success: {
 			idx20++;
 			if (idx20 >= 2) {
 				Reset20(agent, sender, data);
-				return Behave.Runtime.BehaveResult.Failure;
+				return Behave.Runtime.BehaveResult.Success;
 			} else return Behave.Runtime.BehaveResult.Running;
 		}
-		case Behave.Runtime.BehaveResult.Success: {
+		case Behave.Runtime.BehaveResult.Failure: {
 			Reset20(agent, sender, data);
-			return Behave.Runtime.BehaveResult.Success;
+			return Behave.Runtime.BehaveResult.Failure;
 		}
 		default: return Behave.Runtime.BehaveResult.Running;
 		}
@@ -2363,15 +2363,15 @@ public class BTBehaviourLibraryC0T35 : Behave.Runtime.Tree {
 	}
 
 	/// <summary>
-	/// Decorator id 15 with 0.5. Its results are mapped as in Tick2: decorator Success becomes
-	/// Failure for this node.
+	/// Decorator id 15 with 0.5. Its results are mapped as in Tick2: decorator Failure becomes
+	/// Success for this node.
 	/// </summary>
 	Behave.Runtime.BehaveResult Tick22(Behave.Runtime.IAgent agent, Behave.Runtime.Tree sender, System.Object data) {
 		rst22 = true;
 		Behave.Runtime.BehaveResult result = sender.TickAgent(agent, 15, init22, sender, string.Empty, 0.5f, data);
 		sender.LastTickedDecorator = 15;
 		switch (result) {
-		case Behave.Runtime.BehaveResult.Failure: {
+		case Behave.Runtime.BehaveResult.Success: {
 			switch (Tick23(agent, sender, data)) {
 			case Behave.Runtime.BehaveResult.Failure: {
 				Reset22(agent, sender, data);
@@ -2387,9 +2387,9 @@ public class BTBehaviourLibraryC0T35 : Behave.Runtime.Tree {
 			}
 			}
 		}
-		case Behave.Runtime.BehaveResult.Success: {
+		case Behave.Runtime.BehaveResult.Failure: {
 			Reset22(agent, sender, data);
-			return Behave.Runtime.BehaveResult.Failure;
+			return Behave.Runtime.BehaveResult.Success;
 		}
 		// While the decorator is Running, a finished rotation is reset and repeated rather than
 		// ending this node.
