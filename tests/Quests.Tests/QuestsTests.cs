@@ -115,6 +115,16 @@ public class QuestsTests
 	}
 
 	[Fact]
+	public void ARewardOfAnUnknownItemIsNotShownAndTheStepsOptionIsListed()
+	{
+		QuestManager qm = Play();
+		qm.Load(Head + "<step id='a'><rewards><reward item='Nope'/><reward exp='5'/></rewards><option text='Here'/></step></quest>", "q").Begin(0);
+		EngineLoop.RunFrame();
+		Assert.Contains("+5 XP", Shown());
+		Assert.Equal("Here", GameObject.Find("HUD/QuestPanel/Menu/Option(Clone)/Text").GetComponent<UILabel>().text);
+	}
+
+	[Fact]
 	public void AnOptionWhoseAimIsMetAfterTheStepBeganIsListed()
 	{
 		QuestManager qm = Play();

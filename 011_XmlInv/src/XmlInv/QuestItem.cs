@@ -32,6 +32,8 @@ namespace XmlInv
 		/// <param name="parent">The GameObject to place the item underneath.</param>
 		public override GameObject Activate(GameObject prefab = null, GameObject parent = null)
 		{
+			if (item == null)
+				return null;
 			QuestManager qm = QuestManager.instance;
 			GameObject itemObj = (GameObject) Object.Instantiate(prefab ?? qm.itemPrefab);
 			QuestItemDisplay display = itemObj.GetComponent<QuestItemDisplay>();
