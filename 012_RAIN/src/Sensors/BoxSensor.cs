@@ -14,7 +14,7 @@ namespace RAIN.Sensors
     {
         public void Start()
         {
-            boxCollider = (BoxCollider) gameObject.GetComponent<Collider>();
+            boxCollider = gameObject.GetComponent<BoxCollider>();
         }
 
         /// <summary>
