@@ -401,27 +401,27 @@ public class BTBehaviourLibraryPetsT2 : Tree
             case 0:
                 switch(Tick1(sender))
                 {
-                    case BehaveResult.Success: Reset0(sender); return BehaveResult.Success;
-                    // The outer selector tries Stop first and falls back to the attack branch only
-                    // when Stop fails. With two children, an index of 2 or more means both have
-                    // failed.
-                    case BehaveResult.Failure: idx0++;
-                        if(idx0 >= 2) {Reset0(sender); return BehaveResult.Failure;}
+                    case BehaveResult.Failure: Reset0(sender); return BehaveResult.Failure;
+                    // The outer sequence runs Stop first and goes on to the attack branch once
+                    // Stop succeeds. With two children, an index of 2 or more means both have
+                    // succeeded.
+                    case BehaveResult.Success: idx0++;
+                        if(idx0 >= 2) {Reset0(sender); return BehaveResult.Success;}
                         else {return Tick0(sender);}
                     default: return BehaveResult.Running;
                 }
             case 1:
                 switch(Tick2(sender))
                 {
-                    case BehaveResult.Success: Reset0(sender); return BehaveResult.Success;
-                    case BehaveResult.Failure: idx0++;
-                        if(idx0 >= 2) {Reset0(sender); return BehaveResult.Failure;}
+                    case BehaveResult.Failure: Reset0(sender); return BehaveResult.Failure;
+                    case BehaveResult.Success: idx0++;
+                        if(idx0 >= 2) {Reset0(sender); return BehaveResult.Success;}
                         else {return Tick0(sender);}
                     default: return BehaveResult.Running;
                 }
             default:
                 Reset0(sender);
-                return BehaveResult.Failure;
+                return BehaveResult.Success;
         }
     }
 
@@ -485,41 +485,41 @@ public class BTBehaviourLibraryPetsT2 : Tree
             case 0:
                 switch(Tick4(sender))
                 {
-                    case BehaveResult.Success: Reset3(sender); return BehaveResult.Success;
-                    // After the animation step fails, the sequence advances to the attack step but
+                    case BehaveResult.Failure: Reset3(sender); return BehaveResult.Failure;
+                    // After the animation step succeeds, the sequence moves to the attack step but
                     // returns Running instead of continuing in the same tick. The attack step
                     // therefore starts on the next tick, which is one tree period later at the 10
                     // Hz frequency.
-                    case BehaveResult.Failure: idx3++;
-                        // There are three steps: animation, attack and random follow-up. Failure
+                    case BehaveResult.Success: idx3++;
+                        // There are three steps: animation, attack and random follow-up. Success
                         // is reported only once idx3 reaches 3.
-                        if(idx3 >= 3) {Reset3(sender); return BehaveResult.Failure;}
+                        if(idx3 >= 3) {Reset3(sender); return BehaveResult.Success;}
                         else {return BehaveResult.Running;}
                     default: return BehaveResult.Running;
                 }
             case 1:
                 switch(Tick10(sender))
                 {
-                    case BehaveResult.Success: Reset3(sender); return BehaveResult.Success;
-                    case BehaveResult.Failure: idx3++;
-                        // After the attack step fails, evaluation continues straight into the
+                    case BehaveResult.Failure: Reset3(sender); return BehaveResult.Failure;
+                    case BehaveResult.Success: idx3++;
+                        // After the attack step succeeds, evaluation continues straight into the
                         // random follow-up step within the same tick.
-                        if(idx3 >= 3) {Reset3(sender); return BehaveResult.Failure;}
+                        if(idx3 >= 3) {Reset3(sender); return BehaveResult.Success;}
                         else {return Tick3(sender);}
                     default: return BehaveResult.Running;
                 }
             case 2:
                 switch(Tick11(sender))
                 {
-                    case BehaveResult.Success: Reset3(sender); return BehaveResult.Success;
-                    case BehaveResult.Failure: idx3++;
-                        if(idx3 >= 3) {Reset3(sender); return BehaveResult.Failure;}
+                    case BehaveResult.Failure: Reset3(sender); return BehaveResult.Failure;
+                    case BehaveResult.Success: idx3++;
+                        if(idx3 >= 3) {Reset3(sender); return BehaveResult.Success;}
                         else {return BehaveResult.Running;}
                     default: return BehaveResult.Running;
                 }
             default:
                 Reset3(sender);
-                return BehaveResult.Failure;
+                return BehaveResult.Success;
         }
     }
 

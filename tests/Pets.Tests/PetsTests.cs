@@ -85,15 +85,24 @@ public class PetsTests
     }
 
     [Theory]
-    [InlineData(false, "Stop,StartAnimation attack1,?,? 0.2,Stop")]
+    [InlineData(false, "Stop,StartAnimation attack1,?,? 0.2,Stop,StartAnimation run4leg")]
     [InlineData(true, "Stop,StartAnimation attack1,?,? 0.2")]
     public void RandomDecoratorRunsItsSubtreeOnSuccessAndSucceedsWithoutItOnFailure(bool randomFails, string calls)
     {
-        var agent = new Agent { Failing = { "Stop", "StartAnimation attack1", "?" } };
+        var agent = new Agent { Failing = { "StartAnimation run4leg" } };
         if (randomFails) agent.Failing.Add("? 0.2");
         List<BehaveResult> results = TickUntilDone(Pets.InstantiateTree(Pets.TreeType.ALIENDOG_Attack, agent), 10);
         Assert.Equal(calls, string.Join(",", agent.Log));
         Assert.Equal(randomFails ? BehaveResult.Success : BehaveResult.Failure, results[^1]);
+    }
+
+    [Fact]
+    public void AttackRunsItsAnimationAttackAndFollowUpThenSucceeds()
+    {
+        var agent = new Agent();
+        List<BehaveResult> results = TickUntilDone(Pets.InstantiateTree(Pets.TreeType.ALIENDOG_Attack, agent), 10);
+        Assert.Equal("Stop,StartAnimation attack1,?,? 0.2,Stop,StartAnimation run4leg,? 0.2,? 0.2,? 1", string.Join(",", agent.Log));
+        Assert.Equal(BehaveResult.Success, results[^1]);
     }
 
     [Fact]
