@@ -1613,8 +1613,8 @@ public class BTBehaviourLibraryC0T12 : Tree {
         }
         property = type.GetProperty("StartAnimationAction", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance, null, typeof(BehaveResult), new System.Type[] { }, null);
         if(property != null) {
-            if(getter == null) { getter = property.GetGetMethod(); isProperty = true; }
-            if(setter == null) { setter = property.GetSetMethod(); isPropertySetter = true; }
+            if(getter == null) { getter = property.GetGetMethod(true); isProperty = true; }
+            if(setter == null) { setter = property.GetSetMethod(true); isPropertySetter = true; }
         }
         if(info != null) {
             if(isShortInit) SetInitForward(1, (TickForwardShort) System.Delegate.CreateDelegate(typeof(TickForwardShort), target, info));
@@ -1659,8 +1659,8 @@ public class BTBehaviourLibraryC0T12 : Tree {
         }
         property = type.GetProperty("WalkRandomDirAction", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance, null, typeof(BehaveResult), new System.Type[] { }, null);
         if(property != null) {
-            if(getter == null) { getter = property.GetGetMethod(); isProperty = true; }
-            if(setter == null) { setter = property.GetSetMethod(); isPropertySetter = true; }
+            if(getter == null) { getter = property.GetGetMethod(true); isProperty = true; }
+            if(setter == null) { setter = property.GetSetMethod(true); isPropertySetter = true; }
         }
         if(info != null) {
             if(isShortInit) SetInitForward(2, (TickForwardShort) System.Delegate.CreateDelegate(typeof(TickForwardShort), target, info));
@@ -1705,8 +1705,8 @@ public class BTBehaviourLibraryC0T12 : Tree {
         }
         property = type.GetProperty("WaitAction", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance, null, typeof(BehaveResult), new System.Type[] { }, null);
         if(property != null) {
-            if(getter == null) { getter = property.GetGetMethod(); isProperty = true; }
-            if(setter == null) { setter = property.GetSetMethod(); isPropertySetter = true; }
+            if(getter == null) { getter = property.GetGetMethod(true); isProperty = true; }
+            if(setter == null) { setter = property.GetSetMethod(true); isPropertySetter = true; }
         }
         if(info != null) {
             if(isShortInit) SetInitForward(3, (TickForwardShort) System.Delegate.CreateDelegate(typeof(TickForwardShort), target, info));
@@ -1751,8 +1751,8 @@ public class BTBehaviourLibraryC0T12 : Tree {
         }
         property = type.GetProperty("StopAction", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance, null, typeof(BehaveResult), new System.Type[] { }, null);
         if(property != null) {
-            if(getter == null) { getter = property.GetGetMethod(); isProperty = true; }
-            if(setter == null) { setter = property.GetSetMethod(); isPropertySetter = true; }
+            if(getter == null) { getter = property.GetGetMethod(true); isProperty = true; }
+            if(setter == null) { setter = property.GetSetMethod(true); isPropertySetter = true; }
         }
         if(info != null) {
             if(isShortInit) SetInitForward(4, (TickForwardShort) System.Delegate.CreateDelegate(typeof(TickForwardShort), target, info));
@@ -1797,8 +1797,8 @@ public class BTBehaviourLibraryC0T12 : Tree {
         }
         property = type.GetProperty("RandomRotateAction", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance, null, typeof(BehaveResult), new System.Type[] { }, null);
         if(property != null) {
-            if(getter == null) { getter = property.GetGetMethod(); isProperty = true; }
-            if(setter == null) { setter = property.GetSetMethod(); isPropertySetter = true; }
+            if(getter == null) { getter = property.GetGetMethod(true); isProperty = true; }
+            if(setter == null) { setter = property.GetSetMethod(true); isPropertySetter = true; }
         }
         if(info != null) {
             if(isShortInit) SetInitForward(5, (TickForwardShort) System.Delegate.CreateDelegate(typeof(TickForwardShort), target, info));
@@ -1843,8 +1843,8 @@ public class BTBehaviourLibraryC0T12 : Tree {
         }
         property = type.GetProperty("SeekPlayerAction", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance, null, typeof(BehaveResult), new System.Type[] { }, null);
         if(property != null) {
-            if(getter == null) { getter = property.GetGetMethod(); isProperty = true; }
-            if(setter == null) { setter = property.GetSetMethod(); isPropertySetter = true; }
+            if(getter == null) { getter = property.GetGetMethod(true); isProperty = true; }
+            if(setter == null) { setter = property.GetSetMethod(true); isPropertySetter = true; }
         }
         if(info != null) {
             if(isShortInit) SetInitForward(6, (TickForwardShort) System.Delegate.CreateDelegate(typeof(TickForwardShort), target, info));
@@ -1889,8 +1889,8 @@ public class BTBehaviourLibraryC0T12 : Tree {
         }
         property = type.GetProperty("AttackAction", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance, null, typeof(BehaveResult), new System.Type[] { }, null);
         if(property != null) {
-            if(getter == null) { getter = property.GetGetMethod(); isProperty = true; }
-            if(setter == null) { setter = property.GetSetMethod(); isPropertySetter = true; }
+            if(getter == null) { getter = property.GetGetMethod(true); isProperty = true; }
+            if(setter == null) { setter = property.GetSetMethod(true); isPropertySetter = true; }
         }
         if(info != null) {
             if(isShortInit) SetInitForward(7, (TickForwardShort) System.Delegate.CreateDelegate(typeof(TickForwardShort), target, info));
@@ -1935,8 +1935,8 @@ public class BTBehaviourLibraryC0T12 : Tree {
         }
         property = type.GetProperty("EvadePlayerAction", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance, null, typeof(BehaveResult), new System.Type[] { }, null);
         if(property != null) {
-            if(getter == null) { getter = property.GetGetMethod(); isProperty = true; }
-            if(setter == null) { setter = property.GetSetMethod(); isPropertySetter = true; }
+            if(getter == null) { getter = property.GetGetMethod(true); isProperty = true; }
+            if(setter == null) { setter = property.GetSetMethod(true); isPropertySetter = true; }
         }
         if(info != null) {
             if(isShortInit) SetInitForward(8, (TickForwardShort) System.Delegate.CreateDelegate(typeof(TickForwardShort), target, info));
@@ -1981,8 +1981,8 @@ public class BTBehaviourLibraryC0T12 : Tree {
         }
         property = type.GetProperty("DestroyAction", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance, null, typeof(BehaveResult), new System.Type[] { }, null);
         if(property != null) {
-            if(getter == null) { getter = property.GetGetMethod(); isProperty = true; }
-            if(setter == null) { setter = property.GetSetMethod(); isPropertySetter = true; }
+            if(getter == null) { getter = property.GetGetMethod(true); isProperty = true; }
+            if(setter == null) { setter = property.GetSetMethod(true); isPropertySetter = true; }
         }
         if(info != null) {
             if(isShortInit) SetInitForward(9, (TickForwardShort) System.Delegate.CreateDelegate(typeof(TickForwardShort), target, info));
@@ -2027,8 +2027,8 @@ public class BTBehaviourLibraryC0T12 : Tree {
         }
         property = type.GetProperty("NotifyDeathAction", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance, null, typeof(BehaveResult), new System.Type[] { }, null);
         if(property != null) {
-            if(getter == null) { getter = property.GetGetMethod(); isProperty = true; }
-            if(setter == null) { setter = property.GetSetMethod(); isPropertySetter = true; }
+            if(getter == null) { getter = property.GetGetMethod(true); isProperty = true; }
+            if(setter == null) { setter = property.GetSetMethod(true); isPropertySetter = true; }
         }
         if(info != null) {
             if(isShortInit) SetInitForward(10, (TickForwardShort) System.Delegate.CreateDelegate(typeof(TickForwardShort), target, info));
@@ -2073,8 +2073,8 @@ public class BTBehaviourLibraryC0T12 : Tree {
         }
         property = type.GetProperty("AdjustExperienceAction", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance, null, typeof(BehaveResult), new System.Type[] { }, null);
         if(property != null) {
-            if(getter == null) { getter = property.GetGetMethod(); isProperty = true; }
-            if(setter == null) { setter = property.GetSetMethod(); isPropertySetter = true; }
+            if(getter == null) { getter = property.GetGetMethod(true); isProperty = true; }
+            if(setter == null) { setter = property.GetSetMethod(true); isPropertySetter = true; }
         }
         if(info != null) {
             if(isShortInit) SetInitForward(11, (TickForwardShort) System.Delegate.CreateDelegate(typeof(TickForwardShort), target, info));
@@ -2119,8 +2119,8 @@ public class BTBehaviourLibraryC0T12 : Tree {
         }
         property = type.GetProperty("DieEffectAction", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance, null, typeof(BehaveResult), new System.Type[] { }, null);
         if(property != null) {
-            if(getter == null) { getter = property.GetGetMethod(); isProperty = true; }
-            if(setter == null) { setter = property.GetSetMethod(); isPropertySetter = true; }
+            if(getter == null) { getter = property.GetGetMethod(true); isProperty = true; }
+            if(setter == null) { setter = property.GetSetMethod(true); isPropertySetter = true; }
         }
         if(info != null) {
             if(isShortInit) SetInitForward(12, (TickForwardShort) System.Delegate.CreateDelegate(typeof(TickForwardShort), target, info));
@@ -2165,8 +2165,8 @@ public class BTBehaviourLibraryC0T12 : Tree {
         }
         property = type.GetProperty("DurationDecorator", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance, null, typeof(BehaveResult), new System.Type[] { }, null);
         if(property != null) {
-            if(getter == null) { getter = property.GetGetMethod(); isProperty = true; }
-            if(setter == null) { setter = property.GetSetMethod(); isPropertySetter = true; }
+            if(getter == null) { getter = property.GetGetMethod(true); isProperty = true; }
+            if(setter == null) { setter = property.GetSetMethod(true); isPropertySetter = true; }
         }
         if(info != null) {
             if(isShortInit) SetInitForward(15, (TickForwardShort) System.Delegate.CreateDelegate(typeof(TickForwardShort), target, info));
@@ -2211,8 +2211,8 @@ public class BTBehaviourLibraryC0T12 : Tree {
         }
         property = type.GetProperty("WhileAliveDecorator", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance, null, typeof(BehaveResult), new System.Type[] { }, null);
         if(property != null) {
-            if(getter == null) { getter = property.GetGetMethod(); isProperty = true; }
-            if(setter == null) { setter = property.GetSetMethod(); isPropertySetter = true; }
+            if(getter == null) { getter = property.GetGetMethod(true); isProperty = true; }
+            if(setter == null) { setter = property.GetSetMethod(true); isPropertySetter = true; }
         }
         if(info != null) {
             if(isShortInit) SetInitForward(16, (TickForwardShort) System.Delegate.CreateDelegate(typeof(TickForwardShort), target, info));
@@ -2257,8 +2257,8 @@ public class BTBehaviourLibraryC0T12 : Tree {
         }
         property = type.GetProperty("WhilePlayerNotInRangeDecorator", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance, null, typeof(BehaveResult), new System.Type[] { }, null);
         if(property != null) {
-            if(getter == null) { getter = property.GetGetMethod(); isProperty = true; }
-            if(setter == null) { setter = property.GetSetMethod(); isPropertySetter = true; }
+            if(getter == null) { getter = property.GetGetMethod(true); isProperty = true; }
+            if(setter == null) { setter = property.GetSetMethod(true); isPropertySetter = true; }
         }
         if(info != null) {
             if(isShortInit) SetInitForward(17, (TickForwardShort) System.Delegate.CreateDelegate(typeof(TickForwardShort), target, info));
@@ -2303,8 +2303,8 @@ public class BTBehaviourLibraryC0T12 : Tree {
         }
         property = type.GetProperty("WhilePlayerInRangeDecorator", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance, null, typeof(BehaveResult), new System.Type[] { }, null);
         if(property != null) {
-            if(getter == null) { getter = property.GetGetMethod(); isProperty = true; }
-            if(setter == null) { setter = property.GetSetMethod(); isPropertySetter = true; }
+            if(getter == null) { getter = property.GetGetMethod(true); isProperty = true; }
+            if(setter == null) { setter = property.GetSetMethod(true); isPropertySetter = true; }
         }
         if(info != null) {
             if(isShortInit) SetInitForward(18, (TickForwardShort) System.Delegate.CreateDelegate(typeof(TickForwardShort), target, info));
@@ -2349,8 +2349,8 @@ public class BTBehaviourLibraryC0T12 : Tree {
         }
         property = type.GetProperty("WhileHealthDecorator", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance, null, typeof(BehaveResult), new System.Type[] { }, null);
         if(property != null) {
-            if(getter == null) { getter = property.GetGetMethod(); isProperty = true; }
-            if(setter == null) { setter = property.GetSetMethod(); isPropertySetter = true; }
+            if(getter == null) { getter = property.GetGetMethod(true); isProperty = true; }
+            if(setter == null) { setter = property.GetSetMethod(true); isPropertySetter = true; }
         }
         if(info != null) {
             if(isShortInit) SetInitForward(19, (TickForwardShort) System.Delegate.CreateDelegate(typeof(TickForwardShort), target, info));
@@ -2395,8 +2395,8 @@ public class BTBehaviourLibraryC0T12 : Tree {
         }
         property = type.GetProperty("WhileNotHealthDecorator", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance, null, typeof(BehaveResult), new System.Type[] { }, null);
         if(property != null) {
-            if(getter == null) { getter = property.GetGetMethod(); isProperty = true; }
-            if(setter == null) { setter = property.GetSetMethod(); isPropertySetter = true; }
+            if(getter == null) { getter = property.GetGetMethod(true); isProperty = true; }
+            if(setter == null) { setter = property.GetSetMethod(true); isPropertySetter = true; }
         }
         if(info != null) {
             if(isShortInit) SetInitForward(20, (TickForwardShort) System.Delegate.CreateDelegate(typeof(TickForwardShort), target, info));
@@ -2421,19 +2421,19 @@ public class BTBehaviourLibraryC0T12 : Tree {
         case 1: result = Tick11(agent, sender, data); break;
         default:
             Reset0(agent, sender, data);
-            return Behave.Runtime.BehaveResult.Failure;
+            return Behave.Runtime.BehaveResult.Success;
         }
         switch(result) {
-        case Behave.Runtime.BehaveResult.Failure:
+        case Behave.Runtime.BehaveResult.Success:
             ++idx0;
             if(idx0 >= 2) {
                 Reset0(agent, sender, data);
-                return Behave.Runtime.BehaveResult.Failure;
+                return Behave.Runtime.BehaveResult.Success;
             }
             return Behave.Runtime.BehaveResult.Running;
-        case Behave.Runtime.BehaveResult.Success:
+        case Behave.Runtime.BehaveResult.Failure:
             Reset0(agent, sender, data);
-            return Behave.Runtime.BehaveResult.Success;
+            return Behave.Runtime.BehaveResult.Failure;
         default: return Behave.Runtime.BehaveResult.Running;
         }
     }
@@ -2448,13 +2448,13 @@ public class BTBehaviourLibraryC0T12 : Tree {
         rst1 = true;
         var guard = sender.TickAgent(agent, 16, init1, sender, string.Empty, 0f, data); sender.LastTickedDecorator = 16;
         switch(guard) {
-        case Behave.Runtime.BehaveResult.Failure:
+        case Behave.Runtime.BehaveResult.Success:
             switch(Tick2(agent, sender, data)) {
             case Behave.Runtime.BehaveResult.Failure: Reset1(agent, sender, data); return Behave.Runtime.BehaveResult.Failure;
             case Behave.Runtime.BehaveResult.Success: Reset1(agent, sender, data); return Behave.Runtime.BehaveResult.Success;
             default: init1 = false; return Behave.Runtime.BehaveResult.Running;
             }
-        case Behave.Runtime.BehaveResult.Success: Reset1(agent, sender, data); return Behave.Runtime.BehaveResult.Failure;
+        case Behave.Runtime.BehaveResult.Failure: Reset1(agent, sender, data); return Behave.Runtime.BehaveResult.Success;
         default:
             switch(Tick2(agent, sender, data)) {
             case Behave.Runtime.BehaveResult.Failure: Reset2(agent, sender, data); break;
@@ -2478,19 +2478,19 @@ public class BTBehaviourLibraryC0T12 : Tree {
         case 1: result = Tick5(agent, sender, data); break;
         default:
             Reset2(agent, sender, data);
-            return Behave.Runtime.BehaveResult.Failure;
+            return Behave.Runtime.BehaveResult.Success;
         }
         switch(result) {
-        case Behave.Runtime.BehaveResult.Failure:
+        case Behave.Runtime.BehaveResult.Success:
             ++idx2;
             if(idx2 >= 2) {
                 Reset2(agent, sender, data);
-                return Behave.Runtime.BehaveResult.Failure;
+                return Behave.Runtime.BehaveResult.Success;
             }
             return Behave.Runtime.BehaveResult.Running;
-        case Behave.Runtime.BehaveResult.Success:
+        case Behave.Runtime.BehaveResult.Failure:
             Reset2(agent, sender, data);
-            return Behave.Runtime.BehaveResult.Success;
+            return Behave.Runtime.BehaveResult.Failure;
         default: return Behave.Runtime.BehaveResult.Running;
         }
     }
@@ -2505,13 +2505,13 @@ public class BTBehaviourLibraryC0T12 : Tree {
         rst3 = true;
         var guard = sender.TickAgent(agent, 17, init3, sender, string.Empty, 10f, data); sender.LastTickedDecorator = 17;
         switch(guard) {
-        case Behave.Runtime.BehaveResult.Failure:
+        case Behave.Runtime.BehaveResult.Success:
             switch(Tick4(agent, sender, data)) {
             case Behave.Runtime.BehaveResult.Failure: Reset3(agent, sender, data); return Behave.Runtime.BehaveResult.Failure;
             case Behave.Runtime.BehaveResult.Success: Reset3(agent, sender, data); return Behave.Runtime.BehaveResult.Success;
             default: init3 = false; return Behave.Runtime.BehaveResult.Running;
             }
-        case Behave.Runtime.BehaveResult.Success: Reset3(agent, sender, data); return Behave.Runtime.BehaveResult.Failure;
+        case Behave.Runtime.BehaveResult.Failure: Reset3(agent, sender, data); return Behave.Runtime.BehaveResult.Success;
         default:
             switch(Tick4(agent, sender, data)) {
             case Behave.Runtime.BehaveResult.Failure: Reset4(agent, sender, data); break;
@@ -2545,13 +2545,13 @@ public class BTBehaviourLibraryC0T12 : Tree {
         rst5 = true;
         var guard = sender.TickAgent(agent, 18, init5, sender, string.Empty, 10f, data); sender.LastTickedDecorator = 18;
         switch(guard) {
-        case Behave.Runtime.BehaveResult.Failure:
+        case Behave.Runtime.BehaveResult.Success:
             switch(Tick6(agent, sender, data)) {
             case Behave.Runtime.BehaveResult.Failure: Reset5(agent, sender, data); return Behave.Runtime.BehaveResult.Failure;
             case Behave.Runtime.BehaveResult.Success: Reset5(agent, sender, data); return Behave.Runtime.BehaveResult.Success;
             default: init5 = false; return Behave.Runtime.BehaveResult.Running;
             }
-        case Behave.Runtime.BehaveResult.Success: Reset5(agent, sender, data); return Behave.Runtime.BehaveResult.Failure;
+        case Behave.Runtime.BehaveResult.Failure: Reset5(agent, sender, data); return Behave.Runtime.BehaveResult.Success;
         default:
             switch(Tick6(agent, sender, data)) {
             case Behave.Runtime.BehaveResult.Failure: Reset6(agent, sender, data); break;
@@ -2575,19 +2575,19 @@ public class BTBehaviourLibraryC0T12 : Tree {
         case 1: result = Tick9(agent, sender, data); break;
         default:
             Reset6(agent, sender, data);
-            return Behave.Runtime.BehaveResult.Failure;
+            return Behave.Runtime.BehaveResult.Success;
         }
         switch(result) {
-        case Behave.Runtime.BehaveResult.Failure:
+        case Behave.Runtime.BehaveResult.Success:
             ++idx6;
             if(idx6 >= 2) {
                 Reset6(agent, sender, data);
-                return Behave.Runtime.BehaveResult.Failure;
+                return Behave.Runtime.BehaveResult.Success;
             }
             return Behave.Runtime.BehaveResult.Running;
-        case Behave.Runtime.BehaveResult.Success:
+        case Behave.Runtime.BehaveResult.Failure:
             Reset6(agent, sender, data);
-            return Behave.Runtime.BehaveResult.Success;
+            return Behave.Runtime.BehaveResult.Failure;
         default: return Behave.Runtime.BehaveResult.Running;
         }
     }
@@ -2602,13 +2602,13 @@ public class BTBehaviourLibraryC0T12 : Tree {
         rst7 = true;
         var guard = sender.TickAgent(agent, 19, init7, sender, string.Empty, 0.33f, data); sender.LastTickedDecorator = 19;
         switch(guard) {
-        case Behave.Runtime.BehaveResult.Failure:
+        case Behave.Runtime.BehaveResult.Success:
             switch(Tick8(agent, sender, data)) {
             case Behave.Runtime.BehaveResult.Failure: Reset7(agent, sender, data); return Behave.Runtime.BehaveResult.Failure;
             case Behave.Runtime.BehaveResult.Success: Reset7(agent, sender, data); return Behave.Runtime.BehaveResult.Success;
             default: init7 = false; return Behave.Runtime.BehaveResult.Running;
             }
-        case Behave.Runtime.BehaveResult.Success: Reset7(agent, sender, data); return Behave.Runtime.BehaveResult.Failure;
+        case Behave.Runtime.BehaveResult.Failure: Reset7(agent, sender, data); return Behave.Runtime.BehaveResult.Success;
         default:
             switch(Tick8(agent, sender, data)) {
             case Behave.Runtime.BehaveResult.Failure: Reset8(agent, sender, data); break;
@@ -2642,13 +2642,13 @@ public class BTBehaviourLibraryC0T12 : Tree {
         rst9 = true;
         var guard = sender.TickAgent(agent, 20, init9, sender, string.Empty, 0.33f, data); sender.LastTickedDecorator = 20;
         switch(guard) {
-        case Behave.Runtime.BehaveResult.Failure:
+        case Behave.Runtime.BehaveResult.Success:
             switch(Tick10(agent, sender, data)) {
             case Behave.Runtime.BehaveResult.Failure: Reset9(agent, sender, data); return Behave.Runtime.BehaveResult.Failure;
             case Behave.Runtime.BehaveResult.Success: Reset9(agent, sender, data); return Behave.Runtime.BehaveResult.Success;
             default: init9 = false; return Behave.Runtime.BehaveResult.Running;
             }
-        case Behave.Runtime.BehaveResult.Success: Reset9(agent, sender, data); return Behave.Runtime.BehaveResult.Failure;
+        case Behave.Runtime.BehaveResult.Failure: Reset9(agent, sender, data); return Behave.Runtime.BehaveResult.Success;
         default:
             switch(Tick10(agent, sender, data)) {
             case Behave.Runtime.BehaveResult.Failure: Reset10(agent, sender, data); break;

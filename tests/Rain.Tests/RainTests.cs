@@ -155,4 +155,62 @@ public class RainAgentJobTests
         for (int frame = 0; frame < 90; frame++) EngineLoop.RunFrame(1f / 30f);
         Assert.True((avatar.transform.position - new Vector3(3, 0, 4)).magnitude <= 0.1f);
     }
+
+    [Fact]
+    public void AgentAdaptedToItsParentRunsTheMindItAdds()
+    {
+        EngineLoop.Reset();
+        GameObject avatar = new GameObject("Walker");
+        avatar.AddComponent<RAIN.Motion.AIKinematicController>();
+        RAINAgent agent = avatar.AddComponent<RAINAgent>();
+        agent.avatar = avatar;
+        agent.maxSpeed = 2;
+        avatar.AddComponent<RAINPathManager>().moveTarget.VectorTarget = new Vector3(3, 0, 4);
+        agent.AdaptToParent("simple");
+        for (int frame = 0; frame < 90; frame++) EngineLoop.RunFrame(1f / 30f);
+        Assert.True((avatar.transform.position - new Vector3(3, 0, 4)).magnitude <= 0.1f);
+    }
+
+    [Fact]
+    public void PrePathWithoutAGraphFindsNoPath()
+    {
+        EngineLoop.Reset();
+        GameObject avatar = new GameObject("Walker");
+        RAIN.Minds.SimpleMind mind = avatar.AddComponent<RAIN.Minds.SimpleMind>();
+        RAINPathManager paths = avatar.AddComponent<RAINPathManager>();
+        paths.moveTarget.VectorTarget = new Vector3(3, 0, 4);
+        Agent agent = new Agent(avatar, mind, null);
+        mind.Init(agent);
+        PathBase path;
+        Assert.True(paths.PrePath(agent, 0, out path));
+        Assert.Null(path);
+    }
+
+    [Fact]
+    public void WaypointGraphLoadsFromTheFileNamed()
+    {
+        EngineLoop.Reset();
+        RAINPathManager paths = new GameObject("Path Manager").AddComponent<RAINPathManager>();
+        paths.LoadWaypointGraphFromFile("guard", true);
+        Assert.NotNull(paths.waypointPathGraph);
+        Assert.Same(paths.waypointPathGraph, RAINPathManager.RetrieveGraph("guard"));
+    }
+
+    [Fact]
+    public void WaypointGraphLinksOnlyTheWaypointsOfItsCollection()
+    {
+        EngineLoop.Reset();
+        GameObject collection = new GameObject("Waypoints");
+        RAIN.Path.Waypoints.Waypoint[] waypoints = new RAIN.Path.Waypoints.Waypoint[3];
+        for (int i = 0; i < 3; i++)
+        {
+            waypoints[i] = new GameObject("Waypoint" + i).AddComponent<RAIN.Path.Waypoints.Waypoint>();
+            if (i < 2) waypoints[i].transform.parent = collection.transform;
+        }
+        waypoints[0].neighbors.Add(waypoints[1].gameObject);
+        waypoints[1].neighbors.Add(waypoints[2].gameObject);
+        WaypointPathGraph graph = WaypointPathGraph.Create(collection);
+        Assert.Equal(new[] { 1 }, graph.GetNode(0).edges);
+        Assert.Empty(graph.GetNode(1).edges);
+    }
 }
