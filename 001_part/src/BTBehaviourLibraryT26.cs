@@ -626,8 +626,8 @@ public class BTBehaviourLibraryT26 : Behave.Runtime.Tree
 					Reset0(sender);
 					return Behave.Runtime.BehaveResult.Success;
 				}
-				// When child 0 succeeds (idx0 is now 1), child 1 starts in the same tick instead
-				// of waiting for the next one.
+				// This re-tick would follow a success of child 1, which the check above already
+				// ends, so after child 0 succeeds child 1 starts on the next tick.
 				if(idx0 - 1 == 1)
 				{
 					return Tick0(sender);

@@ -552,8 +552,8 @@ public class BTBehaviourLibraryT38 : Tree {
         Reset0(sender);
         return BehaveResult.Success;
       }
-      // When child 0 has just succeeded, the attack branch is entered in the same tick instead of
-      // waiting a whole tick. Other children advance on the next tick.
+      // This re-tick would follow a success of child 1, which the check above already ends, so
+      // after child 0 succeeds the attack branch is entered on the next tick.
       if (idx0 - 1 == 1) {
         return Tick0(sender);
       }

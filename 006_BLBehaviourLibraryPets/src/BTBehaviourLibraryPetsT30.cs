@@ -390,10 +390,10 @@ public class BTBehaviourLibraryPetsT30 : global::Behave.Runtime.Tree
         }
         else
         {
-          // After the first child succeeds, idx0 is 1, so the second child is ticked in the same
-          // call instead of waiting a full tick. The first child of Tick1 has no such shortcut:
-          // when the animation succeeds, Tick1 returns Running and the seek starts on the next
-          // tick, about a third of a second later at Frequency 3.
+          // This re-tick would follow a success of the second child, which the check above
+          // already ends, so after the first child succeeds the second starts on the next tick.
+          // The same holds inside Tick1: when the animation succeeds, Tick1 returns Running and
+          // the seek starts on the next tick, about a third of a second later at Frequency 3.
           if (idx0 - 1 == 1) return Tick0(sender);
         }
         return global::Behave.Runtime.BehaveResult.Running;

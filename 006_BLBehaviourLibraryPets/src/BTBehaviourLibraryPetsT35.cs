@@ -384,9 +384,8 @@ public class BTBehaviourLibraryPetsT35 : global::Behave.Runtime.Tree
             // Both children succeeded, so the whole root sequence succeeds. Reset0 sets idx0 back
             // to 0, and the next tick starts over with the flying animation.
             if (this.idx0 >= 2) { this.Reset0(sender); return(BehaveResult.Success); }
-            // When the first child succeeds, idx0 moves to 1 and the second child is ticked again
-            // within the same tick instead of waiting for the next one. The check only holds right
-            // after that step, so the recursion happens at most once per call.
+            // The re-tick would follow a success of the second child, which the check above
+            // already ends, so after the first child succeeds the second starts on the next tick.
             if (1 == (this.idx0 - 1)) { return(this.Tick0(sender)); }
             return(BehaveResult.Running);
         case BehaveResult.Failure: this.Reset0(sender); return(BehaveResult.Failure);

@@ -614,10 +614,10 @@ public class BTBehaviourLibraryWildAngryT19 : Tree{
 						Reset0(sender);
 						return BehaveResult.Success;
 					}
-					// After a success of the child at index 0 (Stop), the sequence ticks again in
-					// the same frame, so StartAnimation starts on the same tick as Stop. Every
-					// other successful step returns Running and the next child waits for the
-					// following tick.
+					// After a success of the child at index 1 (StartAnimation), the sequence ticks
+					// again in the same frame, so DieEffect starts on the same tick. Every other
+					// successful step returns Running and the next child waits for the following
+					// tick.
 					if(idx0-1==1) { return Tick0(sender); }
 					return BehaveResult.Running;
 				}
