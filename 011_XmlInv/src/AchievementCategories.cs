@@ -20,11 +20,11 @@ public class AchievementCategories : MonoBehaviour
 	{
 		// Clears the old buttons first so GetChild(0) below is the first new one.
 		Helper.DestroyChildren(gameObject, false);
-		int dim = 0;
+		int offset = 0;
 		List<UIAutoButtonKey> buttons = new List<UIAutoButtonKey>();
 
-		ICollection<Achievement.Category> arr = manager.Categories();
-		foreach (Achievement.Category cat in arr)
+		ICollection<Achievement.Category> categories = manager.Categories();
+		foreach (Achievement.Category cat in categories)
 		{
 			if (cat == Achievement.Category.Hide)
 				continue;
@@ -32,10 +32,10 @@ public class AchievementCategories : MonoBehaviour
 			clone.transform.parent = transform;
 			// Buttons stack downward by padding, for example the third sits at -60 with padding
 			// 30.
-			clone.transform.localPosition = new Vector3(0, -dim, 0);
+			clone.transform.localPosition = new Vector3(0, -offset, 0);
 			clone.transform.localScale = Vector3.one;
             clone.transform.localRotation = Quaternion.identity;
-			dim += padding;
+			offset += padding;
 			UILabel label = clone.GetComponentInChildren<UILabel>();
 			label.text = cat.ToString();
 			UIRadioEvent radio = clone.GetComponentInChildren<UIRadioEvent>();
@@ -56,7 +56,7 @@ public class AchievementCategories : MonoBehaviour
 		first.GetComponentInChildren<UICheckbox>().startsChecked = true;
         first.GetComponent<UIAutoButtonKey>().defaultSelected = true;
 		// First category from the manager, even if it is Hide and has no button.
-		lastRadio = arr.First().ToString();
+		lastRadio = categories.First().ToString();
 
 		for (int i = 0; i < buttons.Count; i++)
 		{

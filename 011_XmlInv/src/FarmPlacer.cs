@@ -54,9 +54,9 @@ public class FarmPlacer : Placer {
 			}
 		}
 
-		BlockType wblock = w[place.X, place.Y-1, place.Z].type;
-		BlockType oblock = w[place.X, place.Y, place.Z].type;
-		if(wblock.name == "Dirt" && oblock.name != "Wheat") {
+		BlockType belowType = w[place.X, place.Y-1, place.Z].type;
+		BlockType placeType = w[place.X, place.Y, place.Z].type;
+		if(belowType.name == "Dirt" && placeType.name != "Wheat") {
 			Block b = TakeEquippedBlock();
 			w[place.X, place.Y, place.Z] = b;
 

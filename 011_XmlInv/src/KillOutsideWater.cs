@@ -13,7 +13,7 @@ public class KillOutsideWater : MonoBehaviour
     public float damage = 10;
 
     float currentTime;
-    Health eh;
+    Health health;
     AICharacterMotor motor;
     MobLvl lvl;
 
@@ -21,7 +21,7 @@ public class KillOutsideWater : MonoBehaviour
     {
         currentTime = 0;
         motor = gameObject.GetComponent<AICharacterMotor>();
-        eh = gameObject.GetComponent<Health>();
+        health = gameObject.GetComponent<Health>();
         lvl = gameObject.GetComponent<MobLvl>();
 
         StartCoroutine(Damage());
@@ -45,13 +45,13 @@ public class KillOutsideWater : MonoBehaviour
     {
         while (true)
         {
-            if (eh != null && lvl != null)
+            if (health != null && lvl != null)
             {
                 if (currentTime > timeBeforeDamage)
                 {
                     // The amount is negated and scaled by level, e.g. damage 10 with
                     // lvlStrModifier 1.5 passes -15.
-                    eh.Attacked(-(damage * lvl.lvlStrModifier), null, null, InvEffect.Identifier.NormalDamage);
+                    health.Attacked(-(damage * lvl.lvlStrModifier), null, null, InvEffect.Identifier.NormalDamage);
                 }
             }
             yield return new WaitForSeconds(1);

@@ -54,7 +54,7 @@ public class LadderPlacer : Placer
 				
 				this.selectedFaceRay = hit.face;
 				
-				BlockType tesz = world[hit.x, hit.y, hit.z].type;
+				BlockType hitType = world[hit.x, hit.y, hit.z].type;
 				
 				face = selectedFaceRay;
 				
@@ -66,7 +66,7 @@ public class LadderPlacer : Placer
 					
 					// A side hit on an existing ladder shows no preview, so ladders do not stack
 					// sideways.
-					if (tesz.name == "Ladder") {
+					if (hitType.name == "Ladder") {
 						renderer.enabled = false;
 						return;
 					}
