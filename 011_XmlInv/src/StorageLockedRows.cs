@@ -28,8 +28,7 @@ public class StorageLockedRows: MonoBehaviour
         {
             // Only the row whose unlockSize equals storage.unlocked is shown; if no row matches,
             // every row is hidden.
-            bool res1 = storage.unlocked == row.unlockSize;
-            row.row.SetActive(res1);
+            row.row.SetActive(storage.unlocked == row.unlockSize);
         }
     }
 }

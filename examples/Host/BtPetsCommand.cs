@@ -7,7 +7,6 @@ static class BtPetsCommand
     public static void Run(string[] args)
     {
         if (args.Length < 2 || !Enum.TryParse(args[0], out pets::BLBehaviourLibraryPets.TreeType type)) { Console.WriteLine("usage: bt pets TREETYPE TICKS"); return; }
-        BtCreatureAgent agent = new BtCreatureAgent();
-        BtCreatureAgent.Drive(pets::BLBehaviourLibraryPets.InstantiateTree(type, agent), args[0], args[1]);
+        BtCreatureAgent.Drive(pets::BLBehaviourLibraryPets.InstantiateTree(type, new BtCreatureAgent()), args[0], args[1]);
     }
 }

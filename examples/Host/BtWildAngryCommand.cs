@@ -7,7 +7,6 @@ static class BtWildAngryCommand
     public static void Run(string[] args)
     {
         if (args.Length < 2 || !Enum.TryParse(args[0], out wildangry::BLBehaviourLibraryWildAngry.TreeType type)) { Console.WriteLine("usage: bt wildangry TREETYPE TICKS"); return; }
-        BtCreatureAgent agent = new BtCreatureAgent();
-        BtCreatureAgent.Drive(wildangry::BLBehaviourLibraryWildAngry.InstantiateTree(type, agent), args[0], args[1]);
+        BtCreatureAgent.Drive(wildangry::BLBehaviourLibraryWildAngry.InstantiateTree(type, new BtCreatureAgent()), args[0], args[1]);
     }
 }

@@ -244,8 +244,7 @@ namespace UnityEngine
             copy.name = source.name + "(Clone)";
             if (position.HasValue) copy.transform.position = position.Value;
             if (rotation.HasValue) copy.transform.rotation = rotation.Value;
-            bool wasLoading = loading;
-            if (!wasLoading)
+            if (!loading)
                 foreach (Transform t in copy.transform.SelfAndDescendants().ToList())
                     if (t.gameObject.activeInHierarchy)
                         foreach (MonoBehaviour m in t.gameObject.components.OfType<MonoBehaviour>().ToList()) Wake(m);
