@@ -93,7 +93,7 @@ public class AchievementManager : MonoBehaviour
 		Helper.DestroyChildren(contents.gameObject, true);
 		foreach (Achievement achieve in achievements[cat])
 		{
-			GameObject row = Instantiate(achievementPrefab) as GameObject;
+			GameObject row = Instantiate(achievementPrefab);
 			row.name = achieve.title;
 			row.transform.parent = contents.transform;
 			row.transform.localScale = Vector3.one;

@@ -13,7 +13,7 @@ public partial class Bow : MonoBehaviour
 		if (arrowPrefab == null || collector == null || collector.Count(ammo, 0) == 0)
 			return;
 		collector.Consume(ammo, 0, 1);
-		GameObject arrow = (GameObject)Instantiate(arrowPrefab, transform.position, transform.rotation);
+		GameObject arrow = Instantiate(arrowPrefab, transform.position, transform.rotation);
 		ItemMotor motor = arrow.GetComponent<ItemMotor>();
 		if (motor != null)
 			motor.velocity = transform.forward * speed;

@@ -157,7 +157,7 @@ public class InventoryCollector : MonoBehaviour
 	/// <summary>Drops the stack as a loot object at the position; with autoCollect it flies back into this inventory.</summary>
 	public GameObject DropLoot(Vector3 position, InvGameItem item, bool autoCollect)
 	{
-		GameObject go = lootPrefab != null ? (GameObject)Instantiate(lootPrefab, position, Quaternion.identity) : new GameObject("Loot");
+		GameObject go = lootPrefab != null ? Instantiate(lootPrefab, position, Quaternion.identity) : new GameObject("Loot");
 		go.transform.position = position;
 		Loot loot = go.GetComponent<Loot>() ?? go.AddComponent<Loot>();
 		loot.item = item.baseItem;

@@ -66,7 +66,7 @@ public class LootDrop
 	{
 		if (prefab == null || UnityEngine.Random.value >= probability)
 			return false;
-		var drop = (GameObject)UnityEngine.Object.Instantiate(prefab, position, rotation);
+		var drop = UnityEngine.Object.Instantiate(prefab, position, rotation);
 		drop.SendMessage("SetCount", count, SendMessageOptions.DontRequireReceiver);
 		return true;
 	}

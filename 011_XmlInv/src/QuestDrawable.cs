@@ -75,7 +75,7 @@ public class QuestDrawableRow : QuestDrawable
 
 	public override GameObject Activate(GameObject prefab = null, GameObject parent = null)
 	{
-		GameObject row = (GameObject)Object.Instantiate(prefab ?? QuestManager.instance.rowPrefab);
+		GameObject row = Object.Instantiate(prefab ?? QuestManager.instance.rowPrefab);
 		trans.Activate(row, parent);
 		foreach (QuestDrawable d in drawables)
 			d.Activate(null, row);

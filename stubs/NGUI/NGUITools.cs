@@ -7,7 +7,7 @@ public static class NGUITools
 
 	public static GameObject AddChild(GameObject parent, GameObject prefab)
 	{
-		var child = (GameObject)Object.Instantiate(prefab);
+		var child = Object.Instantiate(prefab);
 		child.name = prefab.name;
 		child.transform.parent = parent.transform;
 		child.transform.localPosition = Vector3.zero;
