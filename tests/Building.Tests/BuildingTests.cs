@@ -79,7 +79,7 @@ public class BuildingTests
 		Assert.Equal(Blocksters.Terrain.BlockFace.South, World[0, 4, 2].data & 0x7);
 		Place(0, 4, 2);
 		Assert.Equal(BlockTypes.Wood, World[0, 4, 1].type);
-		Assert.Equal(4, World[0, 4, 1].data & 0x7);
+		Assert.Equal(Blocksters.Terrain.BlockFace.East, World[0, 4, 1].data & 0x7);
 	}
 
 	[Fact]

@@ -25,7 +25,7 @@ public static partial class PlayingMobile
 		settings.dailyDiamondsWindow = giftWindow;
 		settings.windows.Add(giftWindow);
 		string[] dayItems = { "Apple", "Bread", "Arrow", "Fireworks", "Torch" };
-		for (int i = 0; i < 5; i++)
+		for (int i = 0; i < gifts.dailyGifts.Length; i++)
 		{
 			var row = Child(giftWindow, "Day" + (i + 1));
 			gifts.dailyGifts[i] = new DailyGifts.DailyGift {
