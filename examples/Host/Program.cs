@@ -35,7 +35,7 @@ namespace Host
 	/// <summary>The host's commands (see README).</summary>
 	public static class Commands
 	{
-		const float Frame = 1f / 30f;
+		internal const float Frame = 1f / 30f;
 
 		/// <summary>Runs one command line; false when the program should end.</summary>
 		public static bool Run(string line, TextWriter output)

@@ -12,8 +12,6 @@ using rain::RAIN.Sensors;
 
 static class RainCommand
 {
-    const float FrameTime = 1f / 30f;
-
     public static void Run(string[] args)
     {
         int ticks = args.Length > 0 ? int.Parse(args[0]) : 60;
@@ -98,7 +96,7 @@ static class RainCommand
         avatar.SetActive(true);
         for (int frame = 1; frame <= ticks; frame++)
         {
-            EngineLoop.RunFrame(FrameTime);
+            EngineLoop.RunFrame(Host.Commands.Frame);
             if (frame % 10 != 0 && frame != ticks) continue;
             GameObject sensed;
             agent.Agent.GetObjectWithAspect("enemy", out sensed);
