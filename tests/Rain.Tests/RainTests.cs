@@ -133,7 +133,7 @@ public class RainTests
     }
 }
 
-public class RainAgentJobTests
+public class RainAgentTests
 {
     [Fact]
     public void AgentFromTheRAINAgentLifecycleReachesItsTarget()
