@@ -264,14 +264,14 @@ namespace UnityEngine
             foreach (Component c in source.components)
             {
                 if (c is Transform || c.destroyed) continue;
-                Component k = (Component)c.CloneObject();
-                k.Attach(copy);
-                k.destroyed = false;
-                MonoBehaviour mb = k as MonoBehaviour;
+                Component clone = (Component)c.CloneObject();
+                clone.Attach(copy);
+                clone.destroyed = false;
+                MonoBehaviour mb = clone as MonoBehaviour;
                 if (mb != null) mb.ResetRuntimeState();
-                k.OnCloned();
-                copy.components.Add(k);
-                map[c] = k;
+                clone.OnCloned();
+                copy.components.Add(clone);
+                map[c] = clone;
             }
             foreach (Transform child in st.children.ToList()) CloneTree(child.gameObject, ct, map);
             return copy;
