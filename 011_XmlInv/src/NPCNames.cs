@@ -28,17 +28,17 @@ public class NPCNames : MonoBehaviour
     {
         // Only "entry" elements two levels below the root are collected, and other nodes are
         // skipped.
-        XmlNodeList topM = xmlDoc.ChildNodes[0].ChildNodes;
+        XmlNodeList levels = xmlDoc.ChildNodes[0].ChildNodes;
         int i = 0;
         nameArray = new ArrayList();
-        foreach (XmlNode node in topM)
+        foreach (XmlNode node in levels)
         {
             XmlNodeList levelcontent = node.ChildNodes;
-            foreach (XmlNode nods in levelcontent)
+            foreach (XmlNode child in levelcontent)
             {
-                if (nods.Name == "entry")
+                if (child.Name == "entry")
                 {
-                    nameArray.Add(nods.InnerText);
+                    nameArray.Add(child.InnerText);
                 }
             }
             i++;
