@@ -14,7 +14,6 @@ public class CameraTiltMenu : MonoBehaviour
 	public virtual void Update()
 	{
 		Vector3 acceleration = Input.acceleration;
-		float num = acceleration.x;
 		acceleration.x = -acceleration.y;
 		// Only roll follows the tilt; each frame closes 20% of the gap, so a full sideways tilt of
 		// 1 settles near -50 degrees.
