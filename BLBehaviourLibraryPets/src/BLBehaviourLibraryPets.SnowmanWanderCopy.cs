@@ -2,8 +2,9 @@ using System;
 using Behave.Runtime;
 
 /// <summary>
-/// Enum values double as the numeric IDs used in the switch cases of the tree class below, so
-/// renumbering one means changing every matching case and ReflectForwards call.
+/// Enum values double as the numeric IDs used in the switch cases of its tree class
+/// (BTBehaviourLibraryPetsT62.cs), so renumbering one means changing every matching case and
+/// ReflectForwards call.
 /// </summary>
 public class BLBehaviourLibraryPets : BLBase
 {
