@@ -7,7 +7,7 @@ public partial class BTBehaviourLibraryC0T30 : Behave.Runtime.Tree
     // when its flag is false, so repeated resets from parents and children cost nothing and do not
     // reset library state twice.
     rst0 = true;
-    Behave.Runtime.BehaveResult result1; //<Selector>Selector
+    Behave.Runtime.BehaveResult result1; //<Sequence>Sequence
     // idx0 selects the current child. Any value outside 0 and 1 is taken as already finished: it
     // resets and reports Success without ticking a child.
     switch (idx0)

@@ -515,10 +515,9 @@ public class BTBehaviourLibraryFantasyT7 : Behave.Runtime.Tree
         // branch, so the pick is not re-evaluated mid-animation.
         if (init2)
         {
-            // The array passed holds one value per child node id, index 0 to 4; the selector's own
-            // branches are nodes 3 and 4. The mapping below turns PriorityOutput1 into node 3
-            // (hop1) and PriorityOutput2 into node 4 (hop2); any other result fails the selector
-            // without ticking either branch.
+            // The agent picks between two outputs from this table. The mapping below turns
+            // PriorityOutput1 into node 3 (hop1) and PriorityOutput2 into node 4 (hop2); any other
+            // result fails the selector without ticking either branch.
             switch ((BLBehaviourLibraryFantasy.PriorityType)sender.ActiveAgent.SelectTopPriority(sender, new int[] { 0, 1, 0, 1 }))
             {
                 case BLBehaviourLibraryFantasy.PriorityType.PriorityOutput1:
