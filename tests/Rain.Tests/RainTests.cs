@@ -172,6 +172,20 @@ public class RainAgentTests
     }
 
     [Fact]
+    public void CustomControllerWaitsForTheAvatarBeforeTakingItsCollider()
+    {
+        EngineLoop.Reset();
+        GameObject avatar = new GameObject("Walker");
+        avatar.AddComponent<BoxCollider>().isTrigger = true;
+        BoxCollider body = avatar.AddComponent<BoxCollider>();
+        RAIN.Motion.AICustomController controller = avatar.AddComponent<RAIN.Motion.AICustomController>();
+        controller.UpdateFromAvatar(new Agent(null, null, null), 0.1f);
+        Agent agent = new Agent(avatar, null, null);
+        controller.UpdateFromAvatar(agent, 0.1f);
+        Assert.Same(body, agent.Collider);
+    }
+
+    [Fact]
     public void PrePathWithoutAGraphFindsNoPath()
     {
         EngineLoop.Reset();

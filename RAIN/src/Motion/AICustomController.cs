@@ -14,7 +14,7 @@ namespace RAIN.Motion {
 		public AICustomController() : base() {}
 
 		public virtual void Init(Agent agent,float deltaTime) { /// unused: deltaTime
-			// Init runs lazily from the first UpdateFromAvatar.
+			// Init runs lazily from the first UpdateFromAvatar that has an avatar.
 			InitAgentColliders(agent);
 			initialized=true;
 		}
@@ -44,11 +44,11 @@ namespace RAIN.Motion {
 		/// <param name="agent">The agent controlled by this controller.</param>
 		/// <param name="deltaTime">The delta time since the last update.</param>
 		public override void UpdateFromAvatar(Agent agent,float deltaTime) {
-			// Init runs before the avatar null check, and it reads agent.Avatar.
-			if (!initialized)
-				Init(agent,deltaTime);
+			// The avatar null check comes before Init, which reads agent.Avatar.
 			if (agent.Avatar==null)
 				return;
+			if (!initialized)
+				Init(agent,deltaTime);
 			if (controllerType==enumControllerType.MoveLookController || controllerType==enumControllerType.MoveController)
 				agent.Kinematic.Position=agent.Avatar.transform.position;
 			if (controllerType==enumControllerType.MoveLookController || controllerType==enumControllerType.LookController)
