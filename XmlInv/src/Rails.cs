@@ -17,7 +17,7 @@ public class Rails : MonoBehaviour
 	public GameObject railsSpeedUp;
 
 	IWorld world;
-	GameObject currentRail;
+	internal GameObject currentRail;
 
 	public void Refresh()
 	{

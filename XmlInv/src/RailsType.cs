@@ -40,11 +40,12 @@ public class RailsType : MonoBehaviour
 		animation = gameObject.GetComponent<Animation>();
 
 		// Block data 6 marks a left switch, 5 a right one; a saved left switch swaps this object
-		// for the left prefab, keeping parent and pose.
+		// for the left prefab, keeping parent and pose, and the owning Rails tracks it as its model.
 		if (block.data == 6 && tRailsType != TRails.Left)
 		{
 			tRails = Instantiate(tRailsLeft, transform.position, transform.rotation) as GameObject;
 			tRails.transform.parent = transform.parent;
+			transform.parent.GetComponent<Rails>().currentRail = tRails;
 			Destroy(gameObject);
 		}
 	}

@@ -156,6 +156,20 @@ public class VehiclesTests
 	}
 
 	[Fact]
+	public void ASavedLeftSwitchLeavesOneModelWhenItsRailIsRebuilt()
+	{
+		string world = Play();
+		FlipSwitch();
+		EngineLoop.Quit();
+		PlayScene.Load(world);
+		EngineLoop.RunSeconds(2f / 30f);
+		GameObject.Find("Vehicles").SendMessage("PlaceRails", "14 4 -1");
+		EngineLoop.RunSeconds(1.5f);
+		Assert.Null(GameObject.Find("Vehicles/Track/Rail_13_4_-1/RailsTLeft(Clone)"));
+		Assert.NotNull(GameObject.Find("Vehicles/Track/Rail_13_4_-1/RailsX(Clone)"));
+	}
+
+	[Fact]
 	public void RailsPickTheirModelFromTheirNeighbours()
 	{
 		Play();
